@@ -1,0 +1,21 @@
+using Autodesk.Gis.Fdo.Schema;
+using Autodesk.Gis.Fdo.Commands.Feature;
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Fdo.Commands.Feature
+{
+public interface IDataReader : IReader
+{
+	/// <summary>
+	/// Property names are read by index, and types are then looked up by name.
+	/// </summary>
+	int GetPropertyCount();
+
+	string GetPropertyName(int index);
+
+	DataType GetDataType(string name);
+
+	PropertyType GetPropertyType(string name);
+}
+}

@@ -1,0 +1,451 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Common.IO;
+using Autodesk.Gis.Common.IO.Serialization;
+using Autodesk.Gis.Common.Xml;
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Runtime;
+using Autodesk.Gis.Utility;
+using Autodesk.Gis.Utility.Collections.Generic;
+
+namespace Autodesk.Gis.Fdo.Commands
+{
+    public sealed partial class  BatchParameterValueCollection : Disposable, System.Collections.IList
+    {
+        /// <summary>
+        /// Wraps an existing native batch collection; bAutoDelete decides whether disposing this
+        /// wrapper also releases the native object.
+        /// </summary>
+        internal BatchParameterValueCollection(
+            IntPtr unmanagedObj,
+            [MarshalAs(UnmanagedType.I1)] bool bAutoDelete
+            )
+            : base(unmanagedObj, bAutoDelete)
+        { }
+        /// <summary>
+        /// Returns the raw native pointer; callers must not keep it past the lifetime of this
+        /// wrapper.
+        /// </summary>
+        unsafe internal FdoBatchParameterValueCollection* GetImpObj()
+        {
+            return (FdoBatchParameterValueCollection*)(UnmanagedObject.ToPointer());
+        }
+       
+        /// <summary>
+        /// Copies every element into array starting at index. Null throws ArgumentNullException, a
+        /// negative index throws ArgumentOutOfRangeException, and any other misfit throws
+        /// ArgumentException.
+        /// </summary>
+        void System.Collections.ICollection.CopyTo(System.Array array, int index)
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (index < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            // The array must be one-dimensional, index must lie inside it, and index + Count must
+            // fit. For example, Count 3 fits into a 5-slot array at index 2 (2+3=5) but not at
+            // index 3. Because index must be less than Length, an empty array is rejected even
+            // when Count is 0.
+            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            {
+               for  (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    ((System.Collections.IList)(array))[(nIdx + index)] =                                     this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+        
+        /// <summary>
+        /// No synchronization object is offered, so callers cannot lock on SyncRoot.
+        /// </summary>
+        object System.Collections.ICollection.SyncRoot
+        {
+            get
+            {
+                return null;
+            }
+        }
+       
+        /// <summary>
+        /// Not thread-safe; callers must serialize access themselves.
+        /// </summary>
+        bool System.Collections.ICollection.IsSynchronized
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// The size can change through Add, Insert and Remove.
+        /// </summary>
+        bool System.Collections.IList.IsFixedSize
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        bool System.Collections.IList.IsReadOnly
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// Non-generic entry point; an object that is not a ParameterValueCollection throws
+        /// InvalidCastException here rather than being ignored.
+        /// </summary>
+        int System.Collections.IList.Add(object value)
+        {
+            return Add((ParameterValueCollection)(value));
+        }
+        
+        /// <summary>
+        /// Casting a non-null object of the wrong type throws instead of returning false.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        bool System.Collections.IList.Contains(object value)
+        {
+            return Contains((ParameterValueCollection)(value));
+        }
+        
+        int System.Collections.IList.IndexOf(object value)
+        {
+            return IndexOf((ParameterValueCollection)(value));
+        }
+        
+        void System.Collections.IList.Insert(int index, object value)
+        {
+            Insert(index, (ParameterValueCollection)(value));
+        }
+        
+        void System.Collections.IList.Remove(object value)
+        {
+            Remove((ParameterValueCollection)(value));
+        }
+
+        /// <summary>
+        /// The setter casts, so assigning a value of the wrong type throws InvalidCastException.
+        /// </summary>
+        object System.Collections.IList.this[int index]
+        {
+            get
+            {
+                return this[index];
+            }
+            set
+            {
+                this[index] = (ParameterValueCollection)(value);
+            }
+        }
+        
+        /// <summary>
+        /// Each call returns a fresh enumerator positioned before the first element.
+        /// </summary>
+        public override IEnumerator GetEnumerator()
+        {
+            return new Enumerator(this);
+        }
+        
+        /// <summary>
+        /// Typed copy. size is the start offset in array, not a length; the same checks as the
+        /// non-generic CopyTo apply.
+        /// </summary>
+        public void CopyTo(
+            ParameterValueCollection[] array, 
+            int size
+            )
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (size < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            // For example, Count 2 with size 4 needs an array of at least 6 slots.
+            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            {
+                for (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    array[(nIdx + size)] = this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Method form of the indexer for callers that cannot use indexers.
+        /// </summary>
+        public ParameterValueCollection get_Item(int index)
+        {
+            return this[index];
+        }
+
+        public void set_Item(int index, ParameterValueCollection value)
+        {
+            this[index] = value;
+        }
+
+        /// <summary>
+        /// Index-based enumerator. It reads Count on every step, so elements added or removed
+        /// during iteration shift what is visited; no version check is made.
+        /// </summary>
+        private class Enumerator : System.Collections.IEnumerator
+        {
+            BatchParameterValueCollection _elements;
+
+            int _idx;
+
+            public Enumerator(BatchParameterValueCollection elements
+                )
+            {
+                _elements = elements;
+                // Starts at -1 so the first MoveNext lands on index 0.
+                _idx = -1;
+            }
+
+            [return: MarshalAs(UnmanagedType.U1)]
+            public virtual bool MoveNext()
+            {
+                _idx = (_idx + 1);
+                // Returns false once the index reaches Count; an empty collection ends on the
+                // first call.
+                return ((_idx < _elements.Count));
+            }
+
+            public virtual void Reset()
+            {
+                // Returns to the position before the first element.
+                _idx = -1;
+            }
+        }
+    }
+}
+
+namespace Autodesk.Gis.Fdo.Commands
+{
+    public sealed partial class  IdentifierCollection : Disposable, System.Collections.IList
+    {
+        /// <summary>
+        /// Wraps a native identifier collection; bAutoDelete decides whether disposing also
+        /// releases it.
+        /// </summary>
+        internal IdentifierCollection(
+            IntPtr unmanagedObj,
+            [MarshalAs(UnmanagedType.I1)] bool bAutoDelete
+            )
+            : base(unmanagedObj, bAutoDelete)
+        { }
+        /// <summary>
+        /// The raw pointer is valid only while this wrapper is alive.
+        /// </summary>
+        unsafe internal FdoIdentifierCollection* GetImpObj()
+        {
+            return (FdoIdentifierCollection*)(UnmanagedObject.ToPointer());
+        }
+       
+        /// <summary>
+        /// The same rules as the typed CopyTo: a one-dimensional array, an index inside it, and
+        /// room for index + Count elements.
+        /// </summary>
+        void System.Collections.ICollection.CopyTo(System.Array array, int index)
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (index < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            // For example, Count 4 needs index ≤ Length − 4; an empty target array always throws.
+            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            {
+               for  (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    ((System.Collections.IList)(array))[(nIdx + index)] =                                     this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+        
+        /// <summary>
+        /// Null means there is no lock object; synchronization is the caller's job.
+        /// </summary>
+        object System.Collections.ICollection.SyncRoot
+        {
+            get
+            {
+                return null;
+            }
+        }
+       
+        bool System.Collections.ICollection.IsSynchronized
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        bool System.Collections.IList.IsFixedSize
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        bool System.Collections.IList.IsReadOnly
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// Values that are not an Identifier throw InvalidCastException.
+        /// </summary>
+        int System.Collections.IList.Add(object value)
+        {
+            return Add((Identifier)(value));
+        }
+        
+        [return: MarshalAs(UnmanagedType.I1)]
+        bool System.Collections.IList.Contains(object value)
+        {
+            return Contains((Identifier)(value));
+        }
+        
+        int System.Collections.IList.IndexOf(object value)
+        {
+            return IndexOf((Identifier)(value));
+        }
+        
+        void System.Collections.IList.Insert(int index, object value)
+        {
+            Insert(index, (Identifier)(value));
+        }
+        
+        void System.Collections.IList.Remove(object value)
+        {
+            Remove((Identifier)(value));
+        }
+
+        /// <summary>
+        /// The setter casts to Identifier, so a wrong type throws.
+        /// </summary>
+        object System.Collections.IList.this[int index]
+        {
+            get
+            {
+                return this[index];
+            }
+            set
+            {
+                this[index] = (Identifier)(value);
+            }
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            return new Enumerator(this);
+        }
+        
+        /// <summary>
+        /// size is the destination start offset; for example, Count 3 with size 1 needs Length ≥ 4.
+        /// </summary>
+        public void CopyTo(Identifier[] array, int size)
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (size < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            {
+                for (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    array[(nIdx + size)] = this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+
+        public Identifier get_Item(int index)
+        {
+            return this[index];
+        }
+
+        public void set_Item(int index, Identifier value)
+        {
+            this[index] = value;
+        }
+
+        /// <summary>
+        /// Reads the live Count on each step with no modification check, so changing the collection
+        /// mid-loop alters the visited elements.
+        /// </summary>
+        private class Enumerator : System.Collections.IEnumerator
+        {
+            IdentifierCollection _elements;
+
+            int _idx;
+
+            public Enumerator(IdentifierCollection elements
+                )
+            {
+                _elements = elements;
+                // -1 means before the first element, as IEnumerator requires.
+                _idx = -1;
+            }
+
+            [return: MarshalAs(UnmanagedType.U1)]
+            public virtual bool MoveNext()
+            {
+                _idx = (_idx + 1);
+                return ((_idx < _elements.Count));
+            }
+
+            public virtual void Reset()
+            {
+                _idx = -1;
+            }
+        }
+    }
+}

@@ -1,0 +1,301 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Runtime;
+using Autodesk.Gis.Geometry;
+using Autodesk.Gis.Geometry.Curves;
+using Autodesk.Gis.Fdo.Common.Baseline;
+using Autodesk.Gis.Fdo.Commands;
+using Autodesk.Gis.Fdo.Connections;
+
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Fdo.Commands.Network;
+
+namespace Autodesk.Gis.Fdo.Commands.Network
+{
+    /// <summary>
+    /// Base interface for network analysis commands
+    /// </summary>
+    internal class INetworkCommandImp : ICommandImp, INetworkCommand
+    {
+		#region INetworkCommand METHODS
+
+        /// <summary>
+        /// Only a setter is declared, so the cost limit can be written through this wrapper but
+        /// never read back from it.
+        /// </summary>
+        public override double MaximumCost
+        {
+            set
+            {
+            }
+        }
+
+		#endregion
+		/// <summary>
+		/// Adds nothing to the base disposal; the native command is released by the base class
+		/// according to the ownership flag given at construction.
+		/// </summary>
+		public override void Dispose() {
+			base.Dispose();
+		}
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps an existing native network command handle. The flag is marshalled as a single byte
+		/// and tells the base class whether this wrapper owns the native object.
+		/// </summary>
+		internal INetworkCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Reinterprets the stored handle as a native network command pointer. The cast does no
+		/// type check, so the handle must really point to an object of this native type.
+		/// </summary>
+		internal unsafe FdoINetworkCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		/// <summary>
+		/// Suppresses later finalization first, then calls the finalizer at once. The reflected
+		/// Finalize is invoked through virtual dispatch, so the most derived override runs.
+		/// Reversing the two steps would let the collector queue a second finalization of the same
+		/// object.
+		/// </summary>
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class class which can be used to construct an all paths
+	/// request to find or count all directed paths between two
+	/// nodes in a network.
+	/// </summary>
+	internal class INetworkAllPathsCommandImp : INetworkCommandImp, INetworkAllPathsCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native all-paths command. Ownership of the native object follows the one-byte
+		/// autoDelete flag.
+		/// </summary>
+		internal INetworkAllPathsCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Hides the base GetImpObj and returns the same handle typed as the all-paths command.
+		/// Callers holding a base-typed reference get the base pointer type instead.
+		/// </summary>
+		internal unsafe FdoINetworkAllPathsCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkAllPathsCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class which can be used to construct a nearest neighbor
+	/// request to find or count the nearest destination nodes to
+	/// a source node on a network.
+	/// </summary>
+	internal class INetworkNearestNeighborsCommandImp : INetworkCommandImp, INetworkNearestNeighborsCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native nearest-neighbors command. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkNearestNeighborsCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Same handle, typed as the nearest-neighbors command. There is no runtime type check.
+		/// </summary>
+		internal unsafe FdoINetworkNearestNeighborsCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkNearestNeighborsCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class which can be used to construct a reachable nodes
+	/// request to count all network nodes that are reachable from
+	/// a specific source node.
+	/// </summary>
+	internal class INetworkReachableNodesCommandImp : INetworkCommandImp, INetworkReachableNodesCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native reachable-nodes command. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkReachableNodesCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe FdoINetworkReachableNodesCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkReachableNodesCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class which can be used to construct a reaching nodes
+	/// request to count all network nodes that have a specific
+	/// destination node as a descendant.
+	/// </summary>
+	internal class INetworkReachingNodesCommandImp : INetworkCommandImp, INetworkReachingNodesCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native reaching-nodes command. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkReachingNodesCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe FdoINetworkReachingNodesCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkReachingNodesCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class which can be used to construct a shortest or the least costly
+	/// path request to find or count the directed path between a source
+	/// and destination node.
+	/// </summary>
+	internal class INetworkShortestPathCommandImp : INetworkCommandImp, INetworkShortestPathCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native shortest-path command. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkShortestPathCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe FdoINetworkShortestPathCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkShortestPathCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class which can be used to construct a Traveling Salesman Problem
+	/// request to find what is the shortest and or the least costly path
+	/// that the traveling salesman should take in order to reach a specified
+	/// set of destination nodes starting from a known source node.
+	/// </summary>
+	internal class INetworkTSPCommandImp : INetworkCommandImp, INetworkTSPCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native traveling salesman command. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkTSPCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe FdoINetworkTSPCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkTSPCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// A class which can be used to construct a within cost request
+	/// to count all edges of a network that are within a specific cost
+	/// of a destination node.
+	/// </summary>
+	internal class INetworkWithinCostCommandImp : INetworkCommandImp, INetworkWithinCostCommand
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native within-cost command. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkWithinCostCommandImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe FdoINetworkWithinCostCommand* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoINetworkWithinCostCommand*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+}

@@ -1,0 +1,210 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Fdo.Commands
+{
+    public sealed partial class  ParameterValueCollection : Disposable, System.Collections.IList
+    {
+        /// <summary>
+        /// Wraps a native parameter value collection; bAutoDelete controls release on dispose.
+        /// </summary>
+        internal ParameterValueCollection(
+            IntPtr unmanagedObj,
+            [MarshalAs(UnmanagedType.U1)] bool bAutoDelete
+            )
+            : base(unmanagedObj, bAutoDelete)
+        { }
+        /// <summary>
+        /// The raw pointer must not outlive this wrapper.
+        /// </summary>
+        unsafe internal FdoParameterValueCollection* GetImpObj()
+        {
+            return (FdoParameterValueCollection*)(UnmanagedObject.ToPointer());
+        }
+
+        /// <summary>
+        /// Rejects a null array, a negative index, a multi-dimensional array, and any case where
+        /// index + Count exceeds Length.
+        /// </summary>
+        void System.Collections.ICollection.CopyTo(System.Array array, int index)
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (index < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            // For example, a 3-element collection into a 3-slot array works only at index 0; an
+            // empty array throws even for an empty collection.
+            if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length))
+            {
+                for (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    ((System.Collections.IList)(array))[(nIdx + index)] = this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// No lock object is provided; this collection is not synchronized.
+        /// </summary>
+        object System.Collections.ICollection.SyncRoot
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        bool System.Collections.ICollection.IsSynchronized
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+
+        bool System.Collections.IList.IsFixedSize
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+
+        bool System.Collections.IList.IsReadOnly
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Objects other than ParameterValue throw InvalidCastException.
+        /// </summary>
+        int System.Collections.IList.Add(object value)
+        {
+            return Add((ParameterValue)(value));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        bool System.Collections.IList.Contains(object value)
+        {
+            return Contains((ParameterValue)(value));
+        }
+
+        int System.Collections.IList.IndexOf(object value)
+        {
+            return IndexOf((ParameterValue)(value));
+        }
+
+        void System.Collections.IList.Insert(int index, object value)
+        {
+            Insert(index, (ParameterValue)(value));
+        }
+
+        void System.Collections.IList.Remove(object value)
+        {
+            Remove((ParameterValue)(value));
+        }
+
+        /// <summary>
+        /// The setter casts, so a value of the wrong type throws.
+        /// </summary>
+        object System.Collections.IList.this[int index]
+        {
+            get
+            {
+                return this[index];
+            }
+            set
+            {
+                this[index] = (ParameterValue)(value);
+            }
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            return new Enumerator(this);
+        }
+
+        /// <summary>
+        /// size is the start offset in array; Count + size must not exceed Length.
+        /// </summary>
+        public void CopyTo(ParameterValue[] array, int size)
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (size < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+            {
+                for (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    array[(nIdx + size)] = this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+
+        public ParameterValue get_Item(int index)
+        {
+            return this[index];
+        }
+
+        public void set_Item(int index, ParameterValue value)
+        {
+            this[index] = value;
+        }
+
+        /// <summary>
+        /// Enumerates by position against the live Count; there is no protection against
+        /// modification during iteration.
+        /// </summary>
+        private class Enumerator : System.Collections.IEnumerator
+        {
+            ParameterValueCollection _elements;
+
+            int _idx;
+
+            public Enumerator(ParameterValueCollection elements)
+            {
+                _elements = elements;
+                // Positioned before the first element until MoveNext is called.
+                _idx = -1;
+            }
+
+            [return: MarshalAs(UnmanagedType.U1)]
+            public virtual bool MoveNext()
+            {
+                _idx = (_idx + 1);
+                // Ends as soon as the index reaches Count, so an empty collection yields nothing.
+                return ((_idx < _elements.Count));
+            }
+
+            public virtual void Reset()
+            {
+                _idx = -1;
+            }
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Runtime;
+using Autodesk.Gis.Common.Xml;
+using Autodesk.Gis.Fdo.Commands.Schema;
+
+namespace Autodesk.Gis.Fdo.Commands.Schema
+{
+	/// <summary>
+	/// This class provides the basic mechanism for mapping logical schema
+	/// elements to physical schema elements. It's intended primarily as
+	/// a base class. Customers can implement this interface and provide
+	/// overrides to map classes and properties such that they don't
+	/// conflict in the target datastore.
+	/// </summary>
+	public class PhysicalElementMapping : XmlSaxHandler, IPhysicalElementMapping
+	{
+
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Protected internal, so subclasses outside the assembly can wrap a native mapping handle.
+		/// The one-byte flag sets ownership.
+		/// </summary>
+		protected internal PhysicalElementMapping(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Typed view of the handle as the native element mapping. It is only valid if the handle
+		/// points to that type.
+		/// </summary>
+		internal unsafe FdoPhysicalElementMapping* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoPhysicalElementMapping*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		/// <summary>
+		/// Public, so any caller can force finalization now. The suppress step prevents the
+		/// collector from finalizing the object a second time.
+		/// </summary>
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+
+	}
+
+
+	/// <summary>
+	/// This class provides mechanism for mapping logical schema elements to
+	/// physical schema element and specifically provides mechanism for mapping
+	/// one or more logical schemas to a single physical schema (namespace) or
+	/// mapping a single logical schema to more than one physical schema. This is
+	/// a leaf class in the schema mapping tree.
+	///
+	/// Design Consideration: If no explicit mapping object is provided to
+	///   provider, the provider will assume physical equivalent of the logical
+	///   schema whereby adopting the logical schema name as physical name. This
+	///   is the default provider behavior. The user can modify the mapping class
+	///   to provide their own physical mapping through overriden functions.
+	///
+	/// See also: \ref  mapping
+	/// </summary>
+	public class PhysicalSchemaMapping : PhysicalElementMapping
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Open to derived classes. Ownership of the native schema mapping follows autoDelete.
+		/// </summary>
+		protected internal PhysicalSchemaMapping(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Hides the element mapping accessor and returns the handle typed as the schema mapping.
+		/// </summary>
+		internal unsafe FdoPhysicalSchemaMapping* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoPhysicalSchemaMapping*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	}
+
+
+	/// <summary>
+	///
+	/// This class provides mechanism for mapping logical schema elements to
+	/// physical schema element and specifically provides the capability of
+	/// mapping one or properties to the same or single physical property.
+	///
+	/// Design Consideration: If no explicit mapping object is provided to
+	///   provider, the provider will assume physical equivalent of the logical
+	///   element whereby adopting the logical element name as physical name.
+	///   This is the default provider behavior if property mapping is not
+	///   supported or not specified. The user can modify the mapping class to
+	///   provide specific physical name through overriden functions.
+	///
+	/// See also: \ref  mapping
+	/// </summary>
+	public class PhysicalPropertyMapping : PhysicalElementMapping, IPhysicalPropertyMapping
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Open to derived classes. Ownership of the native property mapping follows autoDelete.
+		/// </summary>
+		protected internal PhysicalPropertyMapping(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Typed view of the same handle as the property mapping.
+		/// </summary>
+		internal unsafe FdoPhysicalPropertyMapping* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoPhysicalPropertyMapping*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	}
+
+
+	/// <summary>
+	/// This class provides mechanism for mapping logical schema elements to
+	/// physical schema element and specifically provides mechanism for mapping
+	/// one or more logical classes to a single physical class. This means the
+	/// logical representation of the class is not represented as such in the
+	/// physical schema but one or more mappings specified to map into it.
+	///
+	/// Design Consideration: If no explicit mapping object is provided to
+	///   provider, the provider will assume physical equivalent of the logical
+	///   class whereby adopting the logical class name as physical name. This
+	///   is the default provider behavior. The user can modify the mapping class
+	///   to provide their own physical mapping through overriden functions.
+	///   Furthermore, if mapping is not specified the prvider assumes 1:1
+	///   mapping and uses class as the basis of the hierarchy. For example,
+	///   if Road is the base class and Name and CenterLine are properties and
+	///   MultiLaneRoad is a subclass, logically elements of type MultiLaneRoad
+	///   will store CenterLine, Name and its own properties. Due to legacy
+	///   reasons if Road is an empty class and not represented, physically
+	///   Road will look like a thematic or flat class with same properties.
+	///   The rules for naming of such classes are highly provider specific.
+	///
+	/// See also: \ref  mapping
+	/// </summary>
+	public class PhysicalClassMapping : PhysicalElementMapping
+	{
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Open to derived classes. Ownership of the native class mapping follows autoDelete.
+		/// </summary>
+		protected internal PhysicalClassMapping(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		/// <summary>
+		/// Typed view of the same handle as the class mapping. The cast does no check.
+		/// </summary>
+		internal unsafe FdoPhysicalClassMapping* GetImpObj()
+		{
+			System.IntPtr unmanaged = UnmanagedObject;
+			return (FdoPhysicalClassMapping*)unmanaged.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+		public void FinalizeNow() {
+			GC.SuppressFinalize(this);
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	}
+}

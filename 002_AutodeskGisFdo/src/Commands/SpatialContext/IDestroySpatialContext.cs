@@ -1,0 +1,21 @@
+using Autodesk.Gis.Fdo.Commands;
+using Autodesk.Gis.Fdo.Commands.SpatialContext;
+using Autodesk.Gis.Fdo.Connections;
+
+namespace Autodesk.Gis.Fdo.Commands.SpatialContext
+{
+public interface IDestroySpatialContext : ICommand
+{
+	string Name
+	{
+		get;
+		set;
+	}
+
+
+	/// <summary>
+	/// Destroys the spatial context named by Name.
+	/// </summary>
+	void Execute();
+}
+}

@@ -1,0 +1,233 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Common.IO;
+using Autodesk.Gis.Common.IO.Serialization;
+using Autodesk.Gis.Common.Xml;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Fdo
+{
+    public sealed partial class  IDisposableCollection : Disposable, System.Collections.IList
+    {
+        /// <summary>
+        /// Raw native pointer, valid only while this wrapper lives.
+        /// </summary>
+        unsafe internal FdoIDisposableCollection* GetImpObj()
+        {
+            return (FdoIDisposableCollection*)(UnmanagedObject.ToPointer());
+        }
+       
+        /// <summary>
+        /// Checks in order: a null array, then a negative index, then rank and fit; each failure
+        /// throws a different exception type.
+        /// </summary>
+        void System.Collections.ICollection.CopyTo(System.Array array, int index)
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (index < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            // For example, Count 2 into a 2-slot array works only at index 0, and a zero-length
+            // array always throws.
+            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            {
+               // Assigns through IList so an array whose element type cannot hold the items fails
+               // on assignment.
+               for  (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    ((System.Collections.IList)(array))[(nIdx + index)] =                                     this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+        
+        /// <summary>
+        /// No lock object is exposed; callers must provide their own synchronization.
+        /// </summary>
+        object System.Collections.ICollection.SyncRoot
+        {
+            get
+            {
+                return null;
+            }
+        }
+       
+        bool System.Collections.ICollection.IsSynchronized
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// Reports a variable size, since Add, Insert and Remove change Count.
+        /// </summary>
+        bool System.Collections.IList.IsFixedSize
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+        
+        bool System.Collections.IList.IsReadOnly
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return false;
+            }
+        }
+     
+        /// <summary>
+        /// Values must be Disposable; anything else throws InvalidCastException.
+        /// </summary>
+        int System.Collections.IList.Add(object value)
+        {
+            return Add((Disposable)(value));
+        }
+        
+        /// <summary>
+        /// A non-Disposable argument throws rather than returning false.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        bool System.Collections.IList.Contains(object value)
+        {
+            return Contains((Disposable)(value));
+        }
+        
+        int System.Collections.IList.IndexOf(object value)
+        {
+            return IndexOf((Disposable)(value));
+        }
+        
+        void System.Collections.IList.Insert(int index, object value)
+        {
+            Insert(index, (Disposable)(value));
+        }
+        
+        void System.Collections.IList.Remove(object value)
+        {
+            Remove((Disposable)(value));
+        }
+
+        /// <summary>
+        /// The setter casts to Disposable, so an object of the wrong type throws.
+        /// </summary>
+        object System.Collections.IList.this[int index]
+        {
+            get
+            {
+                return this[index];
+            }
+            set
+            {
+                this[index] = (Disposable)(value);
+            }
+        }
+
+        /// <summary>
+        /// Public constructor, so any caller can wrap an existing native pointer; bAutoDelete
+        /// decides whether disposing releases it.
+        /// </summary>
+        public IDisposableCollection(
+            System.IntPtr unmanagedObj,
+            [MarshalAs(UnmanagedType.I1)] bool bAutoDelete
+            )
+            : base(unmanagedObj, bAutoDelete)
+        { }
+       
+        /// <summary>
+        /// Returns a new enumerator each time, starting before the first element.
+        /// </summary>
+        public override IEnumerator GetEnumerator()
+        {
+            return new Enumerator(this);
+        }
+        
+        /// <summary>
+        /// size is the destination start offset; the array must be one-dimensional with at least
+        /// Count + size slots and size &lt; Length.
+        /// </summary>
+        public void CopyTo(
+            Autodesk.Gis.Runtime.Disposable[] array,
+            int size
+            )
+        {
+            if (null == array)
+            {
+                throw new System.ArgumentNullException();
+            }
+            if (size < 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            {
+                for (int nIdx = 0; (nIdx < Count); nIdx++)
+                {
+                    array[(nIdx + size)] = this[nIdx];
+                }
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Method form of the indexer.
+        /// </summary>
+        public Disposable get_Item(int index)
+        {
+            return this[index];
+        }
+
+        public void set_Item(int index, Disposable value)
+        {
+            this[index] = value;
+        }
+
+        /// <summary>
+        /// Positional enumerator that rereads Count on every step; changing the collection during a
+        /// loop shifts which elements are visited.
+        /// </summary>
+        private class Enumerator : IEnumerator
+        {
+            IDisposableCollection _elements;
+            
+            int _idx;
+            
+            public Enumerator(IDisposableCollection elements
+                )
+            {
+                _elements = elements;
+                // -1 means before the first element.
+                _idx = -1;
+            }
+
+            [return: MarshalAs(UnmanagedType.I1)]
+            public virtual bool MoveNext()
+            {
+                _idx = (_idx + 1);
+                // Returns false once the index reaches Count.
+                return ((_idx < _elements.Count));
+            }
+            
+            public virtual void Reset()
+            {
+                _idx = -1;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using Autodesk.Gis.Common.Xml;
+using Autodesk.Gis.Common.IO.Serialization;
+
+namespace Autodesk.Gis.Fdo
+{
+}

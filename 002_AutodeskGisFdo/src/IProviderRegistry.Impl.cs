@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Fdo
+{
+    /// <summary>
+    /// Internal wrapper that holds the native provider registry handle; ownership follows
+    /// bAutoDelete.
+    /// </summary>
+    internal class  IProviderRegistryImp : Disposable, IProviderRegistry
+    {
+        internal IProviderRegistryImp
+            (
+            System.IntPtr unmanagedObj,
+            [MarshalAs(UnmanagedType.I1)] bool bAutoDelete
+            )
+            : base(unmanagedObj, bAutoDelete)
+        { }
+        /// <summary>
+        /// Qualified with global:: to pick the native registry type rather than the managed
+        /// interface of the same name.
+        /// </summary>
+        unsafe internal global::IProviderRegistry* GetImpObj()
+        {
+            return (global::IProviderRegistry*)(UnmanagedObject.ToPointer());
+        }
+    }
+}

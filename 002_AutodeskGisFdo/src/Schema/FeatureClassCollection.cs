@@ -1,0 +1,214 @@
+using System;
+using Autodesk.Gis.Fdo.Geometries;
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Fdo.Commands;
+using Autodesk.Gis.Fdo.Commands.Feature;
+using Autodesk.Gis.Fdo.Commands.DataStore;
+using Autodesk.Gis.Fdo.Commands.Locking;
+using Autodesk.Gis.Fdo.Commands.Schema;
+using Autodesk.Gis.Fdo.Commands.SpatialContext;
+
+namespace Autodesk.Gis.Fdo.Schema
+{
+	public sealed partial class FeatureClassCollection : Autodesk.Gis.Runtime.Disposable, System.Collections.IList 
+	{
+		internal unsafe FdoFeatureClassCollection* GetImpObj()
+    	{
+    		System.IntPtr ptr = UnmanagedObject;
+    		return (FdoFeatureClassCollection*) ptr.ToPointer( );
+    	}
+
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException();
+			}
+
+			if (index < 0)
+			{
+				throw new System.ArgumentOutOfRangeException();
+			}
+
+			// The index must fall inside the array and leave room for every element. With 3 items
+			// and a 5-slot array, index 2 fits and index 3 throws. A zero-length array always
+			// throws.
+			if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length) )
+			{
+				for (int i = 0; i < Count; i++)
+					((System.Collections.IList)array)[i + index] = (FeatureClass)this[i];
+			}
+			else
+			{
+				throw new System.ArgumentException();
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				// No sync object is exposed; callers must coordinate access themselves.
+				return null;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				return false;
+			}
+		}
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		int System.Collections.IList.Add(object value)
+		{
+			// A value that is not a FeatureClass throws InvalidCastException.
+			return Add((FeatureClass)value);
+		}
+
+		bool System.Collections.IList.Contains(object value)
+		{
+			return Contains((FeatureClass)value);
+		}
+
+		int System.Collections.IList.IndexOf(object value)
+		{
+			return IndexOf((FeatureClass)value);
+		}
+
+		void System.Collections.IList.Insert(int index, object value)
+		{
+			Insert(index, (FeatureClass)value);
+		}
+
+		void System.Collections.IList.Remove(object value)
+		{
+			Remove((FeatureClass)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				return this[index];
+			}
+
+			set
+			{
+				this[index] = (FeatureClass)value;
+			}
+		}
+
+		public FeatureClassCollection(IntPtr unmanaged, bool autoDelete)
+			: base(unmanaged, autoDelete) 
+		{
+		}
+		
+		public sealed override System.Collections.IEnumerator GetEnumerator()
+		{
+			return new Enumerator(this);
+		}
+
+
+		/// <summary>
+		/// Copy the contents of the collection to an array
+		/// </summary>
+		/// <param name="array">Destination array</param>
+		/// <param name="size">Starting position in destination</param>
+        public void CopyTo(FeatureClass[] array, int size)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException();
+			}
+
+			if (size < 0)
+			{
+				throw new System.ArgumentOutOfRangeException();
+			}
+
+			// size is the start offset, with the same bounds rule as the non-generic CopyTo.
+			if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+			{
+				for (int i = 0; i < Count; i++)
+					array[i + size] = (FeatureClass)this[i];
+			}
+			else
+			{
+				throw new System.ArgumentException();
+			}
+		}
+
+
+		/// <summary>
+		/// Gets a single member of the collection
+		/// </summary>
+		/// <param name="index">Index of value to look up</param>
+		/// <returns>Element at index</returns>
+		public FeatureClass get_Item(int index)
+		{
+			return this[index];		
+		}
+
+        /// <summary>
+		/// Sets a single member of the collection
+		/// </summary>
+		/// <param name="index">Index of value to look up</param>
+		public void set_Item(int index, FeatureClass value)
+		{
+			this[index] = value;		
+		}
+
+		/// <summary>
+		/// Disposes this object
+		/// </summary>
+		public void FinalizeNow( )
+        {
+            GC.SuppressFinalize( this );
+            Finalize();
+        }
+
+        private partial class Enumerator : System.Collections.IEnumerator
+		{
+			private FeatureClassCollection m_pCol;
+			private int m_nIdx;
+
+			public Enumerator(FeatureClassCollection elements)
+			{
+				m_pCol = elements;
+                m_nIdx = -1;
+			}
+
+			public virtual bool MoveNext()
+			{
+				m_nIdx++;
+				// Count is re-read each step, so changes during enumeration shift where it ends.
+				return (m_nIdx < m_pCol.Count);
+			}
+
+			public virtual void Reset()
+			{
+				m_nIdx = -1;
+			}
+
+		}		
+    }
+
+} //namespace Autodesk.Gis.Fdo.Schema

@@ -1,0 +1,5 @@
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Fdo
+{
+}

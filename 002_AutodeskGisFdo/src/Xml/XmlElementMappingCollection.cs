@@ -1,0 +1,227 @@
+using System;
+using Autodesk.Gis.Fdo.Geometries;
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Fdo.Schema;
+using Autodesk.Gis.Fdo.Commands;
+using Autodesk.Gis.Fdo.Commands.Feature;
+using Autodesk.Gis.Fdo.Commands.DataStore;
+using Autodesk.Gis.Fdo.Commands.Locking;
+using Autodesk.Gis.Fdo.Commands.Schema;
+using Autodesk.Gis.Fdo.Commands.SpatialContext;
+using Autodesk.Gis.Fdo.Connections;
+
+namespace Autodesk.Gis.Fdo.Xml
+{
+    /// <summary>
+    /// 
+	/// The XmlElementMappingCollection class is a specialized collection of XmlElementMapping objects.
+    /// </summary>
+    public sealed partial class XmlElementMappingCollection : Autodesk.Gis.Runtime.Disposable, System.Collections.IList
+	{
+		/// <summary>
+		/// Wraps an existing native collection; autoDelete says whether disposing this wrapper also
+		/// releases the native object.
+		/// </summary>
+		internal XmlElementMappingCollection(IntPtr unmanaged, bool autoDelete)
+			: base(unmanaged, autoDelete) 
+		{
+
+		}
+
+		internal unsafe FdoXmlElementMappingCollection* GetImpObj()
+		{
+			System.IntPtr ptr = UnmanagedObject;
+			return (FdoXmlElementMappingCollection*) ptr.ToPointer( );
+		}
+
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException();
+			}
+
+			if (index < 0)
+			{
+				throw new System.ArgumentOutOfRangeException();
+			}
+
+			// The index must fall inside the array and leave room for every element. With 3 items
+			// and a 5-slot array, index 2 fits but index 3 throws. A zero-length array always
+			// throws, even for an empty collection.
+			if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length) )
+			{
+				for (int i = 0; i < Count; i++)
+					((System.Collections.IList)array)[i + index] = (XmlElementMapping)this[i];
+			}
+			else
+			{
+				throw new System.ArgumentException();
+			}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get
+			{
+				// No sync object is exposed; callers must coordinate concurrent access themselves.
+				return null;
+			}
+		}
+
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			get
+			{
+				return false;
+			}
+		}
+		bool System.Collections.IList.IsFixedSize
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool System.Collections.IList.IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		int System.Collections.IList.Add(object value)
+		{
+			// The cast throws InvalidCastException for values of any other type.
+			return Add((XmlElementMapping)value);
+		}
+
+		bool System.Collections.IList.Contains(object value)
+		{
+			return Contains((XmlElementMapping)value);
+		}
+
+		int System.Collections.IList.IndexOf(object value)
+		{
+			return IndexOf((XmlElementMapping)value);
+		}
+
+		void System.Collections.IList.Insert(int index, object value)
+		{
+			Insert(index, (XmlElementMapping)value);
+		}
+
+		void System.Collections.IList.Remove(object value)
+		{
+			Remove((XmlElementMapping)value);
+		}
+
+		object System.Collections.IList.this[int index]
+		{
+			get
+			{
+				return this[index];
+			}
+
+			set
+			{
+				this[index] = (XmlElementMapping)value;
+			}
+		}
+
+		public sealed override System.Collections.IEnumerator GetEnumerator()
+		{
+			return new Enumerator(this);
+		}
+
+
+		/// <summary>
+		/// Copy the contents of the collection to an array
+		/// </summary>
+		/// <param name="array">Destination array</param>
+		/// <param name="size">Starting position in destination</param>
+        public void CopyTo(XmlElementMapping[] array, int size)
+		{
+			if (null == array)
+			{
+				throw new System.ArgumentNullException();
+			}
+
+			if (size < 0)
+			{
+				throw new System.ArgumentOutOfRangeException();
+			}
+
+			// size is the start offset, with the same bounds rule as the non-generic CopyTo.
+			if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+			{
+				for (int i = 0; i < Count; i++)
+					array[i + size] = (XmlElementMapping)this[i];
+			}
+			else
+			{
+				throw new System.ArgumentException();
+			}
+		}
+
+
+		/// <summary>
+		/// Gets a single member of the collection
+		/// </summary>
+		/// <param name="index">Index of value to look up</param>
+		/// <returns>Element at index</returns>
+		public XmlElementMapping get_Item(int index)
+		{
+			return this[index];		
+		}
+
+        /// <summary>
+		/// Sets a single member of the collection
+		/// </summary>
+		/// <param name="index">Index of value to look up</param>
+		public void set_Item(int index, XmlElementMapping value)
+		{
+			this[index] = value;		
+		}
+
+        /// <summary>
+        /// Suppresses the GC finalizer before finalizing now, so the native release does not run a
+        /// second time later.
+        /// </summary>
+        public void FinalizeNow( )
+        {
+            GC.SuppressFinalize( this );
+            Finalize();
+        }
+
+        private partial class Enumerator : System.Collections.IEnumerator
+		{
+			private XmlElementMappingCollection m_pCol;
+			private int m_nIdx;
+
+			public Enumerator(XmlElementMappingCollection elements)
+			{
+				m_pCol = elements;
+                // Starts before the first element, so MoveNext comes first.
+                m_nIdx = -1;
+			}
+
+			public virtual bool MoveNext()
+			{
+				m_nIdx++;
+				// Count is re-read each step, so changes made during enumeration shift where it
+				// ends.
+				return (m_nIdx < m_pCol.Count);
+			}
+
+			public virtual void Reset()
+			{
+				m_nIdx = -1;
+			}
+
+		}		
+    }
+
+} //namespace Autodesk.Gis.Fdo.Xml

@@ -1,0 +1,59 @@
+using System;
+using Autodesk.Gis.Fdo.Geometries;
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Fdo.Schema;
+using Autodesk.Gis.Fdo.Commands;
+using Autodesk.Gis.Fdo.Commands.Feature;
+using Autodesk.Gis.Fdo.Commands.DataStore;
+using Autodesk.Gis.Fdo.Commands.Locking;
+using Autodesk.Gis.Fdo.Commands.Schema;
+using Autodesk.Gis.Fdo.Commands.SpatialContext;
+using Autodesk.Gis.Fdo.Connections;
+
+namespace Autodesk.Gis.Fdo.Xml
+{
+    /// <summary>
+    /// 
+    /// XmlFeatureHandler is the base class for the XmlFeatureReader class.
+    /// </summary>		
+	public partial class XmlFeatureHandler : Autodesk.Gis.Runtime.Disposable
+    {
+		internal XmlFeatureHandler(IntPtr unmanaged, bool autoDelete)
+			: base(unmanaged, autoDelete) 
+		{
+		}
+    	internal unsafe FdoXmlFeatureHandler* GetImpObj()
+    	{
+    		System.IntPtr ptr = UnmanagedObject;
+    		return (FdoXmlFeatureHandler*) ptr.ToPointer( );
+    	}
+    
+		/// <summary>
+		/// Runs the native destructor only once, guarded by Disposed, whether disposing is true or
+		/// false.
+		/// </summary>
+		protected override unsafe void Dispose(bool disposing)
+		{
+			if (!this.Disposed)
+			{ 
+                FdoXmlFeatureHandler* mgSelf = GetImpObj();
+
+                // The native object is destroyed before the pointer is detached; after this,
+                // GetImpObj must not be used.
+                FdoXmlFeatureHandler_Dtor( mgSelf );
+
+                //detach variable from underlying UnmanagedObject pointer                
+                Detach();
+            }
+        }
+
+        /// <summary>
+		/// Disposes this object
+		/// </summary>
+		public void FinalizeNow( )
+        {
+            GC.SuppressFinalize( this );
+            Finalize();
+        }
+	}
+} //namespace Autodesk.Gis.Fdo.Xml

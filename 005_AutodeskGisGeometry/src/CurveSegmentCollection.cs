@@ -1,0 +1,283 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Geometry
+{
+	/// <summary>
+	///      <para>Autodesk.Gis.Geometry.CurveSegmentCollection wraps an unmanaged GisCurveSegmentCollection instance, which is a strongly typed container of ICurveSegmentAbstract instances.</para>
+	/// </summary>
+	public sealed partial class CurveSegmentCollection : Disposable, IList
+	{
+		/// <summary>
+		/// Autodesk.Gis.Geometry.CurveSegmentCollection.Enumerator for IEnumerator
+		/// </summary>
+		/// <param> col: Autodesk.Gis.Geometry.CurveSegmentCollection </param>
+		/// <returns>
+		///      none
+		/// </returns>
+		private class Enumerator : IEnumerator
+		{
+			/// <summary>
+			/// The enumerator reads Count from the live collection, so items added or removed
+			/// during enumeration change where it stops.
+			/// </summary>
+			private CurveSegmentCollection m_pCol;
+			private int m_nIdx;
+
+			public Enumerator(CurveSegmentCollection col)
+			{
+				m_pCol = col;
+				// The position starts one before the first element, so the first MoveNext lands on
+				// index 0.
+				m_nIdx = -1;
+			}
+
+			public virtual bool MoveNext()
+			{
+				// The index keeps growing on repeated calls past the end, and MoveNext keeps
+				// returning false.
+				m_nIdx++;
+
+				return (m_nIdx < m_pCol.Count);
+			}
+
+			/// <summary>
+			/// Resetting to -1 restarts the enumeration from the first element.
+			/// </summary>
+			public virtual void Reset()
+			{
+				m_nIdx = -1;
+			}
+		};
+
+		/// <summary>
+		///      <para> Constructs a managed Autodesk.Gis.Geometry.CurveSegmentCollection object based on a unmanaged Autodesk.Gis.Geometry.CurveSegmentCollection instance.</para>
+		/// </summary>
+		/// <param name="unmanaged"> The pointer to the unmanaged Autodesk.Gis.Geometry.CurveSegmentCollection instance.</param>
+		/// <param name="autoDelete"> An option for setting the delete responsibility. true for managed code to delete the unamaged Autodesk.Gis.Geometry.CurveSegmentCollection instance being wrapped; false otherwise.</param>
+		/// <returns>
+		///      <para>none</para>
+		/// </returns>
+		public CurveSegmentCollection(System.IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
+		{
+		}
+
+
+		/// <summary>
+		///      <para>Gets the unmanaged implementation object.</para>
+		/// </summary>
+		/// <returns>
+		///      <para>Returns the pointer to the unmanaged GisCurveSegmentCollection instance.</para>
+		/// </returns>
+		unsafe internal GisCurveSegmentCollection* GetImpObj()
+		{
+			// The pointer is valid only while this collection still holds its native container.
+			IntPtr p = base.UnmanagedObject;
+
+			return (GisCurveSegmentCollection*) p.ToPointer();
+		}
+
+		/// <summary>
+		///      <para>The Autodesk.Gis.Geometry.CurveSegmentCollection.ICollection.CopyTo method copies the elements of a Autodesk.Gis.Geometry.CurveSegmentCollection to an array.</para>
+		/// </summary>
+		/// <param name="array"> The destination array into which elements from the collection are copied.</param>
+		/// <param name="index"> The zero based index in the array where the copying starts.</param>
+		/// <returns>
+		///      Nothing
+		/// </returns>
+		void ICollection.CopyTo(Array array, int index)
+		{
+			// A null destination is rejected before any element is read.
+			if (null == array) throw new ArgumentNullException();
+
+			if (0 > index) throw new ArgumentOutOfRangeException();
+
+			// The array must be one-dimensional, and the start must be inside it even when the
+			// collection is empty. For example, with Count 3 and Length 5, index 2 fits, while
+			// index 3 throws because 3+3 exceeds 5. An empty collection copied at index == Length
+			// also throws.
+			if (1 == array.Rank && index < array.Length && index+Count <= array.Length) 
+			{
+				int i = 0;
+				// With Count 0 the do-while would still run once, so this guard keeps it from
+				// reading element 0.
+				if (0 < Count)
+				{
+					
+					// Elements go through IList so that any single-dimension array type accepts
+					// them. A mismatched element type surfaces as an exception from the array.
+					do 
+					{
+						((IList)array)[i+index] = (ICurveSegmentAbstract)this[i];
+						i++; 
+					} while (i < Count);
+				}
+			}
+			else {
+				throw new ArgumentException();
+			}
+		}
+
+		object ICollection.SyncRoot
+		{
+			get 
+			{
+				// Callers that lock on SyncRoot receive null here, so this collection provides no
+				// lock object.
+				return null;
+			}
+		}
+
+		bool ICollection.IsSynchronized
+		{
+			get 
+			{
+				return false;
+			}
+		}
+
+		bool IList.IsFixedSize
+		{
+			get 
+			{
+				return false;
+			}
+		}
+
+		bool IList.IsReadOnly
+		{
+			get 
+			{
+				return false;
+			}
+		}
+
+		int IList.Add(object value)
+		{
+			// The cast throws InvalidCastException for values that are not ICurveSegmentAbstract.
+			// A null value passes the cast unchanged.
+			return Add((ICurveSegmentAbstract)value);
+		}
+
+		bool IList.Contains(object value)
+		{
+			return Contains((ICurveSegmentAbstract) value);
+		}
+
+		int IList.IndexOf(object value)
+		{
+			return IndexOf((ICurveSegmentAbstract) value);
+		}
+
+		void IList.Insert(int index, object value)
+		{
+			Insert(index, (ICurveSegmentAbstract) value);
+		}
+
+		void IList.Remove(object value)
+		{
+			Remove((ICurveSegmentAbstract) value);
+		}
+
+		object IList.this[int index]
+		{
+			get 
+			{
+				return (ICurveSegmentAbstract)this[index];
+			}
+			set 
+			{
+				this[index] = (ICurveSegmentAbstract)value;
+			}
+		}
+
+		/// <summary>
+		///      <para> Gets an IEnumerator instance to iterate the Autodesk.Gis.Geometry.CurveSegmentCollection's elements.</para>
+		/// </summary>
+		/// <returns>
+		///      Returns the IEnumerator instance for this CurveSegmentCollection container.
+		/// </returns>
+		public override IEnumerator GetEnumerator()
+		{
+			// Each call creates a fresh enumerator positioned before the first element.
+			return new Enumerator(this);
+		}
+
+		/// <summary>
+		///      <para>The Autodesk.Gis.Geometry.CurveSegmentCollection.CopyTo() method copies the elements of strongly typed container.</para>
+		/// </summary>
+		/// <param name="array"> A Array of object that is the destination of the elements copied from the current List<>.</param>
+		/// <param name="startAt">the zero based index in the array where the copying starts.</param>
+		/// <returns>
+		///      <para>*</para>
+		/// </returns>
+		public void CopyTo(ICurveSegmentAbstract[] array, int startAt)
+		{
+			if (null == array) throw new ArgumentNullException();
+
+			if (0 > startAt) throw new ArgumentOutOfRangeException();
+
+			// These are the same bounds as the untyped CopyTo: a one-dimensional array, a start
+			// inside the array, and room for all Count elements.
+			if (1 == array.Rank && startAt < array.Length && Count + startAt <= array.Length) 
+			{
+				int i = 0;
+				// This guard prevents the single forced pass of the do-while when the collection
+				// is empty.
+				if (0 < Count)
+				{
+					
+					do 
+					{
+						array[i+startAt] = (ICurveSegmentAbstract)this[i];
+						i++; 
+					} while (i < Count);
+				}
+			}
+			else {
+				throw new ArgumentException();
+			}
+		}
+
+		/// <summary>
+		///      <para>Gets the Autodesk.Gis.Geometry.CurveSegmentCollection's element value by index as indexer.</para>
+		/// </summary>
+		
+		/// <param name="index">the index</param>
+		/// <returns>
+		///      <para>Autodesk.Gis.Geometry.ICurveSegmentAbstract</para>
+		/// </returns>	
+		public ICurveSegmentAbstract  get_Item(System.Int32 index)
+		{
+			return (ICurveSegmentAbstract)this[index];
+		}
+
+		/// <summary>
+		///      <para>Sets the Autodesk.Gis.Geometry.CurveSegmentCollection's element value by index as indexer.</para>
+		/// </summary>
+		
+		/// <param name="index">the index</param>
+		/// <param name="value">the value</param>
+		/// <returns>
+		///      <para>none</para>
+		/// </returns>	
+		public void set_Item(System.Int32 index, ICurveSegmentAbstract  value)
+		{
+			this[index] = value;
+		}
+		
+		/// <summary>
+		/// Releases the native container now through the finalizer, and prevents a second
+		/// finalization afterwards.
+		/// </summary>
+		public void ReleaseCurveSegmentCollection()
+		{
+			System.GC.SuppressFinalize(this);
+			// The reflection call dispatches to the overriding finalizer, not to object's empty
+			// one.
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	};
+}

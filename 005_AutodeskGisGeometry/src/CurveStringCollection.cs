@@ -1,0 +1,268 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Geometry
+{
+	/// <summary>
+	///      <para>Autodesk.Gis.Geometry.CurveStringCollection wraps an unmanaged GisCurveStringCollection instance, which is a strongly typed container of ICurveString instances.</para>
+	/// </summary>
+	public sealed partial class CurveStringCollection : Disposable, IList
+	{
+		/// <summary>
+		/// Autodesk.Gis.Geometry.CurveStringCollection.Enumerator for IEnumerator
+		/// </summary>
+		/// <param> col: Autodesk.Gis.Geometry.CurveStringCollection </param>
+		/// <returns>
+		///      none
+		/// </returns>
+		private class Enumerator : IEnumerator
+		{
+			/// <summary>
+			/// Count is read live from the collection, so edits during enumeration change where it
+			/// stops.
+			/// </summary>
+			private CurveStringCollection m_pCol;
+			private int m_nIdx;
+
+			public Enumerator(CurveStringCollection col)
+			{
+				m_pCol = col;
+				// The position starts before the first element.
+				m_nIdx = -1;
+			}
+
+			public virtual bool MoveNext()
+			{
+				m_nIdx++;
+
+				return (m_nIdx < m_pCol.Count);
+			}
+
+			public virtual void Reset()
+			{
+				m_nIdx = -1;
+			}
+		};
+
+		/// <summary>
+		///      <para> Constructs a managed Autodesk.Gis.Geometry.CurveStringCollection object based on a unmanaged Autodesk.Gis.Geometry.CurveStringCollection instance.</para>
+		/// </summary>
+		/// <param name="unmanaged"> The pointer to the unmanaged Autodesk.Gis.Geometry.CurveStringCollection instance.</param>
+		/// <param name="autoDelete"> An option for setting the delete responsibility. true for managed code to delete the unamaged Autodesk.Gis.Geometry.CurveStringCollection instance being wrapped; false otherwise.</param>
+		/// <returns>
+		///      <para>none</para>
+		/// </returns>
+		public CurveStringCollection(System.IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
+		{
+		}
+
+
+		/// <summary>
+		///      <para>Gets the unmanaged implementation object.</para>
+		/// </summary>
+		/// <returns>
+		///      <para>Returns the pointer to the unmanaged GisCurveStringCollection instance.</para>
+		/// </returns>
+		unsafe internal GisCurveStringCollection* GetImpObj()
+		{
+			// The pointer is valid only while this collection holds its native container.
+			IntPtr p = base.UnmanagedObject;
+
+			return (GisCurveStringCollection*) p.ToPointer();
+		}
+
+		/// <summary>
+		///      <para>The Autodesk.Gis.Geometry.CurveStringCollection.ICollection.CopyTo method copies the elements of a Autodesk.Gis.Geometry.CurveStringCollection to an array.</para>
+		/// </summary>
+		/// <param name="array"> The destination array into which elements from the collection are copied.</param>
+		/// <param name="index"> The zero based index in the array where the copying starts.</param>
+		/// <returns>
+		///      Nothing
+		/// </returns>
+		void ICollection.CopyTo(Array array, int index)
+		{
+			// A null array is rejected before any other check.
+			if (null == array) throw new ArgumentNullException();
+
+			if (0 > index) throw new ArgumentOutOfRangeException();
+
+			// The array must be one-dimensional with the start inside it. For example, Count 2
+			// into Length 3 fits at index 1 but not at index 2. An empty collection still throws
+			// when index equals Length.
+			if (1 == array.Rank && index < array.Length && index+Count <= array.Length) 
+			{
+				int i = 0;
+				// Without this guard the do-while would read element 0 of an empty collection.
+				if (0 < Count)
+				{
+					
+					do 
+					{
+						((IList)array)[i+index] = (ICurveString)this[i];
+						i++; 
+					} while (i < Count);
+				}
+			}
+			else {
+				throw new ArgumentException();
+			}
+		}
+
+		object ICollection.SyncRoot
+		{
+			get 
+			{
+				// SyncRoot returns null, so there is no lock object to use.
+				return null;
+			}
+		}
+
+		bool ICollection.IsSynchronized
+		{
+			get 
+			{
+				return false;
+			}
+		}
+
+		bool IList.IsFixedSize
+		{
+			get 
+			{
+				return false;
+			}
+		}
+
+		bool IList.IsReadOnly
+		{
+			get 
+			{
+				return false;
+			}
+		}
+
+		int IList.Add(object value)
+		{
+			// A value that is not ICurveString throws InvalidCastException, while null passes the
+			// cast.
+			return Add((ICurveString)value);
+		}
+
+		bool IList.Contains(object value)
+		{
+			return Contains((ICurveString) value);
+		}
+
+		int IList.IndexOf(object value)
+		{
+			return IndexOf((ICurveString) value);
+		}
+
+		void IList.Insert(int index, object value)
+		{
+			Insert(index, (ICurveString) value);
+		}
+
+		void IList.Remove(object value)
+		{
+			Remove((ICurveString) value);
+		}
+
+		object IList.this[int index]
+		{
+			get 
+			{
+				return (ICurveString)this[index];
+			}
+			set 
+			{
+				this[index] = (ICurveString)value;
+			}
+		}
+
+		/// <summary>
+		///      <para> Gets an IEnumerator instance to iterate the Autodesk.Gis.Geometry.CurveStringCollection's elements.</para>
+		/// </summary>
+		/// <returns>
+		///      Returns the IEnumerator instance for this CurveStringCollection container.
+		/// </returns>
+		public override IEnumerator GetEnumerator()
+		{
+			// Each call returns a new enumerator positioned before the first element.
+			return new Enumerator(this);
+		}
+
+		/// <summary>
+		///      <para>The Autodesk.Gis.Geometry.CurveStringCollection.CopyTo() method copies the elements of strongly typed container.</para>
+		/// </summary>
+		/// <param name="array"> A Array of object that is the destination of the elements copied from the current List<>.</param>
+		/// <param name="startAt">the zero based index in the array where the copying starts.</param>
+		/// <returns>
+		///      <para>*</para>
+		/// </returns>
+		public void CopyTo(ICurveString[] array, int startAt)
+		{
+			if (null == array) throw new ArgumentNullException();
+
+			if (0 > startAt) throw new ArgumentOutOfRangeException();
+
+			// These are the same bounds as the untyped CopyTo.
+			if (1 == array.Rank && startAt < array.Length && Count + startAt <= array.Length) 
+			{
+				int i = 0;
+				// This guard prevents the do-while's first pass on an empty collection.
+				if (0 < Count)
+				{
+					
+					do 
+					{
+						array[i+startAt] = (ICurveString)this[i];
+						i++; 
+					} while (i < Count);
+				}
+			}
+			else {
+				throw new ArgumentException();
+			}
+		}
+
+		/// <summary>
+		///      <para>Gets the Autodesk.Gis.Geometry.CurveStringCollection's element value by index as indexer.</para>
+		/// </summary>
+		
+		/// <param name="index">the index</param>
+		/// <returns>
+		///      <para>Autodesk.Gis.Geometry.ICurveString</para>
+		/// </returns>	
+		public ICurveString  get_Item(System.Int32 index)
+		{
+			return (ICurveString)this[index];
+		}
+
+		/// <summary>
+		///      <para>Sets the Autodesk.Gis.Geometry.CurveStringCollection's element value by index as indexer.</para>
+		/// </summary>
+		
+		/// <param name="index">the index</param>
+		/// <param name="value">the value</param>
+		/// <returns>
+		///      <para>none</para>
+		/// </returns>	
+		public void set_Item(System.Int32 index, ICurveString  value)
+		{
+			this[index] = value;
+		}
+		
+		/// <summary>
+		/// Releases the native container immediately and prevents a second finalization.
+		/// </summary>
+		public void ReleaseCurveStringCollection()
+		{
+			System.GC.SuppressFinalize(this);
+			// The reflection call dispatches to the overriding finalizer.
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	};
+}

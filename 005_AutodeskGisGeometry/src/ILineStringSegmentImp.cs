@@ -1,0 +1,52 @@
+using System;
+
+namespace Autodesk.Gis.Geometry
+{
+    internal class ILineStringSegmentImp : ICurveSegmentAbstractImp, ILineStringSegment
+    {
+        #region Constructors
+        //
+        // Initializes a new instance of the LineStringSegmentImp class.
+        // BY DESIGN: This constructor should only be called internally by
+        //              this library and passed to C# user.
+        //
+        public ILineStringSegmentImp(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
+        {
+        }
+        #endregion
+
+        #region Internal Methods
+        //
+        // Get the concrete implementation object (native) of this instance.
+        // BY DESIGN: This method should only be called internally by
+        //              this library and C# user SHOULD NOT call it.
+        //
+        internal unsafe GisILineStringSegment* GetImpObj()
+        {
+            // The pointer is valid only while UnmanagedObject still refers to a live native
+            // object.
+            IntPtr p = UnmanagedObject;
+            return (GisILineStringSegment*)p.ToPointer();
+        }
+        #endregion
+
+        #region C# Dispose Pattern Implementations
+        /// <summary>
+        /// Suppressing finalization before Dispose keeps the finalizer from releasing the native
+        /// object a second time.
+        /// </summary>
+        public void Destroy()
+        {
+            GC.SuppressFinalize(this);
+            Dispose();
+        }
+        /// <summary>
+        /// The finalizer releases the native object through Dispose when Destroy was never called.
+        /// </summary>
+        ~ILineStringSegmentImp()
+        {
+            Dispose();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Geometry
+{
+    /// <summary>
+    /// Wrapper for a native multi-curve string aggregate. Ownership follows the autoDelete flag.
+    /// </summary>
+    internal class IMultiCurveStringImp : IGeometricAggregateAbstractImp, IMultiCurveString
+    {
+        #region Constructors
+        //
+        // Initializes a new instance of the MultiCurveStringImp class.
+        // BY DESIGN: This constructor should only be called internally by
+        //              this library and passed to C# user.
+        //
+        public IMultiCurveStringImp(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
+        {
+        }
+        #endregion
+
+        #region Internal Methods
+        //
+        // Get the concrete implementation object (native) of this instance.
+        // BY DESIGN: This method should only be called internally by
+        //              this library and C# user SHOULD NOT call it.
+        //
+        internal unsafe GisIMultiCurveString* GetImpObj()
+        {
+            // The pointer is valid only while UnmanagedObject still refers to a live native
+            // object.
+            IntPtr p = UnmanagedObject;
+            return (GisIMultiCurveString*)p.ToPointer();
+        }
+        #endregion
+
+        #region C# Dispose Pattern Implementations
+        /// <summary>
+        /// Suppressing finalization before Dispose keeps the finalizer from releasing the native
+        /// object again.
+        /// </summary>
+        public void Destroy()
+        {
+            GC.SuppressFinalize(this);
+            Dispose();
+        }
+        /// <summary>
+        /// The finalizer releases the native object through Dispose when Destroy was never called.
+        /// </summary>
+        ~IMultiCurveStringImp()
+        {
+            Dispose();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+
+namespace Autodesk.Gis.Geometry
+{
+    /// <summary>
+    /// Wrapper for a native polygon surface. Ownership follows the autoDelete flag passed to the
+    /// base.
+    /// </summary>
+    public class IPolygonImp : ISurfaceAbstractImp, IPolygon
+    {
+        #region Constructors
+        //
+        // Initializes a new instance of the PolygonImp class.
+        // BY DESIGN: This constructor should only be called internally by
+        //              this library and passed to C# user.
+        //
+        public IPolygonImp(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
+        {
+
+        }
+        #endregion
+
+        #region Internal Methods
+        //
+        // Get the concrete implementation object (native) of this instance.
+        // BY DESIGN: This method should only be called internally by
+        //              this library and C# user SHOULD NOT call it.
+        //
+        internal unsafe GisIPolygon* GetImpObj()
+        {
+            // The pointer is valid only while UnmanagedObject still refers to a live native
+            // object.
+            IntPtr p = UnmanagedObject;
+            return (GisIPolygon*)p.ToPointer();
+        }
+        #endregion
+
+        #region C# Dispose Pattern Implementations
+        /// <summary>
+        /// This only suppresses finalization. It does not call Dispose.
+        /// </summary>
+        public void Destroy()
+        {
+            GC.SuppressFinalize(this);
+        }
+        ~IPolygonImp()
+        {
+        }
+        #endregion
+    }
+}

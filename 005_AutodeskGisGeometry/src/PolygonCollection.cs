@@ -1,0 +1,215 @@
+using System;
+using System.Collections;
+
+namespace Autodesk.Gis.Geometry
+{
+    public sealed partial class PolygonCollection : Runtime.Disposable, IList
+    {
+        #region Methods
+
+        //
+        // Initializes a new instance of the PolygonCollection class.
+        // BY DESIGN: This constructor should only be called internally by
+        //              this library and passed to C# user.
+        //
+        public PolygonCollection(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
+        {
+
+        }
+
+        //
+        // Get the concrete implementation object (native) of this instance.
+        // BY DESIGN: This method should only be called internally by
+        //              this library and C# user SHOULD NOT call it.
+        //
+        internal unsafe GisPolygonCollection* GetImpObj()
+        {
+            IntPtr p = UnmanagedObject;
+            return (GisPolygonCollection*)p.ToPointer();
+        }
+
+        #endregion
+
+        #region Implementation of ICollection
+
+        /// <summary>
+        /// Copies every item into a one-dimensional array starting at index. Empty collection:
+        /// nothing is written, but index must still be below array.Length.
+        /// </summary>
+        void ICollection.CopyTo(Array array, int index)
+        {
+            if (null == array)
+            {
+                throw new ArgumentNullException();
+            }
+            if (index < 0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            // The target needs room for Count items from index on. With Count 3 and length 3, only
+            // index 0 fits. Index 1 throws (1+3=4).
+            if (array.Rank == 1 && index < array.Length && (index + Count) <= array.Length)
+            {
+                int i = 0;
+                if (0 < Count)
+                {
+                    do
+                    {
+                        array.SetValue(this[i], i + index);
+                        i++;
+                    } while (i < Count);
+                }
+            }
+            else
+            {
+                throw new ArgumentException();
+            }
+        }
+        /// <summary>
+        /// This returns null, so callers cannot lock on SyncRoot to serialize access.
+        /// </summary>
+        object ICollection.SyncRoot
+        {
+            get
+            {
+                return null;
+            }
+        }
+        bool ICollection.IsSynchronized => false;
+
+        #endregion
+
+        #region Implementation of IList
+
+        bool IList.IsFixedSize => false;
+        bool IList.IsReadOnly => false;
+        /// <summary>
+        /// The casts in these IList members throw InvalidCastException for a non-IPolygon value. A
+        /// null value passes the cast.
+        /// </summary>
+        int IList.Add(object value)
+        {
+            return Add((IPolygon)value);
+        }
+        bool IList.Contains(object value)
+        {
+            return Contains((IPolygon)value);
+        }
+        int IList.IndexOf(object value)
+        {
+            return IndexOf((IPolygon)value);
+        }
+        void IList.Insert(int index, object value)
+        {
+            Insert(index, (IPolygon)value);
+        }
+        void IList.Remove(object value)
+        {
+            Remove((IPolygon)value);
+        }
+        object IList.this[int index]
+        {
+            get
+            {
+                return this[index];
+            }
+            set
+            {
+                this[index] = (IPolygon)value;
+            }
+        }
+
+        #endregion
+
+        #region Implementation of IEnumerable
+
+        public override IEnumerator GetEnumerator()
+        {
+            return new Enumerator(this);
+        }
+        private partial class Enumerator : IEnumerator
+        {
+            public Enumerator(PolygonCollection col)
+            {
+                m_pCol = col;
+                // Starts before the first item, so the first MoveNext lands on index 0.
+                m_nIdx = -1;
+            }
+            public virtual bool MoveNext()
+            {
+                // Count is read on every call, so items added during enumeration are still
+                // visited.
+                return (++m_nIdx < m_pCol.Count);
+            }
+            public virtual void Reset()
+            {
+                m_nIdx = -1;
+            }
+            private PolygonCollection m_pCol;
+            private int m_nIdx;
+        }
+
+        #endregion
+
+        #region non-standard methods (added for convenience with C#)
+
+        /// <summary>
+        /// Typed form of the ICollection copy with the same rules. startAt must be below
+        /// array.Length and leave room for Count items.
+        /// </summary>
+        public void CopyTo(IPolygon[] array, int startAt)
+        {
+            if (null == array)
+            {
+                throw new ArgumentNullException();
+            }
+            if (startAt < 0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            if (array.Rank == 1 && startAt < array.Length && ((Count + startAt) <= array.Length))
+            {
+                int i = 0;
+                if (0 < Count)
+                {
+                    do
+                    {
+                        array.SetValue(this[i], i + startAt);
+                        i++;
+                    } while (i < Count);
+                }
+            }
+            else
+            {
+                throw new ArgumentException();
+            }
+        }
+        public IPolygon this[int index]
+        {
+            get
+            {
+                return this[index];
+            }
+            set
+            {
+                this[index] = value;
+            }
+        }
+
+        #endregion
+
+        #region C# Dispose Pattern Implementations
+
+        /// <summary>
+        /// This only suppresses finalization. It does not call Dispose.
+        /// </summary>
+        public void Destroy()
+        {
+            GC.SuppressFinalize(this);
+        }
+        ~PolygonCollection()
+        {
+        }
+        #endregion
+    }
+}
