@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Autodesk.Gis.Fdo.Connections;
-using Autodesk.Gis.Fdo.Connections.Providers;
 using Autodesk.Gis.Fdo;
 using Autodesk.Gis.Fdo.ClientServices;
 
-using Autodesk.Gis.Map.Data;
 
 namespace Autodesk.Gis.Map.DataConnect.Plugins
 {

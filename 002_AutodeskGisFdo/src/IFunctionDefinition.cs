@@ -1,5 +1,3 @@
-using Autodesk.Gis.Common.Xml;
-using Autodesk.Gis.Common.IO.Serialization;
 
 namespace Autodesk.Gis.Fdo
 {

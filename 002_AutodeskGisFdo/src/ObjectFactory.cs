@@ -1,8 +1,5 @@
 using System;
-using Autodesk.Gis.CoordinateSystem;
 using Autodesk.Gis.Runtime;
-using DisposableCache = Autodesk.Gis.Runtime.DisposableCache;
-using Autodesk.Gis.ValueObjects;
 
 
 namespace Autodesk.Gis.Fdo

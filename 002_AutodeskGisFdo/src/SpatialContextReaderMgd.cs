@@ -1,4 +1,3 @@
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo
 {

@@ -1,5 +1,4 @@
 using Autodesk.Gis.Fdo.Providers.Shape.Override;
-using Autodesk.Gis.Fdo.Providers.Shape.Override.Features.Schema;
 using System.Runtime.InteropServices;
 
 namespace Autodesk.Gis.Fdo.Providers.Shape.Override

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using Autodesk.Gis.Runtime;
 using Autodesk.Gis.Geometry;
 namespace Autodesk.Gis.Geometry
 {

@@ -1,5 +1,4 @@
 using System;
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Geometry
 {

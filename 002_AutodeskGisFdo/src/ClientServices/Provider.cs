@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Autodesk.Gis.Common.IO;
-using Autodesk.Gis.Common.IO.Serialization;
-using Autodesk.Gis.Common.Xml;
 using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo.ClientServices

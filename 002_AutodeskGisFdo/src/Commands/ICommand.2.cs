@@ -1,6 +1,5 @@
 using System;
 using Autodesk.Gis.Fdo.Connections;
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo.Commands
 {

@@ -1,13 +1,8 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
-using Autodesk.Gis.Common.IO;
-using Autodesk.Gis.Common.IO.Serialization;
-using Autodesk.Gis.Common.Xml;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Runtime;
-using Autodesk.Gis.Utility;
-using Autodesk.Gis.Utility.Collections.Generic;
 
 namespace Autodesk.Gis.Fdo.Commands
 {

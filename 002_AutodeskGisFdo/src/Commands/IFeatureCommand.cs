@@ -1,7 +1,6 @@
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Filter;
 using Autodesk.Gis.Fdo.Connections;
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo.Commands
 {

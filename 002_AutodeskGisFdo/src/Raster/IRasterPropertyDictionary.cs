@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using Autodesk.Gis.Common.Io;
 
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;

@@ -1,5 +1,4 @@
 using System;
-using Autodesk.Gis.Fdo.Geometries;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Feature;

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Autodesk.Gis.Common.IO;
-using Autodesk.Gis.Common.IO.Serialization;
 using Autodesk.Gis.Common.Xml;
 
 namespace Autodesk.Gis.Fdo.Schema

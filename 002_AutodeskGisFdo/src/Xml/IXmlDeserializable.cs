@@ -1,6 +1,5 @@
 using System;
 
-using Autodesk.Gis.Common;
 using Autodesk.Gis.Common.Io;
 using Autodesk.Gis.Common.Xml;
 

@@ -2,8 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Autodesk.Gis.Runtime;
-using Autodesk.Gis.Geometry;
-using Autodesk.Gis.Geometry.Curves;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Connections;
 

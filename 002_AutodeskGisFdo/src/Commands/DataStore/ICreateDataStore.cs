@@ -1,6 +1,5 @@
 using Autodesk.Gis.Fdo.Connections;
 using Autodesk.Gis.Fdo.Commands;
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo.Commands.DataStore
 {

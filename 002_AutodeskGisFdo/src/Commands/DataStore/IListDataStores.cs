@@ -1,7 +1,6 @@
 using Autodesk.Gis.Fdo.Connections;
 using System.Runtime.InteropServices;
 using Autodesk.Gis.Fdo.Commands;
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo.Commands.DataStore
 {

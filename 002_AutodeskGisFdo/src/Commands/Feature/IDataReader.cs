@@ -1,7 +1,6 @@
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands.Feature;
 using Autodesk.Gis.Fdo.Expression;
-using Autodesk.Gis.Runtime;
 
 namespace Autodesk.Gis.Fdo.Commands.Feature
 {

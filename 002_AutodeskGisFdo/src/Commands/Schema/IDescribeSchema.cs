@@ -1,4 +1,3 @@
-using Autodesk.Gis.Common;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Schema;
 using Autodesk.Gis.Fdo.Schema;

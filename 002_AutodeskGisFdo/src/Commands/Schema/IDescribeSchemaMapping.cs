@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Schema;
-using Autodesk.Gis.Common;
 
 namespace Autodesk.Gis.Fdo.Commands.Schema
 {

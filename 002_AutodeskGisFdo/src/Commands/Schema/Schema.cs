@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Autodesk.Gis.Runtime;
 using Autodesk.Gis.Common.Xml;
 using Autodesk.Gis.Fdo.Commands.Schema;
 
