@@ -15,6 +15,10 @@ namespace Autodesk.Gis.Geometry
       /// </summary>
       IDirectPosition MidPoint { get; }
    }
+
+   public interface ICircularArcSegment : IArcSegmentAbstract
+   {
+   }
    
    public interface ICurveAbstract : IGeometry
    {
@@ -228,6 +232,10 @@ namespace Autodesk.Gis.Geometry
       IEnvelope Envelope { get; }
       
       int Dimensionality { get; }
+   }
+
+   public interface ISurfaceAbstract : IGeometry
+   {
    }
 }
 
@@ -516,6 +524,44 @@ namespace Autodesk.Gis.Geometry
       {
       }
 
+      public double X
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "X"); } }
+      }
+
+      public double Y
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "Y"); } }
+      }
+
+      public double Z
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "Z"); } }
+      }
+
+      public double M
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "M"); } }
+      }
+
+      public int Dimensionality
+      {
+         get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+      }
+
+      /// <summary>
+      /// Positions are equal when their four coordinates are; two nulls are equal too.
+      /// </summary>
+      [return: MarshalAs(UnmanagedType.U1)]
+      public static bool operator ==(DirectPositionImpl left, DirectPositionImpl right)
+      {
+         if ((object)left == null || (object)right == null)
+         {
+            return (object)left == (object)right;
+         }
+         return left.X == right.X && left.Y == right.Y && left.Z == right.Z && left.M == right.M;
+      }
+
       /// <summary>
       /// The result is marshalled as a one-byte boolean, which keeps the size of the returned value
       /// fixed at one byte across the managed and native boundary.
@@ -571,6 +617,55 @@ namespace Autodesk.Gis.Geometry
       /// </summary>
       public EnvelopeImpl(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
       {
+      }
+
+      public double MinX
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "MinX"); } }
+      }
+
+      public double MinY
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "MinY"); } }
+      }
+
+      public double MinZ
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "MinZ"); } }
+      }
+
+      public double MaxX
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxX"); } }
+      }
+
+      public double MaxY
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxY"); } }
+      }
+
+      public double MaxZ
+      {
+         get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxZ"); } }
+      }
+
+      public bool IsEmpty
+      {
+         get { unsafe { return Module1.Get<bool>(GetImpObj(), "IsEmpty"); } }
+      }
+
+      /// <summary>
+      /// Envelopes are equal when their six bounds are; two nulls are equal too.
+      /// </summary>
+      [return: MarshalAs(UnmanagedType.U1)]
+      public static bool operator ==(EnvelopeImpl left, EnvelopeImpl right)
+      {
+         if ((object)left == null || (object)right == null)
+         {
+            return (object)left == (object)right;
+         }
+         return left.MinX == right.MinX && left.MinY == right.MinY && left.MinZ == right.MinZ
+            && left.MaxX == right.MaxX && left.MaxY == right.MaxY && left.MaxZ == right.MaxZ;
       }
 
       /// <summary>

@@ -44,6 +44,11 @@ namespace Autodesk.Gis.Geometry
 			{
 				m_nIdx = -1;
 			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
+			}
 		};
 
 		/// <summary>
@@ -71,6 +76,50 @@ namespace Autodesk.Gis.Geometry
 			IntPtr p = base.UnmanagedObject;
 
 			return (GisCurvePolygonCollection*) p.ToPointer();
+		}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(ICurvePolygon value)
+		{
+			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+		}
+
+		public bool Contains(ICurvePolygon value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(ICurvePolygon value)
+		{
+			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+		}
+
+		public void Insert(int index, ICurvePolygon value)
+		{
+			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+		}
+
+		public void Remove(ICurvePolygon value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { Module1.Clear(GetImpObj()); }
 		}
 
 		/// <summary>
@@ -188,7 +237,7 @@ namespace Autodesk.Gis.Geometry
 		/// <returns>
 		///      Returns the IEnumerator instance for this CurvePolygonCollection container.
 		/// </returns>
-		public override IEnumerator GetEnumerator()
+		public IEnumerator GetEnumerator()
 		{
 			// Each call returns a new enumerator positioned before the first element.
 			return new Enumerator(this);
@@ -229,30 +278,12 @@ namespace Autodesk.Gis.Geometry
 		}
 
 		/// <summary>
-		///      <para>Gets the Autodesk.Gis.Geometry.CurvePolygonCollection's element value by index as indexer.</para>
+		///      <para>Gets or sets the Autodesk.Gis.Geometry.CurvePolygonCollection's element value by index as indexer.</para>
 		/// </summary>
-		
-		/// <param name="index">the index</param>
-		/// <returns>
-		///      <para>Autodesk.Gis.Geometry.ICurvePolygon</para>
-		/// </returns>	
-		public ICurvePolygon  get_Item(System.Int32 index)
+		public ICurvePolygon this[int index]
 		{
-			return (ICurvePolygon)this[index];
-		}
-
-		/// <summary>
-		///      <para>Sets the Autodesk.Gis.Geometry.CurvePolygonCollection's element value by index as indexer.</para>
-		/// </summary>
-		
-		/// <param name="index">the index</param>
-		/// <param name="value">the value</param>
-		/// <returns>
-		///      <para>none</para>
-		/// </returns>	
-		public void set_Item(System.Int32 index, ICurvePolygon  value)
-		{
-			this[index] = value;
+			get { unsafe { return ObjectFactory.CreateICurvePolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
 		}
 		
 		/// <summary>

@@ -50,6 +50,11 @@ namespace Autodesk.Gis.Geometry
 			{
 				m_nIdx = -1;
 			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
+			}
 		};
 
 		/// <summary>
@@ -77,6 +82,50 @@ namespace Autodesk.Gis.Geometry
 			IntPtr p = base.UnmanagedObject;
 
 			return (GisCurveSegmentCollection*) p.ToPointer();
+		}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(ICurveSegmentAbstract value)
+		{
+			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+		}
+
+		public bool Contains(ICurveSegmentAbstract value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(ICurveSegmentAbstract value)
+		{
+			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+		}
+
+		public void Insert(int index, ICurveSegmentAbstract value)
+		{
+			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+		}
+
+		public void Remove(ICurveSegmentAbstract value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { Module1.Clear(GetImpObj()); }
 		}
 
 		/// <summary>
@@ -199,7 +248,7 @@ namespace Autodesk.Gis.Geometry
 		/// <returns>
 		///      Returns the IEnumerator instance for this CurveSegmentCollection container.
 		/// </returns>
-		public override IEnumerator GetEnumerator()
+		public IEnumerator GetEnumerator()
 		{
 			// Each call creates a fresh enumerator positioned before the first element.
 			return new Enumerator(this);
@@ -242,30 +291,12 @@ namespace Autodesk.Gis.Geometry
 		}
 
 		/// <summary>
-		///      <para>Gets the Autodesk.Gis.Geometry.CurveSegmentCollection's element value by index as indexer.</para>
+		///      <para>Gets or sets the Autodesk.Gis.Geometry.CurveSegmentCollection's element value by index as indexer.</para>
 		/// </summary>
-		
-		/// <param name="index">the index</param>
-		/// <returns>
-		///      <para>Autodesk.Gis.Geometry.ICurveSegmentAbstract</para>
-		/// </returns>	
-		public ICurveSegmentAbstract  get_Item(System.Int32 index)
+		public ICurveSegmentAbstract this[int index]
 		{
-			return (ICurveSegmentAbstract)this[index];
-		}
-
-		/// <summary>
-		///      <para>Sets the Autodesk.Gis.Geometry.CurveSegmentCollection's element value by index as indexer.</para>
-		/// </summary>
-		
-		/// <param name="index">the index</param>
-		/// <param name="value">the value</param>
-		/// <returns>
-		///      <para>none</para>
-		/// </returns>	
-		public void set_Item(System.Int32 index, ICurveSegmentAbstract  value)
-		{
-			this[index] = value;
+			get { unsafe { return new ICurveSegmentAbstractImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
 		}
 		
 		/// <summary>

@@ -21,6 +21,11 @@ namespace Autodesk.Gis.Geometry
 		{
 		}
 
+		public IDirectPosition MidPoint
+		{
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "MidPoint"), true); } }
+		}
+
 
 		
 

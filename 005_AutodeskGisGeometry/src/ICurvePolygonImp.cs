@@ -21,6 +21,21 @@ namespace Autodesk.Gis.Geometry
 		{
 		}
 
+		public IRing ExteriorRing
+		{
+			get { unsafe { return ObjectFactory.CreateIRing(Module1.Get<IntPtr>(GetImpObj(), "ExteriorRing"), true); } }
+		}
+
+		public int InteriorRingCount
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public IRing this[int index]
+		{
+			get { unsafe { return ObjectFactory.CreateIRing(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+		}
+
 
 		
 

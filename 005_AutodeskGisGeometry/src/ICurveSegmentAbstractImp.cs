@@ -1,4 +1,5 @@
 using System;
+using Autodesk.Gis.Common;
 using System.Reflection;
 using Autodesk.Gis.Runtime;
 
@@ -20,6 +21,36 @@ namespace Autodesk.Gis.Geometry
 		/// </returns>
 		public ICurveSegmentAbstractImp(System.IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
 		{
+		}
+
+		public IEnvelope Envelope
+		{
+			get { unsafe { return ObjectFactory.CreateIEnvelope(Module1.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
+		}
+
+		public IDirectPosition StartPosition
+		{
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "StartPosition"), true); } }
+		}
+
+		public IDirectPosition EndPosition
+		{
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "EndPosition"), true); } }
+		}
+
+		public bool IsClosed
+		{
+			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IsClosed"); } }
+		}
+
+		public GeometryComponentType DerivedType
+		{
+			get { unsafe { return Module1.Get<GeometryComponentType>(GetImpObj(), "DerivedType"); } }
+		}
+
+		public int Dimensionality
+		{
+			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
 		}
 
 

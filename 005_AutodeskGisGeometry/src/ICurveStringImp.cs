@@ -21,6 +21,26 @@ namespace Autodesk.Gis.Geometry
 		{
 		}
 
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public ICurveSegmentAbstract this[int index]
+		{
+			get { unsafe { return new ICurveSegmentAbstractImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+		}
+
+		public CurveSegmentCollection CurveSegments
+		{
+			get
+			{
+				// The collection reads the same native list as this geometry's indexer.
+				unsafe { Module1.AddRef(GetImpObj()); }
+				return new CurveSegmentCollection(UnmanagedObject, true);
+			}
+		}
+
 
 		
 

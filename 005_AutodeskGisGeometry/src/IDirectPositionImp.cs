@@ -23,6 +23,31 @@ internal class IDirectPositionImp : Disposable, IDirectPosition
 		{
 		}
 
+		public double X
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "X"); } }
+		}
+
+		public double Y
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "Y"); } }
+		}
+
+		public double Z
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "Z"); } }
+		}
+
+		public double M
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "M"); } }
+		}
+
+		public int Dimensionality
+		{
+			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+		}
+
 
 		///<summary>---------------------------------------------------------------------------
 		///      <para>De-allocates the underlying unmanaged Autodesk.Gis.Geometry.IDirectPosition instance.</para>

@@ -23,6 +23,41 @@ namespace Autodesk.Gis.Geometry
 		{
 		}
 
+		public double MinX
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "MinX"); } }
+		}
+
+		public double MinY
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "MinY"); } }
+		}
+
+		public double MinZ
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "MinZ"); } }
+		}
+
+		public double MaxX
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxX"); } }
+		}
+
+		public double MaxY
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxY"); } }
+		}
+
+		public double MaxZ
+		{
+			get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxZ"); } }
+		}
+
+		public bool IsEmpty
+		{
+			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IsEmpty"); } }
+		}
+
 
 		///<summary>---------------------------------------------------------------------------
 		///      <para>De-allocates the underlying unmanaged Autodesk.Gis.Geometry.IEnvelope instance.</para>

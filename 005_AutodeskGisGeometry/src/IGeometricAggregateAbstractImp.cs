@@ -21,6 +21,11 @@ namespace Autodesk.Gis.Geometry
 		{
 		}
 
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
 
 		
 

@@ -1,4 +1,5 @@
 using System;
+using Autodesk.Gis.Common;
 using System.Reflection;
 using Autodesk.Gis.Runtime;
 
@@ -20,6 +21,26 @@ namespace Autodesk.Gis.Geometry
 		/// </returns>
 		public IGeometryImp(System.IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
 		{
+		}
+
+		public IEnvelope Envelope
+		{
+			get { unsafe { return ObjectFactory.CreateIEnvelope(Module1.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
+		}
+
+		public int Dimensionality
+		{
+			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+		}
+
+		public GeometryType DerivedType
+		{
+			get { unsafe { return Module1.Get<GeometryType>(GetImpObj(), "DerivedType"); } }
+		}
+
+		public string Text
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Text"); } }
 		}
 
 

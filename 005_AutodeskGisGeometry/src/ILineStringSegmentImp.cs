@@ -15,6 +15,28 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of ILineStringSegment
+        public int Count
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        public IDirectPosition this[int index]
+        {
+            get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+        }
+
+        public DirectPositionCollection Positions
+        {
+            get
+            {
+                // The collection reads the same native list as this geometry's indexer.
+                unsafe { Module1.AddRef(GetImpObj()); }
+                return new DirectPositionCollection(UnmanagedObject, true);
+            }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

@@ -19,6 +19,40 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of ILinearRing
+        public int Count
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        public IDirectPosition this[int index]
+        {
+            get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+        }
+
+        public void GetItemByMembers(int index, ref double coordinateX, ref double coordinateY, ref double coordinateZ, ref double coordinateM, ref int dimensionality)
+        {
+            using (IDirectPosition position = this[index])
+            {
+                coordinateX = position.X;
+                coordinateY = position.Y;
+                coordinateZ = position.Z;
+                coordinateM = position.M;
+                dimensionality = position.Dimensionality;
+            }
+        }
+
+        public DirectPositionCollection Positions
+        {
+            get
+            {
+                // The collection reads the same native list as this geometry's indexer.
+                unsafe { Module1.AddRef(GetImpObj()); }
+                return new DirectPositionCollection(UnmanagedObject, true);
+            }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

@@ -18,6 +18,13 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of IMultiGeometry
+        public IGeometry this[int index]
+        {
+            get { unsafe { return new IGeometryImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

@@ -18,6 +18,13 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of IMultiPolygon
+        public IPolygon this[int index]
+        {
+            get { unsafe { return ObjectFactory.CreateIPolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

@@ -18,6 +18,25 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of IPoint
+        public IDirectPosition Position
+        {
+            get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "Position"), true); } }
+        }
+
+        public void GetPositionByMembers(ref double coordinateX, ref double coordinateY, ref double coordinateZ, ref double coordinateM, ref int dimensionality)
+        {
+            using (IDirectPosition position = Position)
+            {
+                coordinateX = position.X;
+                coordinateY = position.Y;
+                coordinateZ = position.Z;
+                coordinateM = position.M;
+                dimensionality = position.Dimensionality;
+            }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

@@ -20,6 +20,23 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of IPolygon
+        public ILinearRing ExteriorRing
+        {
+            get { unsafe { return ObjectFactory.CreateILinearRing(Module1.Get<IntPtr>(GetImpObj(), "ExteriorRing"), true); } }
+        }
+
+        public int InteriorRingCount
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        public ILinearRing GetInteriorRing(int index)
+        {
+            unsafe { return ObjectFactory.CreateILinearRing(Module1.GetItem<IntPtr>(GetImpObj(), index), true); }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

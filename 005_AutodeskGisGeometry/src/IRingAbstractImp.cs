@@ -22,6 +22,18 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of IRingAbstract
+        public IEnvelope Envelope
+        {
+            get { unsafe { return ObjectFactory.CreateIEnvelope(Module1.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
+        }
+
+        public int Dimensionality
+        {
+            get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+        }
+        #endregion
+
         #region Methods
         /// <summary>
         /// Get the impelemented object (native) of this instance. It should only be called in the library internally 

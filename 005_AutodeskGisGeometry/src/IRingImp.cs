@@ -18,6 +18,28 @@ namespace Autodesk.Gis.Geometry
         }
         #endregion
 
+        #region Implementation of IRing
+        public int Count
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        public ICurveSegmentAbstract this[int index]
+        {
+            get { unsafe { return new ICurveSegmentAbstractImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+        }
+
+        public CurveSegmentCollection CurveSegments
+        {
+            get
+            {
+                // The collection reads the same native list as this geometry's indexer.
+                unsafe { Module1.AddRef(GetImpObj()); }
+                return new CurveSegmentCollection(UnmanagedObject, true);
+            }
+        }
+        #endregion
+
         #region Internal Methods
         //
         // Get the concrete implementation object (native) of this instance.

@@ -30,6 +30,50 @@ namespace Autodesk.Gis.Geometry
             return (GisLineStringCollection*)p.ToPointer();
         }
 
+        public int Count
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        public int Add(ILineString value)
+        {
+            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+        }
+
+        public bool Contains(ILineString value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public int IndexOf(ILineString value)
+        {
+            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+        }
+
+        public void Insert(int index, ILineString value)
+        {
+            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+        }
+
+        public void Remove(ILineString value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
+        }
+
+        public void RemoveAt(int index)
+        {
+            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+        }
+
+        public void Clear()
+        {
+            unsafe { Module1.Clear(GetImpObj()); }
+        }
+
         #endregion
 
         #region Implementation of ICollection
@@ -131,7 +175,7 @@ namespace Autodesk.Gis.Geometry
         /// <summary>
         /// Each call returns a fresh enumerator, so separate enumerations do not share position.
         /// </summary>
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -152,6 +196,10 @@ namespace Autodesk.Gis.Geometry
             public virtual void Reset()
             {
                 m_nIdx = -1;
+            }
+            public virtual object Current
+            {
+                get { return m_pCol[m_nIdx]; }
             }
             private LineStringCollection m_pCol;
             private int m_nIdx;
@@ -194,14 +242,8 @@ namespace Autodesk.Gis.Geometry
         }
         public ILineString this[int index]
         {
-            get
-            {
-                return this[index];
-            }
-            set
-            {
-                this[index] = value;
-            }
+            get { unsafe { return ObjectFactory.CreateILineString(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); } }
         }
 
         #endregion

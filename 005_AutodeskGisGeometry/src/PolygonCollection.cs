@@ -28,6 +28,50 @@ namespace Autodesk.Gis.Geometry
             return (GisPolygonCollection*)p.ToPointer();
         }
 
+        public int Count
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        public int Add(IPolygon value)
+        {
+            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+        }
+
+        public bool Contains(IPolygon value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public int IndexOf(IPolygon value)
+        {
+            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+        }
+
+        public void Insert(int index, IPolygon value)
+        {
+            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+        }
+
+        public void Remove(IPolygon value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
+        }
+
+        public void RemoveAt(int index)
+        {
+            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+        }
+
+        public void Clear()
+        {
+            unsafe { Module1.Clear(GetImpObj()); }
+        }
+
         #endregion
 
         #region Implementation of ICollection
@@ -123,7 +167,7 @@ namespace Autodesk.Gis.Geometry
 
         #region Implementation of IEnumerable
 
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -144,6 +188,10 @@ namespace Autodesk.Gis.Geometry
             public virtual void Reset()
             {
                 m_nIdx = -1;
+            }
+            public virtual object Current
+            {
+                get { return m_pCol[m_nIdx]; }
             }
             private PolygonCollection m_pCol;
             private int m_nIdx;
@@ -186,14 +234,8 @@ namespace Autodesk.Gis.Geometry
         }
         public IPolygon this[int index]
         {
-            get
-            {
-                return this[index];
-            }
-            set
-            {
-                this[index] = value;
-            }
+            get { unsafe { return ObjectFactory.CreateIPolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); } }
         }
 
         #endregion
