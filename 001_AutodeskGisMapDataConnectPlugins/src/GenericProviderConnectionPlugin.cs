@@ -429,7 +429,7 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 				string[] propValues = new string[0];
 				bool isEnumerable = connProps.IsPropertyEnumerable(propName);
 				// Choice lists are only asked for when the connection is not Closed.
-				if (isEnumerable && conn.ConnectionState != ConnectionState.Closed)
+				if (isEnumerable && conn.ConnectionState != ConnectionState.ConnectionState_Closed)
 				{
 					propValues = connProps.EnumeratePropertyValues(propName);
 
@@ -556,8 +556,8 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 
 				ConnectionState connState = conn.Open();
 
-				if (connState == ConnectionState.Open ||
-					connState == ConnectionState.Pending)
+				if (connState == ConnectionState.ConnectionState_Open ||
+					connState == ConnectionState.ConnectionState_Pending)
 				{
                     // Refills with the event enabled, so loading choice lists can raise
                     // ParameterValueChangedEvent for each changed value.

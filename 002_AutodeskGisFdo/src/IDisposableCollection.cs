@@ -147,7 +147,7 @@ namespace Autodesk.Gis.Fdo
         /// <summary>
         /// Returns a new enumerator each time, starting before the first element.
         /// </summary>
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -182,17 +182,63 @@ namespace Autodesk.Gis.Fdo
             }
         }
 
-        /// <summary>
-        /// Method form of the indexer.
-        /// </summary>
-        public Disposable get_Item(int index)
+        public int Count
         {
-            return this[index];
+            get
+            {
+                unsafe { return Module1.Count(GetImpObj()); }
+            }
         }
 
-        public void set_Item(int index, Disposable value)
+        public Disposable this[int index]
         {
-            this[index] = value;
+            get
+            {
+                unsafe { return new Disposable(Module1.GetItem<System.IntPtr>(GetImpObj(), index), true); }
+            }
+            set
+            {
+                unsafe { Module1.SetItem(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+            }
+        }
+
+        public int Add(Disposable value)
+        {
+            unsafe { return Module1.Add(GetImpObj(), value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public bool Contains(Disposable value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public int IndexOf(Disposable value)
+        {
+            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Insert(int index, Disposable value)
+        {
+            unsafe { Module1.Insert(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Remove(Disposable value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
+        }
+
+        public void RemoveAt(int index)
+        {
+            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+        }
+
+        public void Clear()
+        {
+            unsafe { Module1.Clear(GetImpObj()); }
         }
 
         /// <summary>
@@ -224,6 +270,14 @@ namespace Autodesk.Gis.Fdo
             public virtual void Reset()
             {
                 _idx = -1;
+            }
+
+            public virtual object Current
+            {
+                get
+                {
+                    return _elements[_idx];
+                }
             }
         }
     }

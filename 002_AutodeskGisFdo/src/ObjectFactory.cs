@@ -163,6 +163,20 @@ namespace Autodesk.Gis.Fdo
           return new Commands.Schema.PhysicalSchemaMappingCollection(ptr, autoDispose);
 	  }
         /// <summary>
+        /// Unlike the other factories, checks the native type: a handle that is not a native
+        /// schema mapping returns null, so that CreatePhysicalElementMapping goes on to its next
+        /// candidate.
+        /// </summary>
+        public static unsafe Autodesk.Gis.Fdo.Commands.Schema.PhysicalSchemaMapping CreatePhysicalSchemaMapping(IntPtr ptr, bool autoDispose)
+	  {
+          if(ptr == IntPtr.Zero || !Module1.IsA(ptr.ToPointer(), "FdoPhysicalSchemaMapping"))
+          {
+              return null;
+          }
+
+          return new Commands.Schema.PhysicalSchemaMapping(ptr, autoDispose);
+	  }
+        /// <summary>
         /// Finds the most specific wrapper for a schema-mapping handle by trying candidates in a
         /// fixed order and returning the first that is not null. Every candidate gets the same
         /// autoDispose flag, so whichever wrapper wins takes on the disposal duty the caller asked

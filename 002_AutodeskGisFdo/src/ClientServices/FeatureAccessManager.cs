@@ -10,6 +10,13 @@ public sealed class FeatureAccessManager
 	/// </summary>
 	private FeatureAccessManager() {}
 
+	/// <summary>
+	/// The connection manager, which creates connections by provider name.
+	/// </summary>
+	public static IConnectionManager GetConnectionManager()
+	{
+		return ObjectFactory.CreateIConnectionManager(Module1.GetConnectionManager(), true);
+	}
 
 }
 }

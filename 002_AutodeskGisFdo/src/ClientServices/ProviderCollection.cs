@@ -84,7 +84,7 @@ namespace Autodesk.Gis.Fdo.ClientServices
         /// <summary>
         /// A new enumerator positioned before the first provider.
         /// </summary>
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -120,6 +120,19 @@ namespace Autodesk.Gis.Fdo.ClientServices
             }
         }
 
+        public int Count
+        {
+            get { unsafe { return Module1.Count(GetImpObj()); } }
+        }
+
+        /// <summary>
+        /// The name of the provider at the index.
+        /// </summary>
+        public string this[int index]
+        {
+            get { unsafe { return Module1.GetItem<string>(GetImpObj(), index); } }
+        }
+
         /// <summary>
         /// Index-based enumerator over the live Count, with no modification check.
         /// </summary>
@@ -147,6 +160,11 @@ namespace Autodesk.Gis.Fdo.ClientServices
             public virtual void Reset()
             {
                 _idx = -1;
+            }
+
+            public virtual object Current
+            {
+                get { return _elements[_idx]; }
             }
         }
     }

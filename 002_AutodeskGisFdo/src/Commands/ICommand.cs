@@ -154,7 +154,7 @@ namespace Autodesk.Gis.Fdo.Commands
         /// <summary>
         /// Each call returns a fresh enumerator positioned before the first element.
         /// </summary>
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -190,17 +190,54 @@ namespace Autodesk.Gis.Fdo.Commands
             }
         }
 
-        /// <summary>
-        /// Method form of the indexer for callers that cannot use indexers.
-        /// </summary>
-        public ParameterValueCollection get_Item(int index)
+        public int Count
         {
-            return this[index];
+            get { unsafe { return Module1.Count(GetImpObj()); } }
         }
 
-        public void set_Item(int index, ParameterValueCollection value)
+        public ParameterValueCollection this[int index]
         {
-            this[index] = value;
+            get { unsafe { return ObjectFactory.CreateParameterValueCollection(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+        }
+
+        public int Add(ParameterValueCollection value)
+        {
+            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public bool Contains(ParameterValueCollection value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public int IndexOf(ParameterValueCollection value)
+        {
+            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Insert(int index, ParameterValueCollection value)
+        {
+            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Remove(ParameterValueCollection value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
+        }
+
+        public void RemoveAt(int index)
+        {
+            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+        }
+
+        public void Clear()
+        {
+            unsafe { Module1.Clear(GetImpObj()); }
         }
 
         /// <summary>
@@ -234,6 +271,11 @@ namespace Autodesk.Gis.Fdo.Commands
             {
                 // Returns to the position before the first element.
                 _idx = -1;
+            }
+
+            public virtual object Current
+            {
+                get { return _elements[_idx]; }
             }
         }
     }
@@ -371,7 +413,7 @@ namespace Autodesk.Gis.Fdo.Commands
             }
         }
 
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -402,14 +444,54 @@ namespace Autodesk.Gis.Fdo.Commands
             }
         }
 
-        public Identifier get_Item(int index)
+        public int Count
         {
-            return this[index];
+            get { unsafe { return Module1.Count(GetImpObj()); } }
         }
 
-        public void set_Item(int index, Identifier value)
+        public Identifier this[int index]
         {
-            this[index] = value;
+            get { unsafe { return new Identifier(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+        }
+
+        public int Add(Identifier value)
+        {
+            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public bool Contains(Identifier value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public int IndexOf(Identifier value)
+        {
+            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Insert(int index, Identifier value)
+        {
+            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Remove(Identifier value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
+        }
+
+        public void RemoveAt(int index)
+        {
+            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+        }
+
+        public void Clear()
+        {
+            unsafe { Module1.Clear(GetImpObj()); }
         }
 
         /// <summary>
@@ -440,6 +522,11 @@ namespace Autodesk.Gis.Fdo.Commands
             public virtual void Reset()
             {
                 _idx = -1;
+            }
+
+            public virtual object Current
+            {
+                get { return _elements[_idx]; }
             }
         }
     }

@@ -135,7 +135,7 @@ namespace Autodesk.Gis.Fdo.Commands
             }
         }
 
-        public override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator(this);
         }
@@ -166,14 +166,54 @@ namespace Autodesk.Gis.Fdo.Commands
             }
         }
 
-        public ParameterValue get_Item(int index)
+        public int Count
         {
-            return this[index];
+            get { unsafe { return Module1.Count(GetImpObj()); } }
         }
 
-        public void set_Item(int index, ParameterValue value)
+        public ParameterValue this[int index]
         {
-            this[index] = value;
+            get { unsafe { return ObjectFactory.CreateParameterValue(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+        }
+
+        public int Add(ParameterValue value)
+        {
+            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public bool Contains(ParameterValue value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public int IndexOf(ParameterValue value)
+        {
+            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Insert(int index, ParameterValue value)
+        {
+            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+        }
+
+        public void Remove(ParameterValue value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
+        }
+
+        public void RemoveAt(int index)
+        {
+            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+        }
+
+        public void Clear()
+        {
+            unsafe { Module1.Clear(GetImpObj()); }
         }
 
         /// <summary>
@@ -204,6 +244,11 @@ namespace Autodesk.Gis.Fdo.Commands
             public virtual void Reset()
             {
                 _idx = -1;
+            }
+
+            public virtual object Current
+            {
+                get { return _elements[_idx]; }
             }
         }
     }

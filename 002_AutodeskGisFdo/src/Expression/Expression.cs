@@ -5,6 +5,10 @@ namespace Autodesk.Gis.Fdo.Expression
 	/// Each expression wrapper below takes ownership of a native pointer according to autoDelete.
 	/// The explicit conversions read the value out through native getter calls.
 	/// </summary>
+	public class Expression : Autodesk.Gis.Runtime.Disposable
+	{
+		public Expression (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
+	}
 	public class Identifier : Autodesk.Gis.Fdo.Expression.Expression
 	{
 		public Identifier (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
@@ -349,7 +353,7 @@ namespace Autodesk.Gis.Fdo.Expression
 			{ this[index] = (DataValue)value; }
 		}
 		public DataValueCollection (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
-		public override System.Collections.IEnumerator GetEnumerator()
+		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Enumerator(this);
 		}
@@ -375,6 +379,10 @@ namespace Autodesk.Gis.Fdo.Expression
 			{
 				m_nIdx = -1;
 			}
+			public virtual Object Current
+			{
+				get { return m_pCol[m_nIdx]; }
+			}
 		}
 		/// <summary>
 		/// Here size plays the role of the starting index in the target array. For example, with
@@ -394,19 +402,64 @@ namespace Autodesk.Gis.Fdo.Expression
 			else
 				throw new ArgumentException();
 		}
-		/// <summary>
-		/// These are method forms of the indexer, for callers that cannot use an indexer directly.
-		/// </summary>
-		public DataValue get_Item(int index)
+		public int Count
 		{
-			return this[index];
+			get { unsafe { return Module1.Count(GetImpObj()); } }
 		}
-		public void set_Item(int index, DataValue value)
+		public DataValue this[int index]
 		{
-			this[index] = value;
+			get { unsafe { return new DataValue(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+		}
+		public int Add(DataValue value)
+		{
+			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+		public bool Contains(DataValue value)
+		{
+			return IndexOf(value) >= 0;
+		}
+		public int IndexOf(DataValue value)
+		{
+			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+		public void Insert(int index, DataValue value)
+		{
+			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+		public void Remove(DataValue value)
+		{
+			int index = IndexOf(value);
+			if(index >= 0)
+				RemoveAt(index);
+		}
+		public void RemoveAt(int index)
+		{
+			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+		}
+		public void Clear()
+		{
+			unsafe { Module1.Clear(GetImpObj()); }
 		}
 		#region IDisposable Members
 		public void Release() { GC.SuppressFinalize(this); Dispose(); }
 		#endregion
+	}
+	/// <summary>
+	/// Native collection of expressions.
+	/// </summary>
+	public class ExpressionCollection : Autodesk.Gis.Runtime.Disposable
+	{
+		public ExpressionCollection (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
+		internal unsafe void *GetImpObj() { unsafe{ return UnmanagedObject.ToPointer();} }
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+		public Expression this[int index]
+		{
+			get { unsafe { return new Expression(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+		}
 	}
 }

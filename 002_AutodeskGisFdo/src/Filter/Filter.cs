@@ -115,4 +115,21 @@ namespace Autodesk.Gis.Fdo.Filter
 		public void Release() { GC.SuppressFinalize(this); Dispose(); }
 		#endregion
 	}
+	/// <summary>
+	/// Native collection of the value expressions of an IN condition.
+	/// </summary>
+	public class ValueExpressionCollection : Autodesk.Gis.Runtime.Disposable
+	{
+		public ValueExpressionCollection (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
+		internal unsafe void *GetImpObj() { unsafe{ return UnmanagedObject.ToPointer();} }
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+		public Autodesk.Gis.Fdo.Expression.ValueExpression this[int index]
+		{
+			get { unsafe { return new Autodesk.Gis.Fdo.Expression.ValueExpression(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+		}
+	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Feature;
@@ -87,7 +88,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 	}
 } //namespace Autodesk.Gis.Fdo.Schema

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Feature;
@@ -16,6 +17,50 @@ namespace Autodesk.Gis.Fdo.Schema
     		System.IntPtr ptr = UnmanagedObject;
     		return (FdoClassCollection*) ptr.ToPointer( );
     	}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(ClassDefinition value)
+		{
+			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public bool Contains(ClassDefinition value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(ClassDefinition value)
+		{
+			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Insert(int index, ClassDefinition value)
+		{
+			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Remove(ClassDefinition value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { Module1.Clear(GetImpObj()); }
+		}
 
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
@@ -123,7 +168,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		{
 		}
 		
-		public sealed override System.Collections.IEnumerator GetEnumerator()
+		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Enumerator(this);
 		}
@@ -160,22 +205,14 @@ namespace Autodesk.Gis.Fdo.Schema
 
 
 		/// <summary>
-		/// Gets a single member of the collection
+		/// Gets or sets a single member of the collection
 		/// </summary>
 		/// <param name="index">Index of value to look up</param>
 		/// <returns>Element at index</returns>
-		public ClassDefinition get_Item(int index)
+		public ClassDefinition this[int index]
 		{
-			return this[index];		
-		}
-
-        /// <summary>
-		/// Sets a single member of the collection
-		/// </summary>
-		/// <param name="index">Index of value to look up</param>
-		public void set_Item(int index, ClassDefinition value)
-		{
-			this[index] = value;		
+			get { unsafe { return new ClassDefinition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		/// <summary>
@@ -184,7 +221,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         private partial class Enumerator : System.Collections.IEnumerator
@@ -209,6 +246,11 @@ namespace Autodesk.Gis.Fdo.Schema
 			public virtual void Reset()
 			{
 				m_nIdx = -1;
+			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
 			}
 
 		}		

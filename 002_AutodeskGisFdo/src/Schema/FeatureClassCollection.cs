@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Feature;
@@ -16,6 +17,50 @@ namespace Autodesk.Gis.Fdo.Schema
     		System.IntPtr ptr = UnmanagedObject;
     		return (FdoFeatureClassCollection*) ptr.ToPointer( );
     	}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(FeatureClass value)
+		{
+			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public bool Contains(FeatureClass value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(FeatureClass value)
+		{
+			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Insert(int index, FeatureClass value)
+		{
+			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Remove(FeatureClass value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { Module1.Clear(GetImpObj()); }
+		}
 
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
@@ -120,7 +165,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		{
 		}
 		
-		public sealed override System.Collections.IEnumerator GetEnumerator()
+		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Enumerator(this);
 		}
@@ -157,22 +202,14 @@ namespace Autodesk.Gis.Fdo.Schema
 
 
 		/// <summary>
-		/// Gets a single member of the collection
+		/// Gets or sets a single member of the collection
 		/// </summary>
 		/// <param name="index">Index of value to look up</param>
 		/// <returns>Element at index</returns>
-		public FeatureClass get_Item(int index)
+		public FeatureClass this[int index]
 		{
-			return this[index];		
-		}
-
-        /// <summary>
-		/// Sets a single member of the collection
-		/// </summary>
-		/// <param name="index">Index of value to look up</param>
-		public void set_Item(int index, FeatureClass value)
-		{
-			this[index] = value;		
+			get { unsafe { return new FeatureClass(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		/// <summary>
@@ -181,7 +218,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         private partial class Enumerator : System.Collections.IEnumerator
@@ -205,6 +242,11 @@ namespace Autodesk.Gis.Fdo.Schema
 			public virtual void Reset()
 			{
 				m_nIdx = -1;
+			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
 			}
 
 		}		

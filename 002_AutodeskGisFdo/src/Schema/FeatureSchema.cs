@@ -1,4 +1,7 @@
 using System;
+using Autodesk.Gis.Common.Io;
+using Autodesk.Gis.Common.Xml;
+using Autodesk.Gis.Fdo.Xml;
 
 namespace Autodesk.Gis.Fdo.Schema
 {
@@ -14,6 +17,52 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// this wrapper has not been disposed, so callers must not keep the pointer beyond that.
 		/// </summary>
 		internal unsafe FdoFeatureSchema *GetImpObj() { unsafe{ return (FdoFeatureSchema*)UnmanagedObject.ToPointer();} }
+		#region IXmlSerializable Members
+		public void WriteXml(IoStream stream, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(IoStream stream)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+		}
+
+		public void WriteXml(IoTextWriter textWriter, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(IoTextWriter textWriter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
+		}
+
+		public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(XmlWriter xmlWriter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
+		}
+
+		public void WriteXml(string fileName, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(string fileName)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName); }
+		}
+
+		public XmlReader GetFromInternalStylesheet()
+		{
+			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
+		}
+		#endregion
 		#region IDisposable Members
 		/// <summary>
 		/// Releases the native object early. The finalizer is suppressed first so it never runs a

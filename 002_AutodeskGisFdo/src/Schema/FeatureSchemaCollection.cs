@@ -1,4 +1,7 @@
 using System;
+using System.Reflection;
+using Autodesk.Gis.Common.Io;
+using Autodesk.Gis.Common.Xml;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Commands;
 using Autodesk.Gis.Fdo.Commands.Feature;
@@ -23,6 +26,155 @@ namespace Autodesk.Gis.Fdo.Schema
     		return (FdoFeatureSchemaCollection*) ptr.ToPointer( );
     	}
 
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(FeatureSchema value)
+		{
+			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public bool Contains(FeatureSchema value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(FeatureSchema value)
+		{
+			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Insert(int index, FeatureSchema value)
+		{
+			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Remove(FeatureSchema value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { Module1.Clear(GetImpObj()); }
+		}
+
+
+		public void WriteXml(IoStream stream, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(IoStream stream)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+		}
+
+		public void WriteXml(IoTextWriter textWriter, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(IoTextWriter textWriter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
+		}
+
+		public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(XmlWriter xmlWriter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
+		}
+
+		public void WriteXml(string fileName, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void WriteXml(string fileName)
+		{
+			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName); }
+		}
+
+		public XmlReader GetFromInternalStylesheet()
+		{
+			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
+		}
+
+		public void ReadXml(IoStream stream, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(IoStream stream)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+		}
+
+		public void ReadXml(IoTextReader textReader, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(IoTextReader textReader)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject); }
+		}
+
+		public void ReadXml(XmlReader xmlReader, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(XmlReader xmlReader)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject); }
+		}
+
+		public void ReadXml(string fileName, XmlFlags flags)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(string fileName)
+		{
+			unsafe { Module1.Call(GetImpObj(), "ReadXml", fileName); }
+		}
+
+		public XmlFlags GetDeserializationFlags()
+		{
+			unsafe { return new XmlFlags(Module1.Call<IntPtr>(GetImpObj(), "GetDeserializationFlags"), true); }
+		}
+
+		public XmlReader GetXmlReader()
+		{
+			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetXmlReader"), true); }
+		}
+
+		public XmlReader GetFromExternalStylesheet()
+		{
+			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetFromExternalStylesheet"), true); }
+		}
+
+		public XmlSaxContext GetSaxContext()
+		{
+			unsafe { return new XmlSaxContext(Module1.Call<IntPtr>(GetImpObj(), "GetSaxContext"), true); }
+		}
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
 		{
@@ -130,7 +282,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		{
 		}
 		
-		public sealed override System.Collections.IEnumerator GetEnumerator()
+		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Enumerator(this);
 		}
@@ -167,22 +319,14 @@ namespace Autodesk.Gis.Fdo.Schema
 
 
 		/// <summary>
-		/// Gets a single member of the collection
+		/// Gets or sets a single member of the collection
 		/// </summary>
 		/// <param name="index">Index of value to look up</param>
 		/// <returns>Element at index</returns>
-		public FeatureSchema get_Item(int index)
+		public FeatureSchema this[int index]
 		{
-			return this[index];		
-		}
-
-        /// <summary>
-		/// Sets a single member of the collection
-		/// </summary>
-		/// <param name="index">Index of value to look up</param>
-		public void set_Item(int index, FeatureSchema value)
-		{
-			this[index] = value;		
+			get { unsafe { return ObjectFactory.CreateFeatureSchema(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		/// <summary>
@@ -191,7 +335,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         private partial class Enumerator : System.Collections.IEnumerator
@@ -215,6 +359,11 @@ namespace Autodesk.Gis.Fdo.Schema
 			public virtual void Reset()
 			{
 				m_nIdx = -1;
+			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
 			}
 
 		}		

@@ -1,6 +1,8 @@
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using Autodesk.Gis.Common.Io;
+using Autodesk.Gis.Common.Xml;
 using Autodesk.Gis.Fdo.Commands.SpatialContext;
 using Autodesk.Gis.Fdo.Xml;
 
@@ -126,6 +128,68 @@ namespace Autodesk.Gis.Fdo.Xml
 	/// </summary>
 	public class XmlDeserializable : Autodesk.Gis.Common.Xml.XmlSaxHandler, IXmlDeserializable
 	{
+		#region IXmlDeserializable METHODS
+		public void ReadXml(IoStream stream, XmlFlags flags)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(IoStream stream)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+		}
+
+		public void ReadXml(IoTextReader textReader, XmlFlags flags)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(IoTextReader textReader)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject); }
+		}
+
+		public void ReadXml(XmlReader xmlReader, XmlFlags flags)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(XmlReader xmlReader)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject); }
+		}
+
+		public void ReadXml(string fileName, XmlFlags flags)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		}
+
+		public void ReadXml(string fileName)
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", fileName); }
+		}
+
+		public XmlFlags GetDeserializationFlags()
+		{
+			unsafe { return new XmlFlags(global::Module1.Call<IntPtr>(GetImpObj(), "GetDeserializationFlags"), true); }
+		}
+
+		public XmlReader GetXmlReader()
+		{
+			unsafe { return new XmlReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetXmlReader"), true); }
+		}
+
+		public XmlReader GetFromExternalStylesheet()
+		{
+			unsafe { return new XmlReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetFromExternalStylesheet"), true); }
+		}
+
+		public XmlSaxContext GetSaxContext()
+		{
+			unsafe { return new XmlSaxContext(global::Module1.Call<IntPtr>(GetImpObj(), "GetSaxContext"), true); }
+		}
+		#endregion
+
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Internal constructor for the deserializer wrapper. Ownership follows autoDelete.
@@ -233,6 +297,55 @@ namespace Autodesk.Gis.Fdo.Xml
 	public class XmlSpatialContextReader : Autodesk.Gis.Common.Xml.XmlSaxHandler, ISpatialContextReader
 	{
 		#region ISpatialContextReader METHODS
+		public string GetName()
+		{
+			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetName"); }
+		}
+
+		public string GetDescription()
+		{
+			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetDescription"); }
+		}
+
+		public string GetCoordinateSystem()
+		{
+			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetCoordinateSystem"); }
+		}
+
+		public string GetCoordinateSystemWkt()
+		{
+			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetCoordinateSystemWkt"); }
+		}
+
+		public SpatialContextExtentType GetExtentType()
+		{
+			unsafe { return global::Module1.Call<SpatialContextExtentType>(GetImpObj(), "GetExtentType"); }
+		}
+
+		public byte[] GetExtent()
+		{
+			unsafe { return global::Module1.Call<byte[]>(GetImpObj(), "GetExtent"); }
+		}
+
+		public double GetXYTolerance()
+		{
+			unsafe { return global::Module1.Call<double>(GetImpObj(), "GetXYTolerance"); }
+		}
+
+		public double GetZTolerance()
+		{
+			unsafe { return global::Module1.Call<double>(GetImpObj(), "GetZTolerance"); }
+		}
+
+		public bool IsActive()
+		{
+			unsafe { return global::Module1.Call<bool>(GetImpObj(), "IsActive"); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return global::Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
 		#endregion
 
 

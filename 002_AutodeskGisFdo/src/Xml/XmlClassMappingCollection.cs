@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands;
@@ -35,6 +36,50 @@ namespace Autodesk.Gis.Fdo.Xml
 		{
 			System.IntPtr ptr = UnmanagedObject;
 			return (FdoXmlClassMappingCollection*) ptr.ToPointer( );
+		}
+
+		public int Count
+		{
+			get { unsafe { return global::Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(XmlClassMapping value)
+		{
+			unsafe { return global::Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public bool Contains(XmlClassMapping value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(XmlClassMapping value)
+		{
+			unsafe { return global::Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Insert(int index, XmlClassMapping value)
+		{
+			unsafe { global::Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Remove(XmlClassMapping value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { global::Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { global::Module1.Clear(GetImpObj()); }
 		}
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
@@ -136,7 +181,7 @@ namespace Autodesk.Gis.Fdo.Xml
 			}
 		}
 
-		public sealed override System.Collections.IEnumerator GetEnumerator()
+		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Enumerator(this);
 		}
@@ -174,22 +219,14 @@ namespace Autodesk.Gis.Fdo.Xml
 
 
 		/// <summary>
-		/// Gets a single member of the collection
+		/// Gets or sets a single member of the collection
 		/// </summary>
 		/// <param name="index">Index of value to look up</param>
 		/// <returns>Element at index</returns>
-		public XmlClassMapping get_Item(int index)
+		public XmlClassMapping this[int index]
 		{
-			return this[index];		
-		}
-
-        /// <summary>
-		/// Sets a single member of the collection
-		/// </summary>
-		/// <param name="index">Index of value to look up</param>
-		public void set_Item(int index, XmlClassMapping value)
-		{
-			this[index] = value;		
+			get { unsafe { return ObjectFactory.CreateXmlClassMapping(global::Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { global::Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
         /// <summary>
@@ -199,7 +236,7 @@ namespace Autodesk.Gis.Fdo.Xml
         public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         private partial class Enumerator : System.Collections.IEnumerator
@@ -225,6 +262,11 @@ namespace Autodesk.Gis.Fdo.Xml
 			public virtual void Reset()
 			{
 				m_nIdx = -1;
+			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
 			}
 
 		}		

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands;
@@ -31,6 +32,50 @@ namespace Autodesk.Gis.Fdo.Xml
 		{
 			System.IntPtr ptr = UnmanagedObject;
 			return (FdoXmlElementMappingCollection*) ptr.ToPointer( );
+		}
+
+		public int Count
+		{
+			get { unsafe { return global::Module1.Count(GetImpObj()); } }
+		}
+
+		public int Add(XmlElementMapping value)
+		{
+			unsafe { return global::Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public bool Contains(XmlElementMapping value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		public int IndexOf(XmlElementMapping value)
+		{
+			unsafe { return global::Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Insert(int index, XmlElementMapping value)
+		{
+			unsafe { global::Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+		}
+
+		public void Remove(XmlElementMapping value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		public void RemoveAt(int index)
+		{
+			unsafe { global::Module1.RemoveAt(GetImpObj(), index); }
+		}
+
+		public void Clear()
+		{
+			unsafe { global::Module1.Clear(GetImpObj()); }
 		}
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
@@ -130,7 +175,7 @@ namespace Autodesk.Gis.Fdo.Xml
 			}
 		}
 
-		public sealed override System.Collections.IEnumerator GetEnumerator()
+		public System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Enumerator(this);
 		}
@@ -167,22 +212,14 @@ namespace Autodesk.Gis.Fdo.Xml
 
 
 		/// <summary>
-		/// Gets a single member of the collection
+		/// Gets or sets a single member of the collection
 		/// </summary>
 		/// <param name="index">Index of value to look up</param>
 		/// <returns>Element at index</returns>
-		public XmlElementMapping get_Item(int index)
+		public XmlElementMapping this[int index]
 		{
-			return this[index];		
-		}
-
-        /// <summary>
-		/// Sets a single member of the collection
-		/// </summary>
-		/// <param name="index">Index of value to look up</param>
-		public void set_Item(int index, XmlElementMapping value)
-		{
-			this[index] = value;		
+			get { unsafe { return ObjectFactory.CreateXmlElementMapping(global::Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { global::Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
         /// <summary>
@@ -192,7 +229,7 @@ namespace Autodesk.Gis.Fdo.Xml
         public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         private partial class Enumerator : System.Collections.IEnumerator
@@ -218,6 +255,11 @@ namespace Autodesk.Gis.Fdo.Xml
 			public virtual void Reset()
 			{
 				m_nIdx = -1;
+			}
+
+			public virtual object Current
+			{
+				get { return m_pCol[m_nIdx]; }
 			}
 
 		}		

@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using static Module1;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands;
@@ -52,7 +54,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 	}
 } //namespace Autodesk.Gis.Fdo.Xml

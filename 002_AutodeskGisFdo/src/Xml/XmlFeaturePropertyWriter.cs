@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands;
@@ -40,7 +41,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 	}
 } //namespace Autodesk.Gis.Fdo.Xml

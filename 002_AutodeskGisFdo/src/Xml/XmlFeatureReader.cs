@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands;
@@ -8,6 +9,8 @@ using Autodesk.Gis.Fdo.Commands.Locking;
 using Autodesk.Gis.Fdo.Commands.Schema;
 using Autodesk.Gis.Fdo.Commands.SpatialContext;
 using Autodesk.Gis.Fdo.Connections;
+using Autodesk.Gis.Fdo.Raster;
+using Autodesk.Gis.Common;
 
 namespace Autodesk.Gis.Fdo.Xml
 {
@@ -26,6 +29,101 @@ namespace Autodesk.Gis.Fdo.Xml
 		internal XmlFeatureReader(IntPtr unmanaged, bool autoDelete)
 			: base(unmanaged, autoDelete) 
 		{
+		}
+
+		public ClassDefinition GetClassDefinition()
+		{
+			unsafe { return new ClassDefinition(global::Module1.Call<IntPtr>(GetImpObj(), "GetClassDefinition"), true); }
+		}
+
+		public int GetDepth()
+		{
+			unsafe { return global::Module1.Call<int>(GetImpObj(), "GetDepth"); }
+		}
+
+		public byte[] GetGeometry(string name)
+		{
+			unsafe { return global::Module1.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
+		}
+
+		public IFeatureReader GetFeatureObject(string propertyName)
+		{
+			unsafe { return ObjectFactory.CreateXmlFeatureReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetFeatureObject", propertyName), true); }
+		}
+
+		public bool GetBoolean(string name)
+		{
+			unsafe { return global::Module1.Call<bool>(GetImpObj(), "GetBoolean", name); }
+		}
+
+		public byte GetByte(string name)
+		{
+			unsafe { return global::Module1.Call<byte>(GetImpObj(), "GetByte", name); }
+		}
+
+		public DateTime GetDateTime(string name)
+		{
+			unsafe { return global::Module1.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
+		}
+
+		public double GetDouble(string name)
+		{
+			unsafe { return global::Module1.Call<double>(GetImpObj(), "GetDouble", name); }
+		}
+
+		public short GetInt16(string name)
+		{
+			unsafe { return global::Module1.Call<short>(GetImpObj(), "GetInt16", name); }
+		}
+
+		public int GetInt32(string name)
+		{
+			unsafe { return global::Module1.Call<int>(GetImpObj(), "GetInt32", name); }
+		}
+
+		public long GetInt64(string name)
+		{
+			unsafe { return global::Module1.Call<long>(GetImpObj(), "GetInt64", name); }
+		}
+
+		public float GetSingle(string name)
+		{
+			unsafe { return global::Module1.Call<float>(GetImpObj(), "GetSingle", name); }
+		}
+
+		public string GetString(string name)
+		{
+			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetString", name); }
+		}
+
+		public LOBValue GetLOB(string name)
+		{
+			unsafe { return new LOBValue(global::Module1.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
+		}
+
+		public IStreamReader GetLOBStreamReader(string name)
+		{
+			unsafe { return new IStreamReaderImp(global::Module1.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
+		}
+
+		public bool IsNull(string name)
+		{
+			unsafe { return global::Module1.Call<bool>(GetImpObj(), "IsNull", name); }
+		}
+
+		public IRaster GetRaster(string name)
+		{
+			unsafe { return ObjectFactory.CreateIRaster(global::Module1.Call<IntPtr>(GetImpObj(), "GetRaster", name), true); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return global::Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Close()
+		{
+			unsafe { global::Module1.Call(GetImpObj(), "Close"); }
 		}
 
 		/// <summary>
@@ -50,7 +148,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		public void FinalizeNow( )
         {
             GC.SuppressFinalize( this );
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 	}
 } //namespace Autodesk.Gis.Fdo.Xml

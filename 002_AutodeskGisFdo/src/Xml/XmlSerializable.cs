@@ -1,5 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
+using Autodesk.Gis.Common.Io;
+using Autodesk.Gis.Common.Xml;
+using static Module1;
 
 namespace Autodesk.Gis.Fdo.Xml
 {
@@ -13,6 +16,51 @@ public class XmlSerializable : Autodesk.Gis.Runtime.Disposable, IXmlSerializable
 	{
 		IntPtr p = this.UnmanagedObject;
 		return (FdoXmlSerializable*) p.ToPointer();
+	}
+
+	public void WriteXml(IoStream stream, XmlFlags flags)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+	}
+
+	public void WriteXml(IoStream stream)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+	}
+
+	public void WriteXml(IoTextWriter textWriter, XmlFlags flags)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+	}
+
+	public void WriteXml(IoTextWriter textWriter)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
+	}
+
+	public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+	}
+
+	public void WriteXml(XmlWriter xmlWriter)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
+	}
+
+	public void WriteXml(string fileName, XmlFlags flags)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+	}
+
+	public void WriteXml(string fileName)
+	{
+		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", fileName); }
+	}
+
+	public XmlReader GetFromInternalStylesheet()
+	{
+		unsafe { return new XmlReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
 	}
 
 	/// <summary>

@@ -16,6 +16,15 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 	internal class IDataStorePropertyDictionaryImp : Autodesk.Gis.Fdo.Connections.IConnectionPropertyDictionaryImp, IDataStorePropertyDictionary
 	{
 		#region IDataStorePropertyDictionary METHODS
+		public bool IsPropertyFileName(string name)
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyFileName", name); }
+		}
+
+		public bool IsPropertyFilePath(string name)
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyFilePath", name); }
+		}
 
 		#endregion
 		/// <summary>
@@ -59,6 +68,38 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 	/// </summary>
 	internal class IDataStoreReaderImp : Disposable, IDataStoreReader
 	{
+		#region IDataStoreReader METHODS
+		public string GetName()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetName"); }
+		}
+
+		public string GetDescription()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetDescription"); }
+		}
+
+		public bool GetIsFdoEnabled()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "GetIsFdoEnabled"); }
+		}
+
+		public IDataStorePropertyDictionary GetDataStoreProperties()
+		{
+			unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(Module1.Call<IntPtr>(GetImpObj(), "GetDataStoreProperties"), true); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Close()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Close"); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Derives directly from Disposable rather than from a command wrapper, so it carries only
@@ -101,6 +142,15 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 	internal class ICreateDataStoreImp : ICommandImp, ICreateDataStore
 	{
 		#region ICreateDataStore METHODS
+		public IDataStorePropertyDictionary DataStoreProperties
+		{
+			get { unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(Module1.Get<IntPtr>(GetImpObj(), "DataStoreProperties"), true); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -139,6 +189,15 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 	internal class IDestroyDataStoreImp : ICommandImp, IDestroyDataStore
 	{
 		#region IDestroyDataStore METHODS
+		public IDataStorePropertyDictionary DataStoreProperties
+		{
+			get { unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(Module1.Get<IntPtr>(GetImpObj(), "DataStoreProperties"), true); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -180,6 +239,16 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 	internal class IListDataStoresImp : ICommandImp, IListDataStores
 	{
 		#region IListDataStores METHODS
+		public bool IncludeNonFdoEnabledDatastores
+		{
+			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IncludeNonFdoEnabledDatastores"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "IncludeNonFdoEnabledDatastores", value); } }
+		}
+
+		public IDataStoreReader Execute()
+		{
+			unsafe { return ObjectFactory.CreateIDataStoreReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
 
 		#endregion
 		public override void Dispose() {

@@ -21,6 +21,16 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IActivateLongTransactionImp : ICommandImp, IActivateLongTransaction
 	{
 		#region IActivateLongTransaction METHODS
+		public string Name
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		/// <summary>
@@ -71,6 +81,16 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IActivateLongTransactionCheckpointImp : ICommandImp, IActivateLongTransactionCheckpoint
 	{
 		#region IActivateLongTransactionCheckpoint METHODS
+		public string CheckpointName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "CheckpointName", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -109,6 +129,34 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IChangeLongTransactionPrivilegesImp : ICommandImp, IChangeLongTransactionPrivileges
 	{
 		#region IChangeLongTransactionPrivileges METHODS
+		public string LongTransactionName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+		}
+
+		public string UserName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "UserName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "UserName", value); } }
+		}
+
+		public int Privileges
+		{
+			get { unsafe { return Module1.Get<int>(GetImpObj(), "Privileges"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Privileges", value); } }
+		}
+
+		public LongTransactionPrivilegeOperations Operation
+		{
+			get { unsafe { return Module1.Get<LongTransactionPrivilegeOperations>(GetImpObj(), "Operation"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Operation", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -145,6 +193,22 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IChangeLongTransactionSetImp : ICommandImp, IChangeLongTransactionSet
 	{
 		#region IChangeLongTransactionSet METHODS
+		public string LongTransactionName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+		}
+
+		public LongTransactionSetOperations Operation
+		{
+			get { unsafe { return Module1.Get<LongTransactionSetOperations>(GetImpObj(), "Operation"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Operation", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -183,6 +247,19 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	/// </summary>
 	internal class ICommitLongTransactionImp : IFeatureCommandImp, ICommitLongTransaction
 	{
+		#region ICommitLongTransaction METHODS
+		public string Name
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+		}
+
+		public ILongTransactionConflictDirectiveEnumerator Execute()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionConflictDirectiveEnumerator(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Unlike most commands in this file, commit derives from the feature command wrapper, so
@@ -221,6 +298,22 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class ICreateLongTransactionImp : ICommandImp, ICreateLongTransaction
 	{
 		#region ICreateLongTransaction METHODS
+		public string Name
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+		}
+
+		public string Description
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Description"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Description", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -265,6 +358,28 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class ICreateLongTransactionCheckpointImp : ICommandImp, ICreateLongTransactionCheckpoint
 	{
 		#region ICreateLongTransactionCheckpoint METHODS
+		public string LongTransactionName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+		}
+
+		public string CheckpointName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "CheckpointName", value); } }
+		}
+
+		public string CheckpointDescription
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointDescription"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "CheckpointDescription", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -308,6 +423,10 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IDeactivateLongTransactionImp : ICommandImp, IDeactivateLongTransaction
 	{
 		#region IDeactivateLongTransaction METHODS
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -344,6 +463,22 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IFreezeLongTransactionImp : ICommandImp, IFreezeLongTransaction
 	{
 		#region IFreezeLongTransaction METHODS
+		public string Name
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+		}
+
+		public LongTransactionFreezeOperations Operation
+		{
+			get { unsafe { return Module1.Get<LongTransactionFreezeOperations>(GetImpObj(), "Operation"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Operation", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -380,6 +515,16 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IGetLongTransactionCheckpointsImp : ICommandImp, IGetLongTransactionCheckpoints
 	{
 		#region IGetLongTransactionCheckpoints METHODS
+		public string LongTransactionName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+		}
+
+		public ILongTransactionCheckpointReader Execute()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionCheckpointReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -416,6 +561,16 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IGetLongTransactionPrivilegesImp : ICommandImp, IGetLongTransactionPrivileges
 	{
 		#region IGetLongTransactionPrivileges METHODS
+		public string LongTransactionName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+		}
+
+		public ILongTransactionPrivilegeReader Execute()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionPrivilegeReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -452,6 +607,16 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IGetLongTransactionsImp : ICommandImp, IGetLongTransactions
 	{
 		#region IGetLongTransactions METHODS
+		public string Name
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+		}
+
+		public ILongTransactionReader Execute()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -487,6 +652,10 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IGetLongTransactionsInSetImp : ICommandImp, IGetLongTransactionsInSet
 	{
 		#region IGetLongTransactionsInSet METHODS
+		public ILongTransactionSetReader Execute()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionSetReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -525,6 +694,19 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	/// </summary>
 	internal class IRollbackLongTransactionImp : IFeatureCommandImp, IRollbackLongTransaction
 	{
+		#region IRollbackLongTransaction METHODS
+		public string Name
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Like commit, rollback derives from the feature command wrapper rather than the plain
@@ -562,6 +744,22 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 	internal class IRollbackLongTransactionCheckpointImp : ICommandImp, IRollbackLongTransactionCheckpoint
 	{
 		#region IRollbackLongTransactionCheckpoint METHODS
+		public string LongTransactionName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+		}
+
+		public string CheckpointName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "CheckpointName", value); } }
+		}
+
+		public void Execute()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+		}
 
 		#endregion
 		public override void Dispose() {
@@ -589,4 +787,281 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		}
 
 	}
+
+
+	/// <summary>
+	/// Reads the checkpoints of a long transaction, one per ReadNext.
+	/// </summary>
+	internal class ILongTransactionCheckpointReaderImp : Autodesk.Gis.Runtime.Disposable, ILongTransactionCheckpointReader
+	{
+		#region ILongTransactionCheckpointReader METHODS
+		public string GetCheckpointName()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetCheckpointName"); }
+		}
+
+		public string GetCheckpointDescription()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetCheckpointDescription"); }
+		}
+
+		public DateTime GetCreationDate()
+		{
+			unsafe { return Module1.Call<DateTime>(GetImpObj(), "GetCreationDate"); }
+		}
+
+		public bool IsActive()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "IsActive"); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Close()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Close"); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native checkpoint reader. Ownership follows autoDelete.
+		/// </summary>
+		internal ILongTransactionCheckpointReaderImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+	}
+
+
+	/// <summary>
+	/// Walks the conflicts that a commit found, and takes the resolution of each.
+	/// </summary>
+	internal class ILongTransactionConflictDirectiveEnumeratorImp : Autodesk.Gis.Runtime.Disposable, ILongTransactionConflictDirectiveEnumerator
+	{
+		#region ILongTransactionConflictDirectiveEnumerator METHODS
+		public string FeatureClassName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "FeatureClassName"); } }
+		}
+
+		public PropertyValueCollection Identity
+		{
+			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Get<IntPtr>(GetImpObj(), "Identity"), true); } }
+		}
+
+		public LongTransactionConflictResolution Resolution
+		{
+			get { unsafe { return Module1.Get<LongTransactionConflictResolution>(GetImpObj(), "Resolution"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "Resolution", value); } }
+		}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Get<int>(GetImpObj(), "Count"); } }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Reset()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Reset"); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native conflict directive enumerator. Ownership follows autoDelete.
+		/// </summary>
+		internal ILongTransactionConflictDirectiveEnumeratorImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+	}
+
+
+	/// <summary>
+	/// Reads the privileges that users hold on a long transaction, one user per ReadNext.
+	/// </summary>
+	internal class ILongTransactionPrivilegeReaderImp : Autodesk.Gis.Runtime.Disposable, ILongTransactionPrivilegeReader
+	{
+		#region ILongTransactionPrivilegeReader METHODS
+		public string GetUsername()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetUsername"); }
+		}
+
+		public int GetPrivileges()
+		{
+			unsafe { return Module1.Call<int>(GetImpObj(), "GetPrivileges"); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Close()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Close"); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native privilege reader. Ownership follows autoDelete.
+		/// </summary>
+		internal ILongTransactionPrivilegeReaderImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+	}
+
+
+	/// <summary>
+	/// Reads long transactions, one per ReadNext.
+	/// </summary>
+	internal class ILongTransactionReaderImp : Autodesk.Gis.Runtime.Disposable, ILongTransactionReader
+	{
+		#region ILongTransactionReader METHODS
+		public string GetName()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetName"); }
+		}
+
+		public string GetDescription()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetDescription"); }
+		}
+
+		public ILongTransactionReader GetChildren()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionReader(Module1.Call<IntPtr>(GetImpObj(), "GetChildren"), true); }
+		}
+
+		public ILongTransactionReader GetParents()
+		{
+			unsafe { return ObjectFactory.CreateILongTransactionReader(Module1.Call<IntPtr>(GetImpObj(), "GetParents"), true); }
+		}
+
+		public string GetOwner()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetOwner"); }
+		}
+
+		public DateTime GetCreationDate()
+		{
+			unsafe { return Module1.Call<DateTime>(GetImpObj(), "GetCreationDate"); }
+		}
+
+		public bool IsActive()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "IsActive"); }
+		}
+
+		public bool IsFrozen()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "IsFrozen"); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Close()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Close"); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native long transaction reader. Ownership follows autoDelete.
+		/// </summary>
+		internal ILongTransactionReaderImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+	}
+
+
+	/// <summary>
+	/// Reads the long transactions of the selection set, one per ReadNext.
+	/// </summary>
+	internal class ILongTransactionSetReaderImp : Autodesk.Gis.Runtime.Disposable, ILongTransactionSetReader
+	{
+		#region ILongTransactionSetReader METHODS
+		public string GetLongTransactionName()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetLongTransactionName"); }
+		}
+
+		public string GetOwner()
+		{
+			unsafe { return Module1.Call<string>(GetImpObj(), "GetOwner"); }
+		}
+
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public void Close()
+		{
+			unsafe { Module1.Call(GetImpObj(), "Close"); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native long transaction set reader. Ownership follows autoDelete.
+		/// </summary>
+		internal ILongTransactionSetReaderImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+	}
+
 }

@@ -15,17 +15,47 @@ namespace Autodesk.Gis.Fdo.Commands.Network
     internal class INetworkCommandImp : ICommandImp, INetworkCommand
     {
 		#region INetworkCommand METHODS
+		public string NetworkName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "NetworkName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "NetworkName", value); } }
+		}
+
+		public string NetworkLayerName
+		{
+			get { unsafe { return Module1.Get<string>(GetImpObj(), "NetworkLayerName"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "NetworkLayerName", value); } }
+		}
 
         /// <summary>
-        /// Only a setter is declared, so the cost limit can be written through this wrapper but
-        /// never read back from it.
+        /// The cost limit of the search, read and written on the native command.
         /// </summary>
         public override double MaximumCost
         {
-            set
-            {
-            }
+            get { unsafe { return Module1.Get<double>(GetImpObj(), "MaximumCost"); } }
+            set { unsafe { Module1.Set(GetImpObj(), "MaximumCost", value); } }
         }
+
+		public int MaximumDepth
+		{
+			get { unsafe { return Module1.Get<int>(GetImpObj(), "MaximumDepth"); } }
+			set { unsafe { Module1.Set(GetImpObj(), "MaximumDepth", value); } }
+		}
+
+		public void SetExcludeNodes(string className, Autodesk.Gis.Fdo.Filter.Filter filter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetExcludeNodes", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
+		}
+
+		public void SetIncludeNodes(string className, Autodesk.Gis.Fdo.Filter.Filter filter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetIncludeNodes", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
+		}
+
+		public INetworkReader Execute()
+		{
+			unsafe { return ObjectFactory.CreateINetworkReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+		}
 
 		#endregion
 		/// <summary>
@@ -77,6 +107,13 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkAllPathsCommandImp : INetworkCommandImp, INetworkAllPathsCommand
 	{
+		#region INetworkAllPathsCommand METHODS
+		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native all-paths command. Ownership of the native object follows the one-byte
@@ -113,6 +150,18 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkNearestNeighborsCommandImp : INetworkCommandImp, INetworkNearestNeighborsCommand
 	{
+		#region INetworkNearestNeighborsCommand METHODS
+		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		public void SetNumberOfNeighbors(int number)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetNumberOfNeighbors", number); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native nearest-neighbors command. Ownership follows autoDelete.
@@ -147,6 +196,13 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkReachableNodesCommandImp : INetworkCommandImp, INetworkReachableNodesCommand
 	{
+		#region INetworkReachableNodesCommand METHODS
+		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native reachable-nodes command. Ownership follows autoDelete.
@@ -178,6 +234,13 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkReachingNodesCommandImp : INetworkCommandImp, INetworkReachingNodesCommand
 	{
+		#region INetworkReachingNodesCommand METHODS
+		public void SetTargetNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetTargetNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native reaching-nodes command. Ownership follows autoDelete.
@@ -209,6 +272,18 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkShortestPathCommandImp : INetworkCommandImp, INetworkShortestPathCommand
 	{
+		#region INetworkShortestPathCommand METHODS
+		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		public void SetEndNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetEndNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native shortest-path command. Ownership follows autoDelete.
@@ -241,6 +316,13 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkTSPCommandImp : INetworkCommandImp, INetworkTSPCommand
 	{
+		#region INetworkTSPCommand METHODS
+		public void SetNodeFeatures(string className, Autodesk.Gis.Fdo.Filter.Filter filter)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetNodeFeatures", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native traveling salesman command. Ownership follows autoDelete.
@@ -272,6 +354,18 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 	/// </summary>
 	internal class INetworkWithinCostCommandImp : INetworkCommandImp, INetworkWithinCostCommand
 	{
+		#region INetworkWithinCostCommand METHODS
+		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+		}
+
+		public void SetCost(double cost)
+		{
+			unsafe { Module1.Call(GetImpObj(), "SetCost", cost); }
+		}
+
+		#endregion
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native within-cost command. Ownership follows autoDelete.
@@ -293,5 +387,90 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 		}
 
+	}
+
+
+	/// <summary>
+	/// Reads the nodes and links of one path, one element per ReadNext.
+	/// </summary>
+	internal class INetworkPathReaderImp : Autodesk.Gis.Runtime.Disposable, INetworkPathReader
+	{
+		#region INetworkPathReader METHODS
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public bool IsNode()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "IsNode"); }
+		}
+
+		public PropertyValueCollection GetId()
+		{
+			unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Call<IntPtr>(GetImpObj(), "GetId"), true); }
+		}
+
+		public PropertyValueCollection GetEndNode()
+		{
+			unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Call<IntPtr>(GetImpObj(), "GetEndNode"), true); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native path reader. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkPathReaderImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
+	}
+
+
+	/// <summary>
+	/// Reads the paths that a network command found, one per ReadNext, with their cost.
+	/// </summary>
+	internal class INetworkReaderImp : Autodesk.Gis.Runtime.Disposable, INetworkReader
+	{
+		#region INetworkReader METHODS
+		public bool ReadNext()
+		{
+			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+		}
+
+		public INetworkPathReader GetPath()
+		{
+			unsafe { return ObjectFactory.CreateINetworkPathReader(Module1.Call<IntPtr>(GetImpObj(), "GetPath"), true); }
+		}
+
+		public double GetCost()
+		{
+			unsafe { return Module1.Call<double>(GetImpObj(), "GetCost"); }
+		}
+
+		#endregion
+		#region INTERNAL FUNCTION
+		/// <summary>
+		/// Wraps a native network reader. Ownership follows autoDelete.
+		/// </summary>
+		internal INetworkReaderImp(System.IntPtr unmanaged,
+			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanaged, autoDelete) {
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		#endregion //INTERNAL FUNCTION
 	}
 }

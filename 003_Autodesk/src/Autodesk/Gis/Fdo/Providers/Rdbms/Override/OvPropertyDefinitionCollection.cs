@@ -40,7 +40,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
             }
         }
 
-        public sealed override IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator()
         {
             return new Enumerator((OvPropertyDefinitionCollection) this);
         }
@@ -80,6 +80,52 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
         {
             GC.SuppressFinalize(this);
             this.Dispose(false);
+        }
+
+        public unsafe int Count =>
+            Module1.Count(this.GetImpObj());
+
+        public unsafe OvPropertyDefinition this[int index]
+        {
+            get =>
+                new OvPropertyDefinition(Module1.GetItem<IntPtr>(this.GetImpObj(), index), true);
+            set
+            {
+                Module1.SetItem(this.GetImpObj(), index, (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+            }
+        }
+
+        public unsafe int Add(OvPropertyDefinition value) =>
+            Module1.Add(this.GetImpObj(), (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+
+        public bool Contains(OvPropertyDefinition value) =>
+            (this.IndexOf(value) >= 0);
+
+        public unsafe int IndexOf(OvPropertyDefinition value) =>
+            Module1.IndexOf(this.GetImpObj(), (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+
+        public unsafe void Insert(int index, OvPropertyDefinition value)
+        {
+            Module1.Insert(this.GetImpObj(), index, (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+        }
+
+        public void Remove(OvPropertyDefinition value)
+        {
+            int index = this.IndexOf(value);
+            if (index >= 0)
+            {
+                this.RemoveAt(index);
+            }
+        }
+
+        public unsafe void RemoveAt(int index)
+        {
+            Module1.RemoveAt(this.GetImpObj(), index);
+        }
+
+        public unsafe void Clear()
+        {
+            Module1.Clear(this.GetImpObj());
         }
 
         /// <summary>
@@ -154,6 +200,9 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
             {
                 this.m_nIdx = -1;
             }
+
+            public virtual object Current =>
+                this.m_pCol[this.m_nIdx];
         }
     }
 }

@@ -1,0 +1,30 @@
+using System;
+
+namespace Autodesk.Gis.Fdo.Commands.Schema
+{
+	/// <summary>
+	/// A collection of physical schema mappings, such as IDescribeSchemaMapping.Execute returns.
+	/// </summary>
+	public class PhysicalSchemaMappingCollection : Autodesk.Gis.Runtime.Disposable
+	{
+		public PhysicalSchemaMappingCollection(IntPtr unmanaged, bool autoDelete)
+			: base(unmanaged, autoDelete)
+		{
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public PhysicalSchemaMapping this[int index]
+		{
+			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Gis.Runtime;
+
+namespace Autodesk.Gis.Fdo
+{
+    /// <summary>
+    /// Internal wrapper that holds the native connection manager handle; ownership follows
+    /// bAutoDelete.
+    /// </summary>
+    internal class  IConnectionManagerImp : Disposable, IConnectionManager
+    {
+        internal IConnectionManagerImp
+            (
+            System.IntPtr unmanagedObj,
+            [MarshalAs(UnmanagedType.I1)] bool bAutoDelete
+            )
+            : base(unmanagedObj, bAutoDelete)
+        { }
+        unsafe internal void* GetImpObj()
+        {
+            return UnmanagedObject.ToPointer();
+        }
+
+        public Connections.IConnection CreateConnection(string providerName)
+        {
+            unsafe { return ObjectFactory.CreateIConnection(Module1.Call<IntPtr>(GetImpObj(), "CreateConnection", providerName), true); }
+        }
+
+        public void FreeLibrary(string providerName)
+        {
+            unsafe { Module1.Call(GetImpObj(), "FreeLibrary", providerName); }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace Autodesk.Gis.Fdo.Schema
+{
+	/// <summary>
+	/// A native collection of the unique constraints of a class.
+	/// </summary>
+	public class UniqueConstraintCollection : Autodesk.Gis.Runtime.Disposable
+	{
+		public UniqueConstraintCollection(IntPtr unmanaged, bool autoDelete)
+			: base(unmanaged, autoDelete)
+		{
+		}
+
+		internal unsafe void* GetImpObj()
+		{
+			return UnmanagedObject.ToPointer();
+		}
+
+		public int Count
+		{
+			get { unsafe { return Module1.Count(GetImpObj()); } }
+		}
+
+		public UniqueConstraint this[int index]
+		{
+			get { unsafe { return ObjectFactory.CreateUniqueConstraint(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+		}
+	}
+}

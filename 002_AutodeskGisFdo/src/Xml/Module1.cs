@@ -1,0 +1,26 @@
+using System;
+
+namespace Autodesk.Gis.Fdo.Xml
+{
+	/// <summary>
+	/// Makes the XML mapping wrappers for ObjectFactory.CreatePhysicalElementMapping. Each function
+	/// stands for a native cast: a handle of another native type gives IntPtr.Zero or null.
+	/// </summary>
+	internal static unsafe class Module1
+	{
+		internal static IntPtr ClassMappingPtr(GisIDisposable* ptr)
+		{
+			return global::Module1.IsA(ptr, "FdoXmlClassMapping") ? new IntPtr(ptr) : IntPtr.Zero;
+		}
+
+		internal static XmlClassMapping MakeXmlClassMapping(GisIDisposable* ptr, bool autoDispose)
+		{
+			return global::Module1.IsA(ptr, "FdoXmlClassMapping") ? new XmlClassMapping(new IntPtr(ptr), autoDispose) : null;
+		}
+
+		internal static XmlElementMapping MakeXmlElementMapping(GisIDisposable* ptr, bool autoDispose)
+		{
+			return global::Module1.IsA(ptr, "FdoXmlElementMapping") ? new XmlElementMapping(new IntPtr(ptr), autoDispose) : null;
+		}
+	}
+}
