@@ -1,0 +1,89 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using Autodesk.Gis.Fdo;
+using Autodesk.Gis.Fdo.Expression;
+using Autodesk.Gis.Fdo.Filter;
+using Autodesk.Gis.Fdo.Providers.Rdbms.Override;
+using Xunit;
+
+namespace Tests.Fdo
+{
+    public unsafe class ExpressionTests
+    {
+        static IntPtr Value(string type, object value)
+        {
+            IntPtr native = Module1.Create(type);
+            Module1.Set(native.ToPointer(), "Value", value);
+            return native;
+        }
+
+        [Fact]
+        public void ValuesConvertToWhatTheNativeValueHolds()
+        {
+            Assert.True((bool)new BooleanValue(Value("FdoBooleanValue", true), true));
+            Assert.Equal(7, (byte)new ByteValue(Value("FdoByteValue", (byte)7), true));
+            Assert.Equal(-3, (short)new Int16Value(Value("FdoInt16Value", (short)-3), true));
+            Assert.Equal(1 << 20, (int)new Int32Value(Value("FdoInt32Value", 1 << 20), true));
+            Assert.Equal(1L << 40, (long)new Int64Value(Value("FdoInt64Value", 1L << 40), true));
+            Assert.Equal(1.5f, (float)new SingleValue(Value("FdoSingleValue", 1.5f), true));
+            Assert.Equal(2.25, (double)new DoubleValue(Value("FdoDoubleValue", 2.25), true));
+            Assert.Equal(0.1, (double)new DecimalValue(Value("FdoDecimalValue", 0.1), true));
+            StringValue text = new StringValue(Value("FdoStringValue", "Straße"), true);
+            Assert.Equal("Straße", (string)text);
+            Assert.Equal("Straße", (string)text);
+        }
+
+        [Fact]
+        public void ALargeObjectValueCopiesItsNativeBytes()
+        {
+            IntPtr native = Value("FdoBLOBValue", new byte[] { 1, 2, 3 });
+            BLOBValue value = new BLOBValue(native, true);
+            byte[] bytes = (byte[])value;
+            Assert.Equal(new byte[] { 1, 2, 3 }, bytes);
+            bytes[0] = 9;
+            Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])value);
+            Assert.Empty((byte[])new CLOBValue(Value("FdoCLOBValue", new byte[0]), true));
+        }
+
+        [Fact]
+        public void AnInConditionIsMadeOverItsIdentifierAndValues()
+        {
+            Identifier name = new Identifier(Module1.Create("FdoIdentifier"), true);
+            ValueExpressionCollection values = new ValueExpressionCollection(Module1.Create("FdoValueExpressionCollection"), true);
+            InCondition condition = new InCondition(name, values);
+            void* native = condition.UnmanagedObject.ToPointer();
+            Assert.True(Module1.IsA(native, "FdoInCondition"));
+            Assert.Equal(name.UnmanagedObject, Module1.Get<IntPtr>(native, "PropertyName"));
+            Assert.Equal(values.UnmanagedObject, Module1.Get<IntPtr>(native, "Values"));
+        }
+
+        [Fact]
+        public void CollectionsCountIndexAndCopyUnderOneRule()
+        {
+            ICollection[] collections =
+            {
+                ObjectFactory.CreateFeatureSchemaCollection(Module1.Create("FdoFeatureSchemaCollection"), true),
+                ObjectFactory.CreateXmlClassMappingCollection(Module1.Create("FdoXmlClassMappingCollection"), true),
+                ObjectFactory.CreateParameterValueCollection(Module1.Create("FdoParameterValueCollection"), true),
+                ObjectFactory.CreateEDataValueCollection(Module1.Create("FdoDataValueCollection"), true),
+                (ICollection)Activator.CreateInstance(typeof(OvPropertyDefinitionCollection), BindingFlags.Instance | BindingFlags.NonPublic, null,
+                    new object[] { Module1.Create("FdoRdbmsOvPropertyDefinitionCollection"), true }, null),
+            };
+            foreach (ICollection collection in collections)
+            {
+                void* native = ((Autodesk.Gis.Runtime.Disposable)collection).UnmanagedObject.ToPointer();
+                Module1.Add(native, Module1.Create("Item"));
+                Module1.Add(native, Module1.Create("Item"));
+                Assert.Equal(2, collection.Count);
+                Assert.NotNull(((IList)collection)[1]);
+                object[] copy = new object[3];
+                collection.CopyTo(copy, 1);
+                Assert.NotNull(copy[2]);
+                Assert.Throws<ArgumentException>(() => collection.CopyTo(new object[3], 2));
+                Assert.Throws<ArgumentOutOfRangeException>(() => collection.CopyTo(new object[3], -1));
+                Assert.Throws<ArgumentNullException>(() => collection.CopyTo(null, 0));
+            }
+        }
+    }
+}

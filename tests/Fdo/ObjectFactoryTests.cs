@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Autodesk.Gis.Fdo;
+using Autodesk.Gis.Fdo.Commands;
+using Autodesk.Gis.Fdo.Commands.Schema;
+using Autodesk.Gis.Fdo.Xml;
+using Xunit;
+
+namespace Tests.Fdo
+{
+    public unsafe class ObjectFactoryTests
+    {
+        [Fact]
+        public void AZeroHandleGivesNullFromEveryFactory()
+        {
+            MethodInfo[] factories = typeof(ObjectFactory).GetMethods(BindingFlags.Public | BindingFlags.Static)
+                .Where(method => method.Name.StartsWith("Create")).ToArray();
+            Assert.NotEmpty(factories);
+            foreach (MethodInfo factory in factories)
+            {
+                object[] args = factory.GetParameters().Length == 3
+                    ? new object[] { IntPtr.Zero, true, CommandType.CommandType_Select }
+                    : new object[] { IntPtr.Zero, true };
+                Assert.Null(factory.Invoke(null, args));
+            }
+        }
+
+        [Fact]
+        public void CreateICommandGivesTheInterfaceOfEachCommandType()
+        {
+            foreach (CommandType type in Enum.GetValues(typeof(CommandType)))
+            {
+                ICommand command = ObjectFactory.CreateICommand(Module1.Create("FdoICommand"), true, type);
+                if (type == CommandType.CommandType_FirstProviderCommand)
+                {
+                    Assert.Null(command);
+                    continue;
+                }
+                string name = "I" + type.ToString().Substring("CommandType_".Length);
+                Assert.Contains(command.GetType().GetInterfaces(), face => face.Name.StartsWith(name));
+            }
+        }
+
+        [Fact]
+        public void ElementMappingsAreTriedInTheFactorysOrder()
+        {
+            Assert.IsType<XmlClassMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoXmlClassMapping", "FdoPhysicalClassMapping", "FdoXmlElementMapping"), true));
+            Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoXmlElementMapping", "FdoPhysicalSchemaMapping"), true));
+            Assert.IsType<PhysicalSchemaMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoPhysicalSchemaMapping"), true));
+            // The last candidate wraps any other handle as it is, so the fallback is not reached.
+            Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoPhysicalElementMapping"), true));
+            Assert.Null(ObjectFactory.CreatePhysicalElementMapping(IntPtr.Zero, true));
+        }
+    }
+}
