@@ -10,10 +10,5 @@ namespace Autodesk.Gis.Fdo.Providers.Shape.Override
 		public ColumnDefinition(System.IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
 		{
 		}
-
-		internal unsafe void* GetImpObj()
-		{
-			return UnmanagedObject.ToPointer();
-		}
 	}
 }

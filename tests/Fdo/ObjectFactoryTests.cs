@@ -52,5 +52,17 @@ namespace Tests.Fdo
             Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoPhysicalElementMapping"), true));
             Assert.Null(ObjectFactory.CreatePhysicalElementMapping(IntPtr.Zero, true));
         }
+
+        [Fact]
+        public void TheShapeOverrideFactoryWrapsItsNativeObjects()
+        {
+            IntPtr native = Module1.Create("FdoShpOvClassCollection");
+            IntPtr definition = Module1.Create("FdoShpOvClassDefinition");
+            Module1.Add(native.ToPointer(), definition);
+            var classes = Autodesk.Gis.Fdo.Providers.Shape.Override.ObjectFactory.CreateClassCollection(native, true);
+            Assert.Equal(1, classes.Count);
+            Assert.Equal(definition, classes[0].UnmanagedObject);
+            Assert.Equal(definition, Autodesk.Gis.Fdo.Providers.Shape.Override.ObjectFactory.CreateClassDefinition(definition, false).UnmanagedObject);
+        }
     }
 }

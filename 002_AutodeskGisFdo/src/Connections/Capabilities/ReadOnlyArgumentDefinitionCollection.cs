@@ -13,10 +13,5 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 			[MarshalAs(UnmanagedType.U1)] bool autoDelete)
 			: base(unmanaged, autoDelete) {
 		}
-
-		internal unsafe void* GetImpObj()
-		{
-			return UnmanagedObject.ToPointer();
-		}
 	}
 }

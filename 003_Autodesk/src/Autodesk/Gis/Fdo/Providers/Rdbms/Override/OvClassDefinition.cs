@@ -11,8 +11,5 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
         public OvClassDefinition(IntPtr @unmanaged, bool autoDelete) : base(@unmanaged, autoDelete)
         {
         }
-
-        internal unsafe void* GetImpObj() =>
-            base.UnmanagedObject.ToPointer();
     }
 }
