@@ -1,6 +1,6 @@
 // Stands in for the native library: the getters of the expression values, the native byte array
 // of a large-object value and the in-condition of the filters. A value is read from the member
-// "Value" of the native object; its string and byte array are real native memory.
+// "Value" of the native object; its string and byte array are real native memory that it holds.
 using System;
 using System.Runtime.InteropServices;
 
@@ -31,6 +31,18 @@ internal class NativeString : NativeObject
    public override void Free()
    {
       Marshal.FreeHGlobal(Chars);
+   }
+}
+
+/// <summary>The native byte array that a value holds: the value's reference goes with the value.</summary>
+internal unsafe class NativeByteArray : NativeObject
+{
+   public MgGisRawTypes.MgByteArray* Array;
+
+   public override void Free()
+   {
+      if (--Array->m_iRefCount == 0)
+         Module1.FdoArrayFreeInt8((MgGisRawTypes.MgArray*)Array);
    }
 }
 
@@ -82,16 +94,31 @@ public static unsafe partial class Module1
       return (char*)chars.ToPointer();
    }
 
-   /// <summary>A new native array of the value's bytes, holding one reference: the caller's.</summary>
+   /// <summary>
+   /// The value's bytes as a native array that the value holds; the caller gets a reference of its
+   /// own.
+   /// </summary>
    public static MgGisRawTypes.MgByteArray* AppGetBinaryData(void* value)
    {
-      byte[] bytes = Get<byte[]>(value, "Value");
-      MgGisRawTypes.MgByteArray* array = (MgGisRawTypes.MgByteArray*)Marshal.AllocHGlobal(sizeof(MgGisRawTypes.MgByteArray)).ToPointer();
-      array->m_iRefCount = 1;
-      array->m_iCount = bytes.Length;
-      array->m_pData = Marshal.AllocHGlobal(bytes.Length).ToPointer();
-      Marshal.Copy(bytes, 0, new IntPtr(array->m_pData), bytes.Length);
-      return array;
+      lock (table)
+      {
+         object held;
+         if (!Find(value).Members.TryGetValue("AppGetBinaryData", out held))
+         {
+            byte[] bytes = Get<byte[]>(value, "Value");
+            MgGisRawTypes.MgByteArray* array = (MgGisRawTypes.MgByteArray*)Marshal.AllocHGlobal(sizeof(MgGisRawTypes.MgByteArray)).ToPointer();
+            array->m_iRefCount = 1;
+            array->m_iCount = bytes.Length;
+            array->m_pData = Marshal.AllocHGlobal(bytes.Length).ToPointer();
+            Marshal.Copy(bytes, 0, new IntPtr(array->m_pData), bytes.Length);
+            held = Add(new NativeByteArray { Types = new[] { "AppGetBinaryData" }, Array = array });
+            Set(value, "AppGetBinaryData", held);
+            Release(((IntPtr)held).ToPointer());
+         }
+         MgGisRawTypes.MgByteArray* bytesHeld = ((NativeByteArray)Find(((IntPtr)held).ToPointer())).Array;
+         bytesHeld->m_iRefCount++;
+         return bytesHeld;
+      }
    }
 
    /// <summary>Frees a native array and its data.</summary>

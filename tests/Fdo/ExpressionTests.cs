@@ -43,6 +43,11 @@ namespace Tests.Fdo
             Assert.Equal(new byte[] { 1, 2, 3 }, bytes);
             bytes[0] = 9;
             Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])value);
+            // Each conversion dropped only its own reference: the value's keeps the array alive.
+            MgGisRawTypes.MgByteArray* held = Module1.AppGetBinaryData(native.ToPointer());
+            Assert.Equal(2, held->m_iRefCount);
+            Assert.Equal(3, ((byte*)held->m_pData)[2]);
+            held->m_iRefCount--;
             Assert.Empty((byte[])new CLOBValue(Value("FdoCLOBValue", new byte[0]), true));
         }
 
