@@ -8,7 +8,6 @@ using System.IO;
 internal class ProviderEntry
 {
    public string Name, DisplayName, Description, Version, FdoVersion, LibraryPath;
-   public bool IsManaged;
 }
 
 /// <summary>The native provider registry, held in memory: it starts with the stand-in provider.</summary>
@@ -55,8 +54,7 @@ internal unsafe class NativeProviderRegistry : NativeObject
                Description = (string)args[2],
                Version = (string)args[3],
                FdoVersion = (string)args[4],
-               LibraryPath = (string)args[5],
-               IsManaged = (bool)args[6]
+               LibraryPath = (string)args[5]
             });
             return true;
          case "UnregisterProvider":
