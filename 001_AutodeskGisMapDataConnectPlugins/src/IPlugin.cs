@@ -1,15 +1,10 @@
-using Autodesk.Gis.Map.DataConnect.Plugins;
-
 namespace Autodesk.Gis.Plugins
 {
 	/// <summary>
-	/// A plugin that a host application loads: the host attaches it to itself and detaches it
-	/// again.
+	/// A plugin that a host application loads; IDataConnectPlugin declares how the host attaches
+	/// and detaches it.
 	/// </summary>
 	public interface IPlugin
 	{
-		void Attach(IDataConnectPluginHost host);
-
-		void Detach();
 	}
 }

@@ -24,7 +24,7 @@ namespace Tests.Plugins
         /// <summary>A plug-in whose provider is named after construction, as a subclass can.</summary>
         class NamedLaterPlugin : GenericProviderConnectionPlugin
         {
-            public void Name(string providerName)
+            public void UseProvider(string providerName)
             {
                 _providerName = providerName;
             }
@@ -96,7 +96,7 @@ namespace Tests.Plugins
             NamedLaterPlugin plugin = new NamedLaterPlugin();
             var changed = new List<string>();
             plugin.ParameterValueChangedEvent += (sender, e) => changed.Add(e.ParameterName);
-            plugin.Name("Stub.Folder.1.0");
+            plugin.UseProvider("Stub.Folder.1.0");
             plugin.SetConnectionParametersToDefaults();
             Assert.Empty(changed);
 
@@ -146,7 +146,7 @@ namespace Tests.Plugins
             Assert.Null(plugin.ConnectionParameterNames);
             Assert.Empty(Cells(plugin));
 
-            plugin.Name("Stub.Folder.1.0");
+            plugin.UseProvider("Stub.Folder.1.0");
             plugin.SetConnectionParametersToDefaults();
             plugin.SetConnectionParameter("Folder", "/data");
             Control folder = Cells(plugin).Single(cell => cell.Name == "Folder");

@@ -55,9 +55,6 @@ namespace Autodesk.Gis.Fdo.Commands
 			set { unsafe { Module1.Set(GetImpObj(), "MaximumCost", value); } }
 		}
 
-		public override void Dispose() {
-			base.Dispose();
-		}
 		#region INTERNAL FUNCTION
 		/// <summary>
 		/// Wraps a native command. Ownership follows autoDelete.

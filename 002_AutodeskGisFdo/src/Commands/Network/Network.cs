@@ -28,12 +28,15 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		}
 
         /// <summary>
-        /// The cost limit of the search, read and written on the native command.
+        /// Only a setter is declared: the cost limit is written to the native command, and read
+        /// back through the base command's getter.
         /// </summary>
         public override double MaximumCost
         {
-            get { unsafe { return Module1.Get<double>(GetImpObj(), "MaximumCost"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "MaximumCost", value); } }
+            set
+            {
+                base.MaximumCost = value;
+            }
         }
 
 		public int MaximumDepth
