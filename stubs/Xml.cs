@@ -25,6 +25,11 @@ public static unsafe class GisMemoryHelper
    {
       return Marshal.AllocHGlobal(new IntPtr(size)).ToPointer();
    }
+
+   public static void GisFree(void* block)
+   {
+      Marshal.FreeHGlobal(new IntPtr(block));
+   }
 }
 
 /// <summary>Native arrays of fixed-size elements: a header, then the elements.</summary>

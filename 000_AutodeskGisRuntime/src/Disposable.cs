@@ -33,6 +33,12 @@ namespace Autodesk.Gis.Runtime
          get { return m_unmanagedObject == IntPtr.Zero; }
       }
 
+      /// <summary>True while the wrapper owns its native object.</summary>
+      protected bool AutoDelete
+      {
+         get { return m_autoDelete; }
+      }
+
       /// <summary>Takes a native object, with or without ownership.</summary>
       protected void Attach(IntPtr unmanagedObj, bool autoDelete)
       {

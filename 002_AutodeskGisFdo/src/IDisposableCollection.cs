@@ -28,9 +28,9 @@ namespace Autodesk.Gis.Fdo
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            // For example, Count 2 into a 2-slot array works only at index 0, and a zero-length
-            // array always throws.
-            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            // For example, Count 2 into a 2-slot array works only at index 0, and an empty
+            // collection copies nothing into a zero-length array.
+            if ((array.Rank == 1) && (index <= array.Length) && (((index + Count))       <=                         array.Length))
             {
                // Assigns through IList so an array whose element type cannot hold the items fails
                // on assignment.
@@ -46,13 +46,14 @@ namespace Autodesk.Gis.Fdo
         }
         
         /// <summary>
-        /// No lock object is exposed; callers must provide their own synchronization.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object System.Collections.ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
        
@@ -169,7 +170,7 @@ namespace Autodesk.Gis.Fdo
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            if ((array.Rank == 1) && (size <= array.Length) && (((Count + size)          <= array.Length)))
             {
                 for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {

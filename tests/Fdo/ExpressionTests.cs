@@ -78,6 +78,7 @@ namespace Tests.Fdo
             foreach (ICollection collection in collections)
             {
                 void* native = ((Autodesk.Gis.Runtime.Disposable)collection).UnmanagedObject.ToPointer();
+                collection.CopyTo(new object[0], 0);
                 Module1.Add(native, Module1.Create("Item"));
                 Module1.Add(native, Module1.Create("Item"));
                 Assert.Equal(2, collection.Count);

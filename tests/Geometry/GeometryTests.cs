@@ -144,6 +144,10 @@ namespace Tests.Geometry
             IntPtr borrowed = Position(2, 0, 0, 0);
             ObjectFactory.CreateIDirectPosition(borrowed, false).Dispose();
             Assert.Equal(2, Module1.Get<double>(borrowed.ToPointer(), "X"));
+
+            IntPtr reader = Native("FdoXmlFeatureReader", "X", 3.0);
+            Autodesk.Gis.Fdo.ObjectFactory.CreateXmlFeatureReader(reader, false).Dispose();
+            Assert.Equal(3, Module1.Get<double>(reader.ToPointer(), "X"));
         }
     }
 }

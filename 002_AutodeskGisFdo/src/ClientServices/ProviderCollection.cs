@@ -24,7 +24,7 @@ namespace Autodesk.Gis.Fdo.ClientServices
        
         /// <summary>
         /// Same checks as the typed CopyTo; for example, Count 3 needs index ≤ Length − 3, and an
-        /// empty target array always throws.
+        /// empty collection copies nothing into an empty target array.
         /// </summary>
         void System.Collections.ICollection.CopyTo(System.Array array, int index)
         {
@@ -36,7 +36,7 @@ namespace Autodesk.Gis.Fdo.ClientServices
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            if ((array.Rank == 1) && (index <= array.Length) && (((index + Count))       <=                         array.Length))
             {
                for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {
@@ -50,13 +50,14 @@ namespace Autodesk.Gis.Fdo.ClientServices
         }
         
         /// <summary>
-        /// No synchronization object is offered.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object System.Collections.ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
        
@@ -107,7 +108,7 @@ namespace Autodesk.Gis.Fdo.ClientServices
                 throw new System.ArgumentOutOfRangeException();
             }
             // For example, 2 providers with size 3 need an array of at least 5 slots.
-            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            if ((array.Rank == 1) && (size <= array.Length) && (((Count + size)          <= array.Length)))
             {
                 for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {

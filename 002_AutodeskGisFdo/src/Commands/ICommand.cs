@@ -44,9 +44,8 @@ namespace Autodesk.Gis.Fdo.Commands
             }
             // The array must be one-dimensional, index must lie inside it, and index + Count must
             // fit. For example, Count 3 fits into a 5-slot array at index 2 (2+3=5) but not at
-            // index 3. Because index must be less than Length, an empty array is rejected even
-            // when Count is 0.
-            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            // index 3. An empty collection copies nothing into an empty array.
+            if ((array.Rank == 1) && (index <= array.Length) && (((index + Count))       <=                         array.Length))
             {
                for  (int nIdx = 0; (nIdx < Count); nIdx++)
                 {
@@ -60,13 +59,14 @@ namespace Autodesk.Gis.Fdo.Commands
         }
         
         /// <summary>
-        /// No synchronization object is offered, so callers cannot lock on SyncRoot.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object System.Collections.ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
        
@@ -177,7 +177,7 @@ namespace Autodesk.Gis.Fdo.Commands
                 throw new System.ArgumentOutOfRangeException();
             }
             // For example, Count 2 with size 4 needs an array of at least 6 slots.
-            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            if ((array.Rank == 1) && (size <= array.Length) && (((Count + size)          <= array.Length)))
             {
                 for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {
@@ -317,8 +317,8 @@ namespace Autodesk.Gis.Fdo.Commands
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            // For example, Count 4 needs index ≤ Length − 4; an empty target array always throws.
-            if ((array.Rank == 1) && (index < array.Length) && (((index + Count))       <=                         array.Length))
+            // For example, Count 4 needs index ≤ Length − 4; an empty collection fits an empty array.
+            if ((array.Rank == 1) && (index <= array.Length) && (((index + Count))       <=                         array.Length))
             {
                for  (int nIdx = 0; (nIdx < Count); nIdx++)
                 {
@@ -332,13 +332,14 @@ namespace Autodesk.Gis.Fdo.Commands
         }
         
         /// <summary>
-        /// Null means there is no lock object; synchronization is the caller's job.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object System.Collections.ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
        
@@ -431,7 +432,7 @@ namespace Autodesk.Gis.Fdo.Commands
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            if ((array.Rank == 1) && (size < array.Length) && (((Count + size)          <= array.Length)))
+            if ((array.Rank == 1) && (size <= array.Length) && (((Count + size)          <= array.Length)))
             {
                 for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {

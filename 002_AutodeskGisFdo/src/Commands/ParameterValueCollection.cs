@@ -39,8 +39,8 @@ namespace Autodesk.Gis.Fdo.Commands
                 throw new System.ArgumentOutOfRangeException();
             }
             // For example, a 3-element collection into a 3-slot array works only at index 0; an
-            // empty array throws even for an empty collection.
-            if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length))
+            // empty collection copies nothing into an empty array.
+            if ((array.Rank == 1) && (index <= array.Length) && ((index + Count) <= array.Length))
             {
                 for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {
@@ -54,13 +54,14 @@ namespace Autodesk.Gis.Fdo.Commands
         }
 
         /// <summary>
-        /// No lock object is provided; this collection is not synchronized.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object System.Collections.ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
 
@@ -153,7 +154,7 @@ namespace Autodesk.Gis.Fdo.Commands
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+            if ((array.Rank == 1) && (size <= array.Length) && ((Count + size) <= array.Length))
             {
                 for (int nIdx = 0; (nIdx < Count); nIdx++)
                 {

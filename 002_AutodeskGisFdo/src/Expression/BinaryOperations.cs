@@ -5,7 +5,6 @@ namespace Autodesk.Gis.Fdo.Expression
     /// <summary>
     /// Values run 0 to 3 in sequence and are fixed.
     /// </summary>
-    [Flags]
     public enum BinaryOperations
     {
         BinaryOperations_Divide   = 3,

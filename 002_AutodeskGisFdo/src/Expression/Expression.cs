@@ -297,7 +297,7 @@ namespace Autodesk.Gis.Fdo.Expression
 			if(index < 0) throw new ArgumentOutOfRangeException();
 			// Needs room for every element from index onward. For example, with Count 3 and index
 			// 2 the array must be at least 5 long.
-			if(array.Rank == 1 && index < array.Length && index + Count <= array.Length)
+			if(array.Rank == 1 && index <= array.Length && index + Count <= array.Length)
 			{
 				for (int i = 0; i < Count; ++i)
 				{
@@ -309,9 +309,9 @@ namespace Autodesk.Gis.Fdo.Expression
 		}
 		Object System.Collections.ICollection.SyncRoot
 		{
-			// No synchronization object is offered. Callers that share this collection across
-			// threads must lock on something else.
-			get { return (null); }
+			// The collection itself is the lock object; it is not synchronized, so callers
+			// lock on it themselves.
+			get { return (this); }
 		}
 		bool System.Collections.ICollection.IsSynchronized
 		{
@@ -392,7 +392,7 @@ namespace Autodesk.Gis.Fdo.Expression
 		{
 			if(array == null) throw new ArgumentNullException();
 			if(size < 0) throw new ArgumentOutOfRangeException();
-			if(array.Rank == 1 && size < array.Length && Count + size <= array.Length)
+			if(array.Rank == 1 && size <= array.Length && Count + size <= array.Length)
 			{
 				for (int i = 0; i < Count; ++i)
 				{

@@ -5,7 +5,6 @@ namespace Autodesk.Gis.Fdo.Filter
     /// <summary>
     /// Values run 0 to 6 in sequence; EqualTo is 0.
     /// </summary>
-    [Flags]
     public enum ComparisonOperations 
     {
         ComparisonOperations_Like = 6,

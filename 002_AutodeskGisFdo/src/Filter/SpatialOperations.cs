@@ -6,7 +6,6 @@ namespace Autodesk.Gis.Fdo.Filter
     /// Values run 0 to 10 in sequence; Contains is 0, the default of an unset field. Keep numbers
     /// unchanged, since they are stored or exchanged as integers.
     /// </summary>
-    [Flags]
     public enum SpatialOperations
     {
         SpatialOperations_EnvelopeIntersects = 10,

@@ -189,9 +189,9 @@ namespace Autodesk.Gis.Fdo.Schema
 			}
 
 			// The index must fall inside the array and leave room for every element. With 3 items
-			// and a 5-slot array, index 2 fits and index 3 throws. A zero-length array always
-			// throws.
-			if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length) )
+			// and a 5-slot array, index 2 fits and index 3 throws. An empty collection copies
+			// nothing, even into a zero-length array.
+			if ((array.Rank == 1) && (index <= array.Length) && ((index + Count) <= array.Length) )
 			{
 				for (int i = 0; i < Count; i++)
 					((System.Collections.IList)array)[i + index] = (FeatureSchema)this[i];
@@ -206,8 +206,9 @@ namespace Autodesk.Gis.Fdo.Schema
 		{
 			get
 			{
-				// No sync object is exposed; callers must coordinate access themselves.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -306,7 +307,7 @@ namespace Autodesk.Gis.Fdo.Schema
 			}
 
 			// size is the start offset, with the same bounds rule as the non-generic CopyTo.
-			if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+			if ((array.Rank == 1) && (size <= array.Length) && ((Count + size) <= array.Length))
 			{
 				for (int i = 0; i < Count; i++)
 					array[i + size] = (FeatureSchema)this[i];

@@ -95,9 +95,9 @@ namespace Autodesk.Gis.Fdo.Xml
 			}
 
 			// The index must fall inside the array and leave room for every element. With 3 items
-			// and a 5-slot array, index 2 fits but index 3 throws. An empty collection still needs
-			// index below Length, so a zero-length array always throws.
-			if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length) )
+			// and a 5-slot array, index 2 fits but index 3 throws. An empty collection copies
+			// nothing, even into a zero-length array.
+			if ((array.Rank == 1) && (index <= array.Length) && ((index + Count) <= array.Length) )
 			{
 				for (int i = 0; i < Count; i++)
 					((System.Collections.IList)array)[i + index] = (XmlClassMapping)this[i];
@@ -112,9 +112,9 @@ namespace Autodesk.Gis.Fdo.Xml
 		{
 			get
 			{
-				// No sync object is exposed, so callers cannot lock on it; callers must coordinate
-				// access themselves.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -204,9 +204,9 @@ namespace Autodesk.Gis.Fdo.Xml
 				throw new System.ArgumentOutOfRangeException();
 			}
 
-			// Same bounds rule as the non-generic CopyTo: size is the start offset and must be
-			// below array.Length.
-			if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+			// Same bounds rule as the non-generic CopyTo: size is the start offset and may be at
+			// most array.Length.
+			if ((array.Rank == 1) && (size <= array.Length) && ((Count + size) <= array.Length))
 			{
 				for (int i = 0; i < Count; i++)
 					array[i + size] = (XmlClassMapping)this[i];

@@ -91,9 +91,9 @@ namespace Autodesk.Gis.Fdo.Xml
 			}
 
 			// The index must fall inside the array and leave room for every element. With 3 items
-			// and a 5-slot array, index 2 fits but index 3 throws. A zero-length array always
-			// throws, even for an empty collection.
-			if ((array.Rank == 1) && (index < array.Length) && ((index + Count) <= array.Length) )
+			// and a 5-slot array, index 2 fits but index 3 throws. An empty collection copies
+			// nothing, even into a zero-length array.
+			if ((array.Rank == 1) && (index <= array.Length) && ((index + Count) <= array.Length) )
 			{
 				for (int i = 0; i < Count; i++)
 					((System.Collections.IList)array)[i + index] = (XmlElementMapping)this[i];
@@ -108,8 +108,9 @@ namespace Autodesk.Gis.Fdo.Xml
 		{
 			get
 			{
-				// No sync object is exposed; callers must coordinate concurrent access themselves.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -199,7 +200,7 @@ namespace Autodesk.Gis.Fdo.Xml
 			}
 
 			// size is the start offset, with the same bounds rule as the non-generic CopyTo.
-			if ((array.Rank == 1) && (size < array.Length) && ((Count + size) <= array.Length))
+			if ((array.Rank == 1) && (size <= array.Length) && ((Count + size) <= array.Length))
 			{
 				for (int i = 0; i < Count; i++)
 					array[i + size] = (XmlElementMapping)this[i];

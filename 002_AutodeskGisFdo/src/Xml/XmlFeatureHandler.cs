@@ -30,8 +30,8 @@ namespace Autodesk.Gis.Fdo.Xml
     	}
     
 		/// <summary>
-		/// Runs the native destructor only once, guarded by Disposed, whether disposing is true or
-		/// false.
+		/// Runs the native destructor only once, guarded by Disposed, and only when this wrapper
+		/// owns the native object, whether disposing is true or false.
 		/// </summary>
 		protected override unsafe void Dispose(bool disposing)
 		{
@@ -39,9 +39,10 @@ namespace Autodesk.Gis.Fdo.Xml
 			{ 
                 FdoXmlFeatureHandler* mgSelf = GetImpObj();
 
-                // The native object is destroyed before the pointer is detached; after this,
+                // An owned native object is destroyed before the pointer is detached; after this,
                 // GetImpObj must not be used.
-                FdoXmlFeatureHandler_Dtor( mgSelf );
+                if (AutoDelete)
+                    FdoXmlFeatureHandler_Dtor( mgSelf );
 
                 //detach variable from underlying UnmanagedObject pointer                
                 Detach();

@@ -64,13 +64,14 @@ public class XmlSerializable : Autodesk.Gis.Runtime.Disposable, IXmlSerializable
 	}
 
 	/// <summary>
-	/// The native object is deleted and then detached only when not already disposed, so calling
-	/// Dispose again does nothing.
+	/// The native object, when this wrapper owns it, is deleted and then detached only when not
+	/// already disposed, so calling Dispose again does nothing.
 	/// </summary>
 	protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (!(this.Disposed)) {
-			FdoCommon__delete(this.GetImpObj());
+			if (this.AutoDelete)
+				FdoCommon__delete(this.GetImpObj());
 			// Detaching after the delete clears the handle so later access cannot reach freed
 			// memory.
 			this.Detach();

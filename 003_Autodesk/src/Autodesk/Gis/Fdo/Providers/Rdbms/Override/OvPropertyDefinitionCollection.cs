@@ -25,7 +25,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
             }
             // The start index must fall inside a one-dimensional array with room for every item.
             // Example: Count 3 into a length-5 array allows index 0 to 2.
-            if ((array.Rank == 1) && (index < array.Length) && ((index + this.Count) <= array.Length))
+            if ((array.Rank == 1) && (index <= array.Length) && ((index + this.Count) <= array.Length))
             {
                 for (int i = 0; i < this.Count; i++)
                 {
@@ -56,7 +56,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
                 throw new ArgumentOutOfRangeException();
             }
             // size is the starting slot, checked the same way as the ICollection overload.
-            if ((array.Rank == 1) && (size < array.Length) && ((this.Count + size) <= array.Length))
+            if ((array.Rank == 1) && (size <= array.Length) && ((this.Count + size) <= array.Length))
             {
                 for (int i = 0; i < this.Count; i++)
                 {
@@ -129,10 +129,11 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
         }
 
         /// <summary>
-        /// No lock object is offered, so callers must synchronize access themselves.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object ICollection.SyncRoot =>
-            null;
+            this;
 
         bool ICollection.IsSynchronized =>
             false;
