@@ -143,11 +143,10 @@ namespace Autodesk.Gis.Geometry
 
 			if (0 > index) throw new ArgumentOutOfRangeException();
 
-			// The array must be one-dimensional, and the start must be inside it even when the
-			// collection is empty. For example, with Count 3 and Length 5, index 2 fits, while
-			// index 3 throws because 3+3 exceeds 5. An empty collection copied at index == Length
-			// also throws.
-			if (1 == array.Rank && index < array.Length && index+Count <= array.Length) 
+			// The array must be one-dimensional, and the start may be at most its Length. For
+			// example, with Count 3 and Length 5, index 2 fits, while index 3 throws because 3+3
+			// exceeds 5. An empty collection copied at index == Length copies nothing.
+			if (1 == array.Rank && index <= array.Length && index+Count <= array.Length) 
 			{
 				int i = 0;
 				// With Count 0 the do-while would still run once, so this guard keeps it from
@@ -173,9 +172,9 @@ namespace Autodesk.Gis.Geometry
 		{
 			get 
 			{
-				// Callers that lock on SyncRoot receive null here, so this collection provides no
-				// lock object.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -269,8 +268,8 @@ namespace Autodesk.Gis.Geometry
 			if (0 > startAt) throw new ArgumentOutOfRangeException();
 
 			// These are the same bounds as the untyped CopyTo: a one-dimensional array, a start
-			// inside the array, and room for all Count elements.
-			if (1 == array.Rank && startAt < array.Length && Count + startAt <= array.Length) 
+			// no later than its Length, and room for all Count elements.
+			if (1 == array.Rank && startAt <= array.Length && Count + startAt <= array.Length) 
 			{
 				int i = 0;
 				// This guard prevents the single forced pass of the do-while when the collection

@@ -137,10 +137,10 @@ namespace Autodesk.Gis.Geometry
 
 			if (0 > index) throw new ArgumentOutOfRangeException();
 
-			// The array must be one-dimensional with the start inside it. For example, Count 2
-			// into Length 3 fits at index 1 but not at index 2. An empty collection still throws
-			// when index equals Length.
-			if (1 == array.Rank && index < array.Length && index+Count <= array.Length) 
+			// The array must be one-dimensional with the start at most its Length. For example,
+			// Count 2 into Length 3 fits at index 1 but not at index 2. An empty collection copies
+			// nothing when index equals Length.
+			if (1 == array.Rank && index <= array.Length && index+Count <= array.Length) 
 			{
 				int i = 0;
 				// Without this guard the do-while would read element 0 of an empty collection.
@@ -163,8 +163,9 @@ namespace Autodesk.Gis.Geometry
 		{
 			get 
 			{
-				// SyncRoot returns null, so there is no lock object to use.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -258,7 +259,7 @@ namespace Autodesk.Gis.Geometry
 			if (0 > startAt) throw new ArgumentOutOfRangeException();
 
 			// These are the same bounds as the untyped CopyTo.
-			if (1 == array.Rank && startAt < array.Length && Count + startAt <= array.Length) 
+			if (1 == array.Rank && startAt <= array.Length && Count + startAt <= array.Length) 
 			{
 				int i = 0;
 				// This guard prevents the do-while's first pass on an empty collection.

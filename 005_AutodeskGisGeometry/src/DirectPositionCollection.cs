@@ -137,10 +137,10 @@ namespace Autodesk.Gis.Geometry
 
 			if (0 > index) throw new ArgumentOutOfRangeException();
 
-			// The array must be one-dimensional, with the start inside it and room for Count
-			// elements. Count 4 into Length 4 works only at index 0. An empty collection copied at
-			// index == Length still throws.
-			if (1 == array.Rank && index < array.Length && index+Count <= array.Length) 
+			// The array must be one-dimensional, with room for Count elements from the start.
+			// Count 4 into Length 4 works only at index 0. An empty collection copied at
+			// index == Length copies nothing.
+			if (1 == array.Rank && index <= array.Length && index+Count <= array.Length) 
 			{
 				int i = 0;
 				// This prevents the do-while from reading element 0 when there are no elements.
@@ -163,8 +163,9 @@ namespace Autodesk.Gis.Geometry
 		{
 			get 
 			{
-				// SyncRoot returns null, so callers cannot lock on this collection.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -258,7 +259,7 @@ namespace Autodesk.Gis.Geometry
 			if (0 > startAt) throw new ArgumentOutOfRangeException();
 
 			// These are the same bounds as the untyped CopyTo.
-			if (1 == array.Rank && startAt < array.Length && Count + startAt <= array.Length) 
+			if (1 == array.Rank && startAt <= array.Length && Count + startAt <= array.Length) 
 			{
 				int i = 0;
 				// This guard skips the do-while's forced pass for an empty collection.

@@ -137,10 +137,10 @@ namespace Autodesk.Gis.Geometry
 
 			if (0 > index) throw new ArgumentOutOfRangeException();
 
-			// The array must be one-dimensional, and the start must lie inside it. Count 2 into
-			// Length 4 works at index 2 but fails at index 3. An empty collection still fails when
-			// index equals Length.
-			if (1 == array.Rank && index < array.Length && index+Count <= array.Length) 
+			// The array must be one-dimensional, and the start may be at most its Length. Count 2
+			// into Length 4 works at index 2 but fails at index 3. An empty collection copies
+			// nothing when index equals Length.
+			if (1 == array.Rank && index <= array.Length && index+Count <= array.Length) 
 			{
 				int i = 0;
 				// Without this guard the do-while would read element 0 of an empty collection.
@@ -163,8 +163,9 @@ namespace Autodesk.Gis.Geometry
 		{
 			get 
 			{
-				// Returns null, so SyncRoot gives callers no lock object.
-				return null;
+				// The collection itself is the lock object; it is not synchronized, so callers
+				// lock on it themselves.
+				return this;
 			}
 		}
 
@@ -258,7 +259,7 @@ namespace Autodesk.Gis.Geometry
 			if (0 > startAt) throw new ArgumentOutOfRangeException();
 
 			// These are the same bounds as the untyped CopyTo.
-			if (1 == array.Rank && startAt < array.Length && Count + startAt <= array.Length) 
+			if (1 == array.Rank && startAt <= array.Length && Count + startAt <= array.Length) 
 			{
 				int i = 0;
 				// This guard skips the do-while's forced first pass when the collection is empty.

@@ -70,11 +70,13 @@ namespace Autodesk.Gis.Geometry
 
         #region C# Dispose Pattern Implementations
         /// <summary>
-        /// This hides the base Destroy. Like that method, it only suppresses finalization.
+        /// This hides the base Destroy. Like that method, it also disposes, after suppressing
+        /// finalization so the native object is not released twice.
         /// </summary>
         public new void Destroy()
         {
             GC.SuppressFinalize(this);
+            Dispose();
         }
         ~ILinearRingImp()
         {

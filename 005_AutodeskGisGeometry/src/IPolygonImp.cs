@@ -54,11 +54,13 @@ namespace Autodesk.Gis.Geometry
 
         #region C# Dispose Pattern Implementations
         /// <summary>
-        /// This only suppresses finalization. It does not call Dispose.
+        /// Suppressing finalization before Dispose keeps the finalizer from releasing the native
+        /// object again.
         /// </summary>
         public void Destroy()
         {
             GC.SuppressFinalize(this);
+            Dispose();
         }
         ~IPolygonImp()
         {

@@ -49,11 +49,13 @@ namespace Autodesk.Gis.Geometry
         }
 
         /// <summary>
-        /// This only suppresses finalization. It does not call Dispose itself.
+        /// Suppressing finalization before Dispose keeps the finalizer from releasing the native
+        /// object again.
         /// </summary>
         public void Destroy()
         {
             GC.SuppressFinalize(this);
+            Dispose();
         }
         #endregion
 

@@ -57,7 +57,7 @@ namespace Autodesk.Gis.Geometry
 
         #region C# Dispose Pattern Implementations
         /// <summary>
-        /// This hides the base Destroy. Unlike that method, it also disposes, after suppressing
+        /// This hides the base Destroy. Like that method, it also disposes, after suppressing
         /// finalization so the native object is not released twice.
         /// </summary>
         public new void Destroy()

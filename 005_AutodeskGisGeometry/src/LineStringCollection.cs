@@ -80,8 +80,7 @@ namespace Autodesk.Gis.Geometry
 
         /// <summary>
         /// Copies every item into a one-dimensional array starting at index. Empty collection:
-        /// nothing is written, but index must still be below array.Length. So an empty array always
-        /// throws ArgumentException.
+        /// nothing is written, even at index array.Length.
         /// </summary>
         void ICollection.CopyTo(Array array, int index)
         {
@@ -95,7 +94,7 @@ namespace Autodesk.Gis.Geometry
             }
             // The target needs room for Count items from index on. With Count 3 and length 5,
             // index 2 fits (2+3=5), while index 3 throws (3+3=6).
-            if (array.Rank == 1 && index < array.Length && (index + Count) <= array.Length)
+            if (array.Rank == 1 && index <= array.Length && (index + Count) <= array.Length)
             {
                 int i = 0;
                 // Count is read again on each pass, so the loop follows the collection's current
@@ -115,13 +114,14 @@ namespace Autodesk.Gis.Geometry
             }
         }
         /// <summary>
-        /// This returns null, so callers cannot lock on SyncRoot to serialize access.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
         bool ICollection.IsSynchronized => false;
@@ -210,8 +210,8 @@ namespace Autodesk.Gis.Geometry
         #region non-standard methods (added for convenience with C#)
 
         /// <summary>
-        /// Typed form of the ICollection copy with the same rules. startAt must be below
-        /// array.Length and leave room for Count items.
+        /// Typed form of the ICollection copy with the same rules. startAt may be at most
+        /// array.Length and must leave room for Count items.
         /// </summary>
         public void CopyTo(ILineString[] array, int startAt)
         {
@@ -223,7 +223,7 @@ namespace Autodesk.Gis.Geometry
             {
                 throw new ArgumentOutOfRangeException();
             }
-            if (array.Rank == 1 && startAt < array.Length && ((Count + startAt) <= array.Length))
+            if (array.Rank == 1 && startAt <= array.Length && ((Count + startAt) <= array.Length))
             {
                 int i = 0;
                 if (0 < Count)

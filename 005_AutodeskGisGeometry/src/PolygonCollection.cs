@@ -78,7 +78,7 @@ namespace Autodesk.Gis.Geometry
 
         /// <summary>
         /// Copies every item into a one-dimensional array starting at index. Empty collection:
-        /// nothing is written, but index must still be below array.Length.
+        /// nothing is written, even at index array.Length.
         /// </summary>
         void ICollection.CopyTo(Array array, int index)
         {
@@ -92,7 +92,7 @@ namespace Autodesk.Gis.Geometry
             }
             // The target needs room for Count items from index on. With Count 3 and length 3, only
             // index 0 fits. Index 1 throws (1+3=4).
-            if (array.Rank == 1 && index < array.Length && (index + Count) <= array.Length)
+            if (array.Rank == 1 && index <= array.Length && (index + Count) <= array.Length)
             {
                 int i = 0;
                 if (0 < Count)
@@ -110,13 +110,14 @@ namespace Autodesk.Gis.Geometry
             }
         }
         /// <summary>
-        /// This returns null, so callers cannot lock on SyncRoot to serialize access.
+        /// The collection itself is the lock object; it is not synchronized, so callers lock on
+        /// it themselves.
         /// </summary>
         object ICollection.SyncRoot
         {
             get
             {
-                return null;
+                return this;
             }
         }
         bool ICollection.IsSynchronized => false;
@@ -202,8 +203,8 @@ namespace Autodesk.Gis.Geometry
         #region non-standard methods (added for convenience with C#)
 
         /// <summary>
-        /// Typed form of the ICollection copy with the same rules. startAt must be below
-        /// array.Length and leave room for Count items.
+        /// Typed form of the ICollection copy with the same rules. startAt may be at most
+        /// array.Length and must leave room for Count items.
         /// </summary>
         public void CopyTo(IPolygon[] array, int startAt)
         {
@@ -215,7 +216,7 @@ namespace Autodesk.Gis.Geometry
             {
                 throw new ArgumentOutOfRangeException();
             }
-            if (array.Rank == 1 && startAt < array.Length && ((Count + startAt) <= array.Length))
+            if (array.Rank == 1 && startAt <= array.Length && ((Count + startAt) <= array.Length))
             {
                 int i = 0;
                 if (0 < Count)
@@ -243,11 +244,13 @@ namespace Autodesk.Gis.Geometry
         #region C# Dispose Pattern Implementations
 
         /// <summary>
-        /// This only suppresses finalization. It does not call Dispose.
+        /// Suppressing finalization before Dispose keeps the finalizer from releasing the native
+        /// object again.
         /// </summary>
         public void Destroy()
         {
             GC.SuppressFinalize(this);
+            Dispose();
         }
         ~PolygonCollection()
         {

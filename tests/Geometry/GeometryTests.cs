@@ -91,6 +91,18 @@ namespace Tests.Geometry
             Assert.Single(positions);
             positions.Clear();
             Assert.Empty(positions);
+            positions.CopyTo(new IDirectPosition[0], 0);
+            ((ICollection)positions).CopyTo(new object[0], 0);
+            GeometryCollection geometries = new GeometryCollection(Module1.Create("GisGeometryCollection"), true);
+            geometries.CopyTo(new IGeometry[0], 0);
+            ((ICollection)geometries).CopyTo(new object[0], 0);
+
+            PolygonCollection polygons = new PolygonCollection(Module1.Create("GisPolygonCollection"), true);
+            polygons.Add(ObjectFactory.CreateIPolygon(Native("GisIPolygon"), true));
+            Assert.NotNull(polygons[0]);
+            RingCollection rings = new RingCollection(Module1.Create("GisRingCollection"), true);
+            rings.Add(ObjectFactory.CreateIRing(Native("GisIRing"), true));
+            Assert.NotNull(rings[0]);
         }
 
         [Fact]
@@ -144,6 +156,13 @@ namespace Tests.Geometry
             IntPtr borrowed = Position(2, 0, 0, 0);
             ObjectFactory.CreateIDirectPosition(borrowed, false).Dispose();
             Assert.Equal(2, Module1.Get<double>(borrowed.ToPointer(), "X"));
+
+            IntPtr polygon = Native("GisIPolygon");
+            ((IPolygonImp)ObjectFactory.CreateIPolygon(polygon, true)).Destroy();
+            Assert.Throws<ObjectDisposedException>(() => Module1.Get<double>(polygon.ToPointer(), "X"));
+            IntPtr ring = Native("GisILinearRing");
+            ((ILinearRingImp)ObjectFactory.CreateILinearRing(ring, true)).Destroy();
+            Assert.Throws<ObjectDisposedException>(() => Module1.Get<double>(ring.ToPointer(), "X"));
 
             IntPtr reader = Native("FdoXmlFeatureReader", "X", 3.0);
             Autodesk.Gis.Fdo.ObjectFactory.CreateXmlFeatureReader(reader, false).Dispose();
