@@ -263,8 +263,12 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 				catch (Exception exc)
 				{
 					Console.WriteLine(exc.ToString()); //DEBUG
-					// Any provider failure leaves the panel partly built and returns false. The
-					// event flag and layout are still restored below.
+					// Any provider failure is shown, leaves the panel partly built and returns
+					// false. The event flag and layout are still restored below.
+					MessageBox.Show(exc.ToString(),
+						"Connection Failed",
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Exclamation);
 					result = false;
 				}
 
@@ -291,7 +295,12 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 			_propNameToCtrl.Clear();
 			_propNames = connProps.PropertyNames;
 
+			// The old rows and button are disposed once they are out of the table.
+			Control[] oldCtrls = new Control[tableLayoutPanel1.Controls.Count];
+			tableLayoutPanel1.Controls.CopyTo(oldCtrls, 0);
 			tableLayoutPanel1.Controls.Clear();
+			foreach (Control oldCtrl in oldCtrls)
+				oldCtrl.Dispose();
 			// One extra row holds the button, e.g. 3 properties give RowCount 4, rows 0 to 3.
 			tableLayoutPanel1.RowCount = _propNames.Length + 1;
 
