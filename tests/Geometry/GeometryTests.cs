@@ -159,14 +159,14 @@ namespace Tests.Geometry
 
             IntPtr polygon = Native("GisIPolygon");
             ((IPolygonImp)ObjectFactory.CreateIPolygon(polygon, true)).Destroy();
-            Assert.Throws<ObjectDisposedException>(() => Module1.Get<double>(polygon.ToPointer(), "X"));
+            Assert.Throws<ObjectDisposedException>(() => Module1.IsA(polygon.ToPointer(), "GisIPolygon"));
             IntPtr ring = Native("GisILinearRing");
             ((ILinearRingImp)ObjectFactory.CreateILinearRing(ring, true)).Destroy();
-            Assert.Throws<ObjectDisposedException>(() => Module1.Get<double>(ring.ToPointer(), "X"));
+            Assert.Throws<ObjectDisposedException>(() => Module1.IsA(ring.ToPointer(), "GisILinearRing"));
 
-            IntPtr reader = Native("FdoXmlFeatureReader", "X", 3.0);
+            IntPtr reader = Native("FdoXmlFeatureReader");
             Autodesk.Gis.Fdo.ObjectFactory.CreateXmlFeatureReader(reader, false).Dispose();
-            Assert.Equal(3, Module1.Get<double>(reader.ToPointer(), "X"));
+            Assert.True(Module1.IsA(reader.ToPointer(), "FdoXmlFeatureReader"));
         }
     }
 }
