@@ -125,7 +125,7 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 			}
 		}
 
-		#region IPlugin 
+		#region IDataConnectPlugin
 
 		/// <summary>
 		/// Associate the plugin with the client (host) application.
@@ -145,7 +145,7 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 
 		#endregion
 
-		#region IDataStoreConnectPlugin
+		#region IDataConnectConnectionPlugin
 
 		public UserControl ClientControl
 		{
@@ -426,8 +426,6 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 
 			IConnectionPropertyDictionary connProps = conn.ConnectionInfo.ConnectionProperties;
 
-			int iRow = 0;
-
 			foreach (string propName in connProps.PropertyNames)
 			{
 				Control ctrl = (Control)_propNameToCtrl[propName];
@@ -482,8 +480,6 @@ namespace Autodesk.Gis.Map.DataConnect.Plugins
 				{
 					ctrl.Text = defaultValue;
 				}
-
-                ++iRow;
 			}
 
 			return true;
