@@ -50,8 +50,7 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		/// </summary>
 		internal unsafe FdoIDataStorePropertyDictionary* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIDataStorePropertyDictionary*)unmanaged.ToPointer();
+			return (FdoIDataStorePropertyDictionary*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -115,8 +114,7 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		/// </summary>
 		internal unsafe FdoIDataStoreReader* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIDataStoreReader*)unmanaged.ToPointer();
+			return (FdoIDataStoreReader*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -167,8 +165,7 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 
 		internal unsafe FdoICreateDataStore* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoICreateDataStore*)unmanaged.ToPointer();
+			return (FdoICreateDataStore*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -214,8 +211,7 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 
 		internal unsafe FdoIDestroyDataStore* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIDestroyDataStore*)unmanaged.ToPointer();
+			return (FdoIDestroyDataStore*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -265,8 +261,7 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 
 		internal unsafe FdoIListDataStores* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIListDataStores*)unmanaged.ToPointer();
+			return (FdoIListDataStores*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION

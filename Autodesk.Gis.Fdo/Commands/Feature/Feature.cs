@@ -114,8 +114,7 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		/// </summary>
 		internal unsafe FdoIReader* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIReader*)unmanaged.ToPointer();
+			return (FdoIReader*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -177,8 +176,7 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		/// </summary>
 		internal unsafe FdoIDataReader* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIDataReader*)unmanaged.ToPointer();
+			return (FdoIDataReader*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -229,8 +227,7 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		/// </summary>
 		internal unsafe FdoIFeatureReader* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIFeatureReader*)unmanaged.ToPointer();
+			return (FdoIFeatureReader*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION

@@ -56,8 +56,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		/// </summary>
 		internal unsafe FdoIActivateLongTransaction* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIActivateLongTransaction*)unmanaged.ToPointer();
+			return (FdoIActivateLongTransaction*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -110,8 +109,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		/// </summary>
 		internal unsafe FdoIActivateLongTransactionCheckpoint* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIActivateLongTransactionCheckpoint*)unmanaged.ToPointer();
+			return (FdoIActivateLongTransactionCheckpoint*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -173,8 +171,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIChangeLongTransactionPrivileges* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIChangeLongTransactionPrivileges*)unmanaged.ToPointer();
+			return (FdoIChangeLongTransactionPrivileges*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -225,8 +222,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIChangeLongTransactionSet* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIChangeLongTransactionSet*)unmanaged.ToPointer();
+			return (FdoIChangeLongTransactionSet*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -275,8 +271,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		/// </summary>
 		internal unsafe FdoICommitLongTransaction* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoICommitLongTransaction*)unmanaged.ToPointer();
+			return (FdoICommitLongTransaction*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -330,8 +325,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoICreateLongTransaction* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoICreateLongTransaction*)unmanaged.ToPointer();
+			return (FdoICreateLongTransaction*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -396,8 +390,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoICreateLongTransactionCheckpoint* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoICreateLongTransactionCheckpoint*)unmanaged.ToPointer();
+			return (FdoICreateLongTransactionCheckpoint*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -443,8 +436,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIDeactivateLongTransaction* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIDeactivateLongTransaction*)unmanaged.ToPointer();
+			return (FdoIDeactivateLongTransaction*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -495,8 +487,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIFreezeLongTransaction* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIFreezeLongTransaction*)unmanaged.ToPointer();
+			return (FdoIFreezeLongTransaction*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -541,8 +532,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIGetLongTransactionCheckpoints* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIGetLongTransactionCheckpoints*)unmanaged.ToPointer();
+			return (FdoIGetLongTransactionCheckpoints*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -587,8 +577,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIGetLongTransactionPrivileges* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIGetLongTransactionPrivileges*)unmanaged.ToPointer();
+			return (FdoIGetLongTransactionPrivileges*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -633,8 +622,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIGetLongTransactions* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIGetLongTransactions*)unmanaged.ToPointer();
+			return (FdoIGetLongTransactions*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -672,8 +660,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIGetLongTransactionsInSet* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIGetLongTransactionsInSet*)unmanaged.ToPointer();
+			return (FdoIGetLongTransactionsInSet*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -722,8 +709,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		/// </summary>
 		internal unsafe FdoIRollbackLongTransaction* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIRollbackLongTransaction*)unmanaged.ToPointer();
+			return (FdoIRollbackLongTransaction*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -776,8 +762,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 
 		internal unsafe FdoIRollbackLongTransactionCheckpoint* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoIRollbackLongTransactionCheckpoint*)unmanaged.ToPointer();
+			return (FdoIRollbackLongTransactionCheckpoint*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION

@@ -84,8 +84,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		/// </summary>
 		internal unsafe FdoINetworkCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkCommand*)unmanaged.ToPointer();
+			return (FdoINetworkCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -133,8 +132,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		/// </summary>
 		internal unsafe FdoINetworkAllPathsCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkAllPathsCommand*)unmanaged.ToPointer();
+			return (FdoINetworkAllPathsCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -179,8 +177,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		/// </summary>
 		internal unsafe FdoINetworkNearestNeighborsCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkNearestNeighborsCommand*)unmanaged.ToPointer();
+			return (FdoINetworkNearestNeighborsCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -217,8 +214,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 
 		internal unsafe FdoINetworkReachableNodesCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkReachableNodesCommand*)unmanaged.ToPointer();
+			return (FdoINetworkReachableNodesCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -255,8 +251,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 
 		internal unsafe FdoINetworkReachingNodesCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkReachingNodesCommand*)unmanaged.ToPointer();
+			return (FdoINetworkReachingNodesCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -298,8 +293,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 
 		internal unsafe FdoINetworkShortestPathCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkShortestPathCommand*)unmanaged.ToPointer();
+			return (FdoINetworkShortestPathCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -337,8 +331,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 
 		internal unsafe FdoINetworkTSPCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkTSPCommand*)unmanaged.ToPointer();
+			return (FdoINetworkTSPCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -380,8 +373,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 
 		internal unsafe FdoINetworkWithinCostCommand* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoINetworkWithinCostCommand*)unmanaged.ToPointer();
+			return (FdoINetworkWithinCostCommand*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION

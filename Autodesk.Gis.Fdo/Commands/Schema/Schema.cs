@@ -91,8 +91,7 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		/// </summary>
 		internal unsafe FdoPhysicalElementMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoPhysicalElementMapping*)unmanaged.ToPointer();
+			return (FdoPhysicalElementMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -139,8 +138,7 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		/// </summary>
 		internal unsafe FdoPhysicalSchemaMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoPhysicalSchemaMapping*)unmanaged.ToPointer();
+			return (FdoPhysicalSchemaMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -182,8 +180,7 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		/// </summary>
 		internal unsafe FdoPhysicalPropertyMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoPhysicalPropertyMapping*)unmanaged.ToPointer();
+			return (FdoPhysicalPropertyMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -233,8 +230,7 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		/// </summary>
 		internal unsafe FdoPhysicalClassMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoPhysicalClassMapping*)unmanaged.ToPointer();
+			return (FdoPhysicalClassMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
