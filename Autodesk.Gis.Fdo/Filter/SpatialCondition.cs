@@ -22,8 +22,7 @@ public class SpatialCondition : GeometricCondition
 	/// </summary>
 	internal unsafe FdoSpatialCondition* GetImpObj()
 	{
-		IntPtr p = this.UnmanagedObject;
-		return (FdoSpatialCondition*) p.ToPointer();
+		return (FdoSpatialCondition*) this.UnmanagedObject.ToPointer();
 	}
 
 	/// <summary>

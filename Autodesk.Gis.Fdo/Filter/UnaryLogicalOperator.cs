@@ -15,8 +15,7 @@ public class UnaryLogicalOperator : LogicalOperator
 		/// </summary>
 		internal unsafe FdoUnaryLogicalOperator* GetImpObj()
 		{
-			IntPtr p = this.UnmanagedObject;
-			return (FdoUnaryLogicalOperator*) p.ToPointer();
+			return (FdoUnaryLogicalOperator*) this.UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>

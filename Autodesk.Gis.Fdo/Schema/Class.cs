@@ -31,8 +31,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// </summary>
 		internal unsafe FdoClass* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoClass*)unmanaged.ToPointer();
+			return (FdoClass*)UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>
@@ -68,8 +67,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// </summary>
 		internal unsafe FdoPropertyDefinition* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoPropertyDefinition*)unmanaged.ToPointer();
+			return (FdoPropertyDefinition*)UnmanagedObject.ToPointer();
 		}
 
 		public void FinalizeNow() {
@@ -106,8 +104,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// </summary>
 		internal unsafe FdoAssociationPropertyDefinition* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoAssociationPropertyDefinition*)unmanaged.ToPointer();
+			return (FdoAssociationPropertyDefinition*)UnmanagedObject.ToPointer();
 		}
 
 		public void FinalizeNow() {
@@ -140,8 +137,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// </summary>
 		internal unsafe FdoDataPropertyDefinition* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoDataPropertyDefinition*)unmanaged.ToPointer();
+			return (FdoDataPropertyDefinition*)UnmanagedObject.ToPointer();
 		}
 
 		public void FinalizeNow() {
@@ -171,8 +167,7 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// </summary>
 		internal unsafe FdoFeatureClass* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoFeatureClass*)unmanaged.ToPointer();
+			return (FdoFeatureClass*)UnmanagedObject.ToPointer();
 		}
 
 		public void FinalizeNow() {

@@ -25,8 +25,7 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		internal unsafe FdoClassCapabilities* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoClassCapabilities*) ptr.ToPointer( );
+    		return (FdoClassCapabilities*) UnmanagedObject.ToPointer( );
     	}
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace Autodesk.Gis.Fdo.Schema
 	{
 		internal unsafe FdoClassCollection* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoClassCollection*) ptr.ToPointer( );
+    		return (FdoClassCollection*) UnmanagedObject.ToPointer( );
     	}
 
 		public int Count

@@ -17,8 +17,7 @@ namespace Autodesk.Gis.Fdo.Schema
     	/// </summary>
     	public unsafe FdoDataPropertyDefinitionCollection* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoDataPropertyDefinitionCollection*) ptr.ToPointer( );
+    		return (FdoDataPropertyDefinitionCollection*) UnmanagedObject.ToPointer( );
     	}
 
 		public int Count

@@ -14,8 +14,7 @@ namespace Autodesk.Gis.Fdo.Schema
 	{
 		internal unsafe FdoFeatureClassCollection* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoFeatureClassCollection*) ptr.ToPointer( );
+    		return (FdoFeatureClassCollection*) UnmanagedObject.ToPointer( );
     	}
 
 		public int Count

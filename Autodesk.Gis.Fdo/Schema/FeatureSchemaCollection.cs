@@ -22,8 +22,7 @@ namespace Autodesk.Gis.Fdo.Schema
 	{
 		internal unsafe FdoFeatureSchemaCollection* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoFeatureSchemaCollection*) ptr.ToPointer( );
+    		return (FdoFeatureSchemaCollection*) UnmanagedObject.ToPointer( );
     	}
 
 		public int Count

@@ -34,8 +34,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlClassMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlClassMapping*)unmanaged.ToPointer();
+			return (FdoXmlClassMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -71,8 +70,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlElementMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlElementMapping*)unmanaged.ToPointer();
+			return (FdoXmlElementMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -105,8 +103,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlFeaturePropertyReader* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlFeaturePropertyReader*)unmanaged.ToPointer();
+			return (FdoXmlFeaturePropertyReader*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -204,8 +201,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlDeserializable* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlDeserializable*)unmanaged.ToPointer();
+			return (FdoXmlDeserializable*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -236,8 +232,7 @@ namespace Autodesk.Gis.Fdo.Xml
 
 		internal unsafe FdoXmlNameCollectionHandler* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlNameCollectionHandler*)unmanaged.ToPointer();
+			return (FdoXmlNameCollectionHandler*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -276,8 +271,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlSchemaMapping* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlSchemaMapping*)unmanaged.ToPointer();
+			return (FdoXmlSchemaMapping*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION
@@ -372,8 +366,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlSpatialContextReader* GetImpObj()
 		{
-			System.IntPtr unmanaged = UnmanagedObject;
-			return (FdoXmlSpatialContextReader*)unmanaged.ToPointer();
+			return (FdoXmlSpatialContextReader*)UnmanagedObject.ToPointer();
 		}
 
 		#endregion //INTERNAL FUNCTION

@@ -34,8 +34,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// </summary>
 		internal unsafe FdoXmlClassMappingCollection* GetImpObj()
 		{
-			System.IntPtr ptr = UnmanagedObject;
-			return (FdoXmlClassMappingCollection*) ptr.ToPointer( );
+			return (FdoXmlClassMappingCollection*) UnmanagedObject.ToPointer( );
 		}
 
 		public int Count

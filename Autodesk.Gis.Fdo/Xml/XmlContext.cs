@@ -21,8 +21,7 @@ public class XmlContext : Autodesk.Gis.Common.Xml.XmlSaxContext
 	/// </summary>
 	internal unsafe FdoXmlContext* GetImpObj()
 	{
-		IntPtr p = this.UnmanagedObject;
-		return (FdoXmlContext*) p.ToPointer();
+		return (FdoXmlContext*) this.UnmanagedObject.ToPointer();
 	}
 
 	/// <summary>

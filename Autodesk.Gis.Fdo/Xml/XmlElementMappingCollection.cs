@@ -30,8 +30,7 @@ namespace Autodesk.Gis.Fdo.Xml
 
 		internal unsafe FdoXmlElementMappingCollection* GetImpObj()
 		{
-			System.IntPtr ptr = UnmanagedObject;
-			return (FdoXmlElementMappingCollection*) ptr.ToPointer( );
+			return (FdoXmlElementMappingCollection*) UnmanagedObject.ToPointer( );
 		}
 
 		public int Count

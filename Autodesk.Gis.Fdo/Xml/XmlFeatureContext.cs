@@ -22,8 +22,7 @@ public class XmlFeatureContext : Autodesk.Gis.Common.Xml.XmlSaxContext
 	/// </summary>
 	internal unsafe FdoXmlFeatureContext* GetImpObj()
 	{
-		IntPtr p = this.UnmanagedObject;
-		return (FdoXmlFeatureContext*) p.ToPointer();
+		return (FdoXmlFeatureContext*) this.UnmanagedObject.ToPointer();
 	}
 
 	/// <summary>

@@ -44,8 +44,7 @@ public class XmlFeatureFlags : XmlFlags
 	/// </summary>
 	internal unsafe FdoXmlFeatureFlags* GetImpObj()
 	{
-		IntPtr p = this.UnmanagedObject;
-		return (FdoXmlFeatureFlags*) p.ToPointer();
+		return (FdoXmlFeatureFlags*) this.UnmanagedObject.ToPointer();
 	}
 
 	/// <summary>

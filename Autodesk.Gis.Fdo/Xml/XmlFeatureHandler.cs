@@ -25,8 +25,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		}
     	internal unsafe FdoXmlFeatureHandler* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoXmlFeatureHandler*) ptr.ToPointer( );
+    		return (FdoXmlFeatureHandler*) UnmanagedObject.ToPointer( );
     	}
     
 		/// <summary>

@@ -31,8 +31,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		}
     	internal unsafe FdoXmlFeaturePropertyWriter* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoXmlFeaturePropertyWriter*) ptr.ToPointer( );
+    		return (FdoXmlFeaturePropertyWriter*) UnmanagedObject.ToPointer( );
     	}
     
         /// <summary>

@@ -138,8 +138,7 @@ namespace Autodesk.Gis.Fdo.Xml
     	/// </summary>
     	internal unsafe FdoXmlFeatureReader* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoXmlFeatureReader*) ptr.ToPointer( );
+    		return (FdoXmlFeatureReader*) UnmanagedObject.ToPointer( );
     	}
     
         /// <summary>

@@ -30,8 +30,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		}
     	internal unsafe FdoXmlFeatureWriter* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoXmlFeatureWriter*) ptr.ToPointer( );
+    		return (FdoXmlFeatureWriter*) UnmanagedObject.ToPointer( );
     	}
     
         /// <summary>

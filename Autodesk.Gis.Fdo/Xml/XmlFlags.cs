@@ -26,8 +26,7 @@ public class XmlFlags : Autodesk.Gis.Runtime.Disposable
 		/// </summary>
 		internal unsafe FdoXmlFlags* GetImpObj()
 		{
-			IntPtr p = this.UnmanagedObject;
-			return (FdoXmlFlags*) p.ToPointer();
+			return (FdoXmlFlags*) this.UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>

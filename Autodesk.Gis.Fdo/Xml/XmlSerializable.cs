@@ -14,8 +14,7 @@ public class XmlSerializable : Autodesk.Gis.Runtime.Disposable, IXmlSerializable
 
 	internal unsafe FdoXmlSerializable* GetImpObj()
 	{
-		IntPtr p = this.UnmanagedObject;
-		return (FdoXmlSerializable*) p.ToPointer();
+		return (FdoXmlSerializable*) this.UnmanagedObject.ToPointer();
 	}
 
 	public void WriteXml(IoStream stream, XmlFlags flags)

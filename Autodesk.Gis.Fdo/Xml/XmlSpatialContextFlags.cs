@@ -44,8 +44,7 @@ public class XmlSpatialContextFlags : XmlFlags
 	/// </summary>
 	public unsafe FdoXmlSpatialContextFlags* GetImpObj()
 	{
-		IntPtr p = this.UnmanagedObject;
-		return (FdoXmlSpatialContextFlags*) p.ToPointer();
+		return (FdoXmlSpatialContextFlags*) this.UnmanagedObject.ToPointer();
 	}
 
 	/// <summary>

@@ -28,8 +28,7 @@ namespace Autodesk.Gis.Fdo.Xml
 		}
     	internal unsafe FdoXmlSpatialContextWriter* GetImpObj()
     	{
-    		System.IntPtr ptr = UnmanagedObject;
-    		return (FdoXmlSpatialContextWriter*) ptr.ToPointer( );
+    		return (FdoXmlSpatialContextWriter*) UnmanagedObject.ToPointer( );
     	}
     
         /// <summary>
