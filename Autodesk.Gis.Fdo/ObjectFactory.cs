@@ -217,21 +217,21 @@ namespace Autodesk.Gis.Fdo
             }
             // Reached only when no class-mapping handle was produced above, and runs on the
             // original pointer.
-            typedObj = Autodesk.Gis.Fdo.Xml.Module1.MakeXmlClassMapping((GisIDisposable*)nativePtr, autoDispose);
+            typedObj = Autodesk.Gis.Fdo.Xml.Module1.MakeXmlClassMapping(nativePtr, autoDispose);
             if (typedObj != null)
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;
             }
             // Tried after the class-mapping attempts, so a handle that qualifies as both is
             // returned as a class mapping.
-            typedObj = Autodesk.Gis.Fdo.Xml.Module1.MakeXmlElementMapping((GisIDisposable*)nativePtr, autoDispose);
+            typedObj = Autodesk.Gis.Fdo.Xml.Module1.MakeXmlElementMapping(nativePtr, autoDispose);
             if (typedObj != null)
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;
             }
             // Holds the same address as ptr, wrapped again as an IntPtr for the managed factory
             // methods.
-            IntPtr physicalSchemaPtr = new IntPtr((void*)nativePtr);
+            IntPtr physicalSchemaPtr = new IntPtr(nativePtr);
             // Tried before the element-mapping factory, so a handle accepted here is never
             // returned as an XML element mapping.
             typedObj = ObjectFactory.CreatePhysicalSchemaMapping(physicalSchemaPtr, autoDispose);
@@ -240,7 +240,7 @@ namespace Autodesk.Gis.Fdo
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;
             }
             // Holds the same address as ptr again, whatever the variable name suggests.
-            IntPtr xmlClassMappingPtr = new IntPtr((void*)nativePtr);
+            IntPtr xmlClassMappingPtr = new IntPtr(nativePtr);
             typedObj = ObjectFactory.CreateXmlElementMapping(xmlClassMappingPtr, autoDispose);
             if (typedObj != null)
             {

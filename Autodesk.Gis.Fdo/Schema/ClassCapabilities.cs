@@ -74,7 +74,7 @@ namespace Autodesk.Gis.Fdo.Schema
             // Builds a generic array of numElements items, each 4 bytes wide, then fills it from
             // nativeArray, which is freed once copied. A null result skips the fill and is
             // returned as is.
-            retArray = (GisArrayHelper.GenericArray*)GisArrayHelper.__TsGisInternalCreateOrBuildGenericArray(0, numElements, true, 4);
+            retArray = GisArrayHelper.__TsGisInternalCreateOrBuildGenericArray(0, numElements, true, 4);
 
             if (retArray != null)
                 retArray = GisArrayHelper.__TsGisInternalBuildGenericArrayBlock(retArray, numElements, (byte*)nativeArray, 4);

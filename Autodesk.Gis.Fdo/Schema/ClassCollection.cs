@@ -80,7 +80,7 @@ namespace Autodesk.Gis.Fdo.Schema
 			if ((array.Rank == 1) && (index <= array.Length) && ((index + Count) <= array.Length) )
 			{
 				for (int i = 0; i < Count; i++)
-					((System.Collections.IList)array)[i + index] = (ClassDefinition)this[i];
+					((System.Collections.IList)array)[i + index] = this[i];
 			}
 			else
 			{
@@ -195,7 +195,7 @@ namespace Autodesk.Gis.Fdo.Schema
 			if ((array.Rank == 1) && (size <= array.Length) && ((Count + size) <= array.Length))
 			{
 				for (int i = 0; i < Count; i++)
-					array[i + size] = (ClassDefinition)this[i];
+					array[i + size] = this[i];
 			}
 			else
 			{

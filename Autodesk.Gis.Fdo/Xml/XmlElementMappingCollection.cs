@@ -95,7 +95,7 @@ namespace Autodesk.Gis.Fdo.Xml
 			if ((array.Rank == 1) && (index <= array.Length) && ((index + Count) <= array.Length) )
 			{
 				for (int i = 0; i < Count; i++)
-					((System.Collections.IList)array)[i + index] = (XmlElementMapping)this[i];
+					((System.Collections.IList)array)[i + index] = this[i];
 			}
 			else
 			{
@@ -202,7 +202,7 @@ namespace Autodesk.Gis.Fdo.Xml
 			if ((array.Rank == 1) && (size <= array.Length) && ((Count + size) <= array.Length))
 			{
 				for (int i = 0; i < Count; i++)
-					array[i + size] = (XmlElementMapping)this[i];
+					array[i + size] = this[i];
 			}
 			else
 			{
