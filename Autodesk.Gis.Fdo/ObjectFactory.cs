@@ -229,19 +229,15 @@ namespace Autodesk.Gis.Fdo
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;
             }
-            // Holds the same address as ptr, wrapped again as an IntPtr for the managed factory
-            // methods.
-            IntPtr physicalSchemaPtr = new IntPtr(nativePtr);
             // Tried before the element-mapping factory, so a handle accepted here is never
-            // returned as an XML element mapping.
-            typedObj = ObjectFactory.CreatePhysicalSchemaMapping(physicalSchemaPtr, autoDispose);
+            // returned as an XML element mapping. The managed factory methods get the same address
+            // as ptr, wrapped again as an IntPtr.
+            typedObj = ObjectFactory.CreatePhysicalSchemaMapping(new IntPtr(nativePtr), autoDispose);
             if (typedObj != null)
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;
             }
-            // Holds the same address as ptr again, whatever the variable name suggests.
-            IntPtr xmlClassMappingPtr = new IntPtr(nativePtr);
-            typedObj = ObjectFactory.CreateXmlElementMapping(xmlClassMappingPtr, autoDispose);
+            typedObj = ObjectFactory.CreateXmlElementMapping(new IntPtr(nativePtr), autoDispose);
             if (typedObj != null)
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;

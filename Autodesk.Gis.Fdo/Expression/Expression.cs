@@ -96,8 +96,7 @@ namespace Autodesk.Gis.Fdo.Expression
 				{
                     // The byte array is passed to the free routine as a generic MgArray, which is
                     // the type that routine accepts.
-                    MgGisRawTypes.MgArray* pV = (MgGisRawTypes.MgArray*)pBytes;
-					Module1.FdoArrayFreeInt8(pV);
+					Module1.FdoArrayFreeInt8((MgGisRawTypes.MgArray*)pBytes);
 				}
 			}
 			return ret;
