@@ -84,7 +84,7 @@ namespace Autodesk.Gis.Fdo.Filter
 			// The flag becomes true only after Attach has returned. If the native call or Attach
 			// throws, the finally block disposes the partly built wrapper before the exception
 			// propagates.
-			bool fail = false;
+			bool attached = false;
 			try
 			{
 				// Both arguments are dereferenced through GetImpObj, so neither may be null or
@@ -94,11 +94,11 @@ namespace Autodesk.Gis.Fdo.Filter
 				// Attaches the new native object with ownership, so disposing this wrapper frees
 				// it.
 				Attach(new IntPtr(pObj), true);
-				fail = true;
+				attached = true;
 			}
 			finally
 			{
-				if(!fail)
+				if(!attached)
 					Dispose();
 			}
 		}
