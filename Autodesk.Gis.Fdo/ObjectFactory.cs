@@ -197,7 +197,7 @@ namespace Autodesk.Gis.Fdo
             GisIDisposable* nativePtr = (GisIDisposable*)ptr.ToPointer();
             // A non-zero result is a separate handle, and that handle is wrapped in place of the
             // incoming ptr.
-            IntPtr classMappingPtr = Autodesk.Gis.Fdo.Xml.Module1.ClassMappingPtr(nativePtr);
+            IntPtr classMappingPtr = Autodesk.Gis.Fdo.Xml.XmlMappingCasts.ClassMappingPtr(nativePtr);
             // A zero result means the handle gave no class mapping, so the step is skipped rather
             // than wrapping an empty handle.
             if (classMappingPtr != IntPtr.Zero)
@@ -217,14 +217,14 @@ namespace Autodesk.Gis.Fdo
             }
             // Reached only when no class-mapping handle was produced above, and runs on the
             // original pointer.
-            typedObj = Autodesk.Gis.Fdo.Xml.Module1.MakeXmlClassMapping(nativePtr, autoDispose);
+            typedObj = Autodesk.Gis.Fdo.Xml.XmlMappingCasts.MakeXmlClassMapping(nativePtr, autoDispose);
             if (typedObj != null)
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;
             }
             // Tried after the class-mapping attempts, so a handle that qualifies as both is
             // returned as a class mapping.
-            typedObj = Autodesk.Gis.Fdo.Xml.Module1.MakeXmlElementMapping(nativePtr, autoDispose);
+            typedObj = Autodesk.Gis.Fdo.Xml.XmlMappingCasts.MakeXmlElementMapping(nativePtr, autoDispose);
             if (typedObj != null)
             {
                 return (Autodesk.Gis.Fdo.Commands.Schema.PhysicalElementMapping)typedObj;

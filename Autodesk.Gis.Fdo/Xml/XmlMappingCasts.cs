@@ -6,7 +6,7 @@ namespace Autodesk.Gis.Fdo.Xml
 	/// Makes the XML mapping wrappers for ObjectFactory.CreatePhysicalElementMapping. Each function
 	/// stands for a native cast: a handle of another native type gives IntPtr.Zero or null.
 	/// </summary>
-	internal static unsafe class Module1
+	internal static unsafe class XmlMappingCasts
 	{
 		internal static IntPtr ClassMappingPtr(GisIDisposable* ptr)
 		{
