@@ -12,7 +12,7 @@ public class SpatialCondition : GeometricCondition
 	/// <summary>
 	/// Initializes a new instance of the SpatialCondition class.
 	/// </summary>
-	public SpatialCondition(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+	public SpatialCondition(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 	{
 	}
 

@@ -5,7 +5,7 @@ namespace Autodesk.Gis.Fdo.Filter
 {
 public class UnaryLogicalOperator : LogicalOperator
 {
-		public UnaryLogicalOperator(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+		public UnaryLogicalOperator(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 		{
 		}
 

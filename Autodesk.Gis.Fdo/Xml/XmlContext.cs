@@ -12,7 +12,7 @@ public class XmlContext : Autodesk.Gis.Common.Xml.XmlSaxContext
     /// <summary>
     /// Constructor for XmlContext
     /// </summary>
-	internal XmlContext(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+	internal XmlContext(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 	{
 	}
 

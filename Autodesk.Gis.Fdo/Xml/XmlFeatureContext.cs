@@ -12,7 +12,7 @@ public class XmlFeatureContext : Autodesk.Gis.Common.Xml.XmlSaxContext
     /// <summary>
     /// Constructor for XmlFeatureContext
     /// </summary>
-	internal XmlFeatureContext(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+	internal XmlFeatureContext(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 	{
 	}
 

@@ -34,7 +34,7 @@ public class XmlFeatureFlags : XmlFlags
 	/// <summary>
 	/// Initializes a new instance of the XmlFeatureFlags class.
 	/// </summary>
-	internal XmlFeatureFlags(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+	internal XmlFeatureFlags(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 	{
 	}
 

@@ -8,7 +8,7 @@ namespace Autodesk.Gis.Fdo.Xml
 {
 public class XmlSerializable : Autodesk.Gis.Runtime.Disposable, IXmlSerializable
 {
-	internal XmlSerializable(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+	internal XmlSerializable(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 	{
 	}
 

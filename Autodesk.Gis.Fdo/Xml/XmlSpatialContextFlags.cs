@@ -34,7 +34,7 @@ public class XmlSpatialContextFlags : XmlFlags
 	/// <summary>
 	/// Initializes a new instance of the XmlSpatialContextFlags class.
 	/// </summary>
-	public XmlSpatialContextFlags(IntPtr @unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(@unmanaged, autoDelete)
+	public XmlSpatialContextFlags(IntPtr unmanaged, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanaged, autoDelete)
 	{
 	}
 
