@@ -29,7 +29,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
             {
                 for (int i = 0; i < this.Count; i++)
                 {
-                    array.SetValue(this[i], (int) (i + index));
+                    array.SetValue(this[i], i + index);
                 }
             }
             else
@@ -42,7 +42,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
 
         public IEnumerator GetEnumerator()
         {
-            return new Enumerator((OvPropertyDefinitionCollection) this);
+            return new Enumerator(this);
         }
 
         public void CopyTo(OvPropertyDefinition[] array, int size)
@@ -184,7 +184,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
 
             public Enumerator(OvPropertyDefinitionCollection elements)
             {
-                this.m_pCol = (OvPropertyDefinitionCollection) elements;
+                this.m_pCol = elements;
                 // Starts before the first item, so the first MoveNext lands on index 0.
                 this.m_nIdx = -1;
             }
