@@ -8,7 +8,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
     /// </summary>
     public class OvClassDefinition : Disposable
     {
-        public OvClassDefinition(IntPtr @unmanaged, bool autoDelete) : base(@unmanaged, autoDelete)
+        public OvClassDefinition(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
         {
         }
     }

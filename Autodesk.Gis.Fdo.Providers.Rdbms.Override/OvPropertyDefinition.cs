@@ -8,7 +8,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
     /// </summary>
     public class OvPropertyDefinition : Disposable
     {
-        public OvPropertyDefinition(IntPtr @unmanaged, bool autoDelete) : base(@unmanaged, autoDelete)
+        public OvPropertyDefinition(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
         /// <summary>
         /// Takes ownership of the native pointer only as far as autoDelete tells the base class to.
         /// </summary>
-        internal OvPropertyDefinitionCollection(IntPtr @unmanaged, bool autoDelete) : base(@unmanaged, autoDelete)
+        internal OvPropertyDefinitionCollection(IntPtr unmanaged, bool autoDelete) : base(unmanaged, autoDelete)
         {
         }
 
