@@ -73,9 +73,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisCurvePolygonCollection* GetImpObj()
 		{
 			// The pointer is valid only while this collection holds its native container.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisCurvePolygonCollection*) p.ToPointer();
+			return (GisCurvePolygonCollection*) base.UnmanagedObject.ToPointer();
 		}
 
 		public int Count

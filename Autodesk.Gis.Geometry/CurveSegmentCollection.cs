@@ -79,9 +79,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisCurveSegmentCollection* GetImpObj()
 		{
 			// The pointer is valid only while this collection still holds its native container.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisCurveSegmentCollection*) p.ToPointer();
+			return (GisCurveSegmentCollection*) base.UnmanagedObject.ToPointer();
 		}
 
 		public int Count

@@ -73,9 +73,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisCurveStringCollection* GetImpObj()
 		{
 			// The pointer is valid only while this collection holds its native container.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisCurveStringCollection*) p.ToPointer();
+			return (GisCurveStringCollection*) base.UnmanagedObject.ToPointer();
 		}
 
 		public int Count

@@ -73,9 +73,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisDirectPositionCollection* GetImpObj()
 		{
 			// The pointer is valid only while this collection holds its native container.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisDirectPositionCollection*) p.ToPointer();
+			return (GisDirectPositionCollection*) base.UnmanagedObject.ToPointer();
 		}
 
 		public int Count

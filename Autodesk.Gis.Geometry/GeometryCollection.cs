@@ -73,9 +73,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisGeometryCollection* GetImpObj()
 		{
 			// The pointer is valid only while this collection holds its native container.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisGeometryCollection*) p.ToPointer();
+			return (GisGeometryCollection*) base.UnmanagedObject.ToPointer();
 		}
 
 		public int Count

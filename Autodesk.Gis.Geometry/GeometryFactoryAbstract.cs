@@ -35,9 +35,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			// The returned pointer refers to the native factory held by this wrapper. It is only
 			// usable while this wrapper has not released that object.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisGeometryFactoryAbstract*) p.ToPointer();
+			return (GisGeometryFactoryAbstract*) base.UnmanagedObject.ToPointer();
 		}
 		
 		 /// <summary>
@@ -86,9 +84,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			// The pointer is only meaningful while this wrapper still holds its native factory,
 			// and it is typed as the derived native class.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisAgfGeometryFactory*) p.ToPointer();
+			return (GisAgfGeometryFactory*) base.UnmanagedObject.ToPointer();
 		}
 		
 		

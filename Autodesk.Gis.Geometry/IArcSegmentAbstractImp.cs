@@ -39,9 +39,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			// The pointer is typed as the arc native class and is valid only until the arc is
 			// released.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisIArcSegmentAbstract*) p.ToPointer();
+			return (GisIArcSegmentAbstract*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -34,9 +34,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			// The pointer is typed as the circular arc native class and becomes invalid once the
 			// arc is released.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisICircularArcSegment*) p.ToPointer();
+			return (GisICircularArcSegment*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -48,9 +48,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisICurveAbstract* GetImpObj()
 		{
 			// The pointer is typed as the curve native class and is valid only until release.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisICurveAbstract*) p.ToPointer();
+			return (GisICurveAbstract*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -49,9 +49,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			// The pointer is typed as the curve polygon native class and is valid only until
 			// release.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisICurvePolygon*) p.ToPointer();
+			return (GisICurvePolygon*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

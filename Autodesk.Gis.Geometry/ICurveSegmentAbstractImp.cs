@@ -82,9 +82,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			// The pointer is valid only until the native segment is released through Dispose or
 			// ReleaseCurveSegment.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisICurveSegmentAbstract*) p.ToPointer();
+			return (GisICurveSegmentAbstract*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -53,9 +53,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisICurveString* GetImpObj()
 		{
 			// The pointer is typed as the curve string native class and is valid until release.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisICurveString*) p.ToPointer();
+			return (GisICurveString*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

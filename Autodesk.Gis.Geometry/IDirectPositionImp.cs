@@ -75,9 +75,7 @@ internal class IDirectPositionImp : Disposable, IDirectPosition
 		unsafe internal GisIDirectPosition* GetImpObj()
 		{
 			// The pointer is valid only while the native position has not been released.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisIDirectPosition*) p.ToPointer();
+			return (GisIDirectPosition*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -85,9 +85,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisIEnvelope* GetImpObj()
 		{
 			// The pointer is valid only while the native envelope has not been released.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisIEnvelope*) p.ToPointer();
+			return (GisIEnvelope*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

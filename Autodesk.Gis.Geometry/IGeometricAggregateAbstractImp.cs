@@ -38,9 +38,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisIGeometricAggregateAbstract* GetImpObj()
 		{
 			// The pointer is typed as the aggregate native class and is valid only until release.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisIGeometricAggregateAbstract*) p.ToPointer();
+			return (GisIGeometricAggregateAbstract*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -71,9 +71,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisIGeometry* GetImpObj()
 		{
 			// The pointer is valid only while the native geometry has not been released.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisIGeometry*) p.ToPointer();
+			return (GisIGeometry*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

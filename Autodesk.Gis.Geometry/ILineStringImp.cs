@@ -65,9 +65,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisILineString* GetImpObj()
 		{
 			// The pointer is typed as the line string native class and is valid until release.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisILineString*) p.ToPointer();
+			return (GisILineString*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

@@ -47,8 +47,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisILineStringSegment*)p.ToPointer();
+            return (GisILineStringSegment*)UnmanagedObject.ToPointer();
         }
         #endregion
 

@@ -63,8 +63,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisILinearRing*)p.ToPointer();
+            return (GisILinearRing*)UnmanagedObject.ToPointer();
         }
         #endregion
 

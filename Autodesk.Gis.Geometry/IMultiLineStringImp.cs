@@ -35,8 +35,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisIMultiLineString*)p.ToPointer();
+            return (GisIMultiLineString*)UnmanagedObject.ToPointer();
         }
         #endregion
 

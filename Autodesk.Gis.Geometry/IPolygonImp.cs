@@ -47,8 +47,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisIPolygon*)p.ToPointer();
+            return (GisIPolygon*)UnmanagedObject.ToPointer();
         }
         #endregion
 

@@ -44,8 +44,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisIRingAbstract*)p.ToPointer();
+            return (GisIRingAbstract*)UnmanagedObject.ToPointer();
         }
 
         /// <summary>

@@ -50,8 +50,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisIRing*)p.ToPointer();
+            return (GisIRing*)UnmanagedObject.ToPointer();
         }
         #endregion
 

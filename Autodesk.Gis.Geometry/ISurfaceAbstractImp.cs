@@ -33,9 +33,7 @@ namespace Autodesk.Gis.Geometry
 		unsafe internal GisISurfaceAbstract* GetImpObj()
 		{
 			// The pointer is typed as the surface native class and is valid only until release.
-			IntPtr p = base.UnmanagedObject;
-
-			return (GisISurfaceAbstract*) p.ToPointer();
+			return (GisISurfaceAbstract*) base.UnmanagedObject.ToPointer();
 		}
 		
 		/// <summary>

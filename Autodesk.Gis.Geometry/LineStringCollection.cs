@@ -26,8 +26,7 @@ namespace Autodesk.Gis.Geometry
         {
             // The pointer is valid only while UnmanagedObject still refers to a live native
             // object.
-            IntPtr p = UnmanagedObject;
-            return (GisLineStringCollection*)p.ToPointer();
+            return (GisLineStringCollection*)UnmanagedObject.ToPointer();
         }
 
         public int Count

@@ -24,8 +24,7 @@ namespace Autodesk.Gis.Geometry
         //
         internal unsafe GisLinearRingCollection* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            return (GisLinearRingCollection*)p.ToPointer();
+            return (GisLinearRingCollection*)UnmanagedObject.ToPointer();
         }
 
         public int Count

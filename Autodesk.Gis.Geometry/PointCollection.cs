@@ -23,8 +23,7 @@ namespace Autodesk.Gis.Geometry
         //
         internal unsafe GisPointCollection* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            return (GisPointCollection*)p.ToPointer();
+            return (GisPointCollection*)UnmanagedObject.ToPointer();
         }
 
         public int Count

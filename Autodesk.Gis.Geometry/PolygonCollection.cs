@@ -24,8 +24,7 @@ namespace Autodesk.Gis.Geometry
         //
         internal unsafe GisPolygonCollection* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            return (GisPolygonCollection*)p.ToPointer();
+            return (GisPolygonCollection*)UnmanagedObject.ToPointer();
         }
 
         public int Count

@@ -24,8 +24,7 @@ namespace Autodesk.Gis.Geometry
         //
         internal unsafe GisRingCollection* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            return (GisRingCollection*)p.ToPointer();
+            return (GisRingCollection*)UnmanagedObject.ToPointer();
         }
 
         public int Count
