@@ -156,7 +156,7 @@ namespace Autodesk.Gis.Geometry
 					// them. A mismatched element type surfaces as an exception from the array.
 					do 
 					{
-						((IList)array)[i+index] = (ICurveSegmentAbstract)this[i];
+						((IList)array)[i+index] = this[i];
 						i++; 
 					} while (i < Count);
 				}
@@ -231,7 +231,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			get 
 			{
-				return (ICurveSegmentAbstract)this[index];
+				return this[index];
 			}
 			set 
 			{
@@ -277,7 +277,7 @@ namespace Autodesk.Gis.Geometry
 					
 					do 
 					{
-						array[i+startAt] = (ICurveSegmentAbstract)this[i];
+						array[i+startAt] = this[i];
 						i++; 
 					} while (i < Count);
 				}

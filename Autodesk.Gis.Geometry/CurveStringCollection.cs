@@ -147,7 +147,7 @@ namespace Autodesk.Gis.Geometry
 					
 					do 
 					{
-						((IList)array)[i+index] = (ICurveString)this[i];
+						((IList)array)[i+index] = this[i];
 						i++; 
 					} while (i < Count);
 				}
@@ -222,7 +222,7 @@ namespace Autodesk.Gis.Geometry
 		{
 			get 
 			{
-				return (ICurveString)this[index];
+				return this[index];
 			}
 			set 
 			{
@@ -266,7 +266,7 @@ namespace Autodesk.Gis.Geometry
 					
 					do 
 					{
-						array[i+startAt] = (ICurveString)this[i];
+						array[i+startAt] = this[i];
 						i++; 
 					} while (i < Count);
 				}
