@@ -16,7 +16,7 @@ namespace Autodesk.Gis.Spatial {
         }
         internal unsafe GisSpatialGridTransform* GetImpObj()
         { 
-            return ((GisSpatialGridTransform*)(UnmanagedObject).ToPointer()); 
+            return ((GisSpatialGridTransform*)UnmanagedObject.ToPointer()); 
         }
 
         /// <summary>
