@@ -233,19 +233,19 @@ public static unsafe partial class Module1
    }
 
    /// <summary>Copy-assignment of a native tree node, over the bytes it is given.</summary>
-   public static void qc<T>(T* target, T* source) where T : unmanaged
+   public static void AssignTreeNode<T>(T* target, T* source) where T : unmanaged
    {
       *target = *source;
    }
 
    /// <summary>Copy-assignment of a native string, over the bytes it is given.</summary>
-   public static void pf<T>(T* target, T* source) where T : unmanaged
+   public static void AssignString<T>(T* target, T* source) where T : unmanaged
    {
       *target = *source;
    }
 
    /// <summary>Destructs a native string in place: its bytes are cleared.</summary>
-   public static void pj<T>(T* target) where T : unmanaged
+   public static void DestructString<T>(T* target) where T : unmanaged
    {
       *target = default(T);
    }
