@@ -83,30 +83,30 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
         }
 
         public unsafe int Count =>
-            Module1.Count(this.GetImpObj());
+            NativeMethods.Count(this.GetImpObj());
 
         public unsafe OvPropertyDefinition this[int index]
         {
             get =>
-                new OvPropertyDefinition(Module1.GetItem<IntPtr>(this.GetImpObj(), index), true);
+                new OvPropertyDefinition(NativeMethods.GetItem<IntPtr>(this.GetImpObj(), index), true);
             set
             {
-                Module1.SetItem(this.GetImpObj(), index, (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+                NativeMethods.SetItem(this.GetImpObj(), index, (value == null) ? IntPtr.Zero : value.UnmanagedObject);
             }
         }
 
         public unsafe int Add(OvPropertyDefinition value) =>
-            Module1.Add(this.GetImpObj(), (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+            NativeMethods.Add(this.GetImpObj(), (value == null) ? IntPtr.Zero : value.UnmanagedObject);
 
         public bool Contains(OvPropertyDefinition value) =>
             (this.IndexOf(value) >= 0);
 
         public unsafe int IndexOf(OvPropertyDefinition value) =>
-            Module1.IndexOf(this.GetImpObj(), (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+            NativeMethods.IndexOf(this.GetImpObj(), (value == null) ? IntPtr.Zero : value.UnmanagedObject);
 
         public unsafe void Insert(int index, OvPropertyDefinition value)
         {
-            Module1.Insert(this.GetImpObj(), index, (value == null) ? IntPtr.Zero : value.UnmanagedObject);
+            NativeMethods.Insert(this.GetImpObj(), index, (value == null) ? IntPtr.Zero : value.UnmanagedObject);
         }
 
         public void Remove(OvPropertyDefinition value)
@@ -120,12 +120,12 @@ namespace Autodesk.Gis.Fdo.Providers.Rdbms.Override
 
         public unsafe void RemoveAt(int index)
         {
-            Module1.RemoveAt(this.GetImpObj(), index);
+            NativeMethods.RemoveAt(this.GetImpObj(), index);
         }
 
         public unsafe void Clear()
         {
-            Module1.Clear(this.GetImpObj());
+            NativeMethods.Clear(this.GetImpObj());
         }
 
         /// <summary>

@@ -18,13 +18,13 @@ namespace Autodesk.Gis.Fdo.Providers.Shape.Override
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public ClassDefinition this[int index]
 		{
-			get { unsafe { return new ClassDefinition(Module1.GetItem<System.IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new ClassDefinition(NativeMethods.GetItem<System.IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); } }
 		}
 	}
 }

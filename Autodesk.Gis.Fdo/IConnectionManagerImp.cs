@@ -24,12 +24,12 @@ namespace Autodesk.Gis.Fdo
 
         public Connections.IConnection CreateConnection(string providerName)
         {
-            unsafe { return ObjectFactory.CreateIConnection(Module1.Call<IntPtr>(GetImpObj(), "CreateConnection", providerName), true); }
+            unsafe { return ObjectFactory.CreateIConnection(NativeMethods.Call<IntPtr>(GetImpObj(), "CreateConnection", providerName), true); }
         }
 
         public void FreeLibrary(string providerName)
         {
-            unsafe { Module1.Call(GetImpObj(), "FreeLibrary", providerName); }
+            unsafe { NativeMethods.Call(GetImpObj(), "FreeLibrary", providerName); }
         }
     }
 }

@@ -187,7 +187,7 @@ namespace Autodesk.Gis.Fdo
         {
             get
             {
-                unsafe { return Module1.Count(GetImpObj()); }
+                unsafe { return NativeMethods.Count(GetImpObj()); }
             }
         }
 
@@ -195,17 +195,17 @@ namespace Autodesk.Gis.Fdo
         {
             get
             {
-                unsafe { return new Disposable(Module1.GetItem<System.IntPtr>(GetImpObj(), index), true); }
+                unsafe { return new Disposable(NativeMethods.GetItem<System.IntPtr>(GetImpObj(), index), true); }
             }
             set
             {
-                unsafe { Module1.SetItem(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+                unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
             }
         }
 
         public int Add(Disposable value)
         {
-            unsafe { return Module1.Add(GetImpObj(), value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { return NativeMethods.Add(GetImpObj(), value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public bool Contains(Disposable value)
@@ -215,12 +215,12 @@ namespace Autodesk.Gis.Fdo
 
         public int IndexOf(Disposable value)
         {
-            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public void Insert(int index, Disposable value)
         {
-            unsafe { Module1.Insert(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? System.IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public void Remove(Disposable value)
@@ -234,12 +234,12 @@ namespace Autodesk.Gis.Fdo
 
         public void RemoveAt(int index)
         {
-            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+            unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
         }
 
         public void Clear()
         {
-            unsafe { Module1.Clear(GetImpObj()); }
+            unsafe { NativeMethods.Clear(GetImpObj()); }
         }
 
         /// <summary>

@@ -28,17 +28,17 @@ namespace Autodesk.Gis.Fdo
 
         public ClientServices.ProviderCollection GetProviders()
         {
-            unsafe { return ObjectFactory.CreateProviderCollection(Module1.Call<IntPtr>(GetImpObj(), "GetProviders"), true); }
+            unsafe { return ObjectFactory.CreateProviderCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "GetProviders"), true); }
         }
 
         public void RegisterProvider(string name, string displayName, string description, string version, string fdoVersion, string libraryPath, [MarshalAs(UnmanagedType.U1)] bool isManaged)
         {
-            unsafe { Module1.Call(GetImpObj(), "RegisterProvider", name, displayName, description, version, fdoVersion, libraryPath, isManaged); }
+            unsafe { NativeMethods.Call(GetImpObj(), "RegisterProvider", name, displayName, description, version, fdoVersion, libraryPath, isManaged); }
         }
 
         public void UnregisterProvider(string name)
         {
-            unsafe { Module1.Call(GetImpObj(), "UnregisterProvider", name); }
+            unsafe { NativeMethods.Call(GetImpObj(), "UnregisterProvider", name); }
         }
     }
 }

@@ -169,7 +169,7 @@ namespace Autodesk.Gis.Fdo
         /// </summary>
         public static unsafe Autodesk.Gis.Fdo.Commands.Schema.PhysicalSchemaMapping CreatePhysicalSchemaMapping(IntPtr ptr, bool autoDispose)
 	  {
-          if(ptr == IntPtr.Zero || !Module1.IsA(ptr.ToPointer(), "FdoPhysicalSchemaMapping"))
+          if(ptr == IntPtr.Zero || !NativeMethods.IsA(ptr.ToPointer(), "FdoPhysicalSchemaMapping"))
           {
               return null;
           }

@@ -526,27 +526,27 @@ namespace Autodesk.Gis.Geometry
 
       public double X
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "X"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "X"); } }
       }
 
       public double Y
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "Y"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "Y"); } }
       }
 
       public double Z
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "Z"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "Z"); } }
       }
 
       public double M
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "M"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "M"); } }
       }
 
       public int Dimensionality
       {
-         get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+         get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Dimensionality"); } }
       }
 
       /// <summary>
@@ -621,37 +621,37 @@ namespace Autodesk.Gis.Geometry
 
       public double MinX
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "MinX"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MinX"); } }
       }
 
       public double MinY
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "MinY"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MinY"); } }
       }
 
       public double MinZ
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "MinZ"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MinZ"); } }
       }
 
       public double MaxX
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxX"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MaxX"); } }
       }
 
       public double MaxY
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxY"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MaxY"); } }
       }
 
       public double MaxZ
       {
-         get { unsafe { return Module1.Get<double>(GetImpObj(), "MaxZ"); } }
+         get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MaxZ"); } }
       }
 
       public bool IsEmpty
       {
-         get { unsafe { return Module1.Get<bool>(GetImpObj(), "IsEmpty"); } }
+         get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "IsEmpty"); } }
       }
 
       /// <summary>

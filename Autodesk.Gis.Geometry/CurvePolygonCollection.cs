@@ -78,12 +78,12 @@ namespace Autodesk.Gis.Geometry
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public int Add(ICurvePolygon value)
 		{
-			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+			unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
 		}
 
 		public bool Contains(ICurvePolygon value)
@@ -93,12 +93,12 @@ namespace Autodesk.Gis.Geometry
 
 		public int IndexOf(ICurvePolygon value)
 		{
-			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+			unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
 		}
 
 		public void Insert(int index, ICurvePolygon value)
 		{
-			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+			unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
 		}
 
 		public void Remove(ICurvePolygon value)
@@ -112,12 +112,12 @@ namespace Autodesk.Gis.Geometry
 
 		public void RemoveAt(int index)
 		{
-			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+			unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
 		}
 
 		public void Clear()
 		{
-			unsafe { Module1.Clear(GetImpObj()); }
+			unsafe { NativeMethods.Clear(GetImpObj()); }
 		}
 
 		/// <summary>
@@ -281,8 +281,8 @@ namespace Autodesk.Gis.Geometry
 		/// </summary>
 		public ICurvePolygon this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreateICurvePolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateICurvePolygon(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
 		}
 		
 		/// <summary>

@@ -84,12 +84,12 @@ namespace Autodesk.Gis.Geometry
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public int Add(ICurveSegmentAbstract value)
 		{
-			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+			unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
 		}
 
 		public bool Contains(ICurveSegmentAbstract value)
@@ -99,12 +99,12 @@ namespace Autodesk.Gis.Geometry
 
 		public int IndexOf(ICurveSegmentAbstract value)
 		{
-			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+			unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
 		}
 
 		public void Insert(int index, ICurveSegmentAbstract value)
 		{
-			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
+			unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); }
 		}
 
 		public void Remove(ICurveSegmentAbstract value)
@@ -118,12 +118,12 @@ namespace Autodesk.Gis.Geometry
 
 		public void RemoveAt(int index)
 		{
-			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+			unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
 		}
 
 		public void Clear()
 		{
-			unsafe { Module1.Clear(GetImpObj()); }
+			unsafe { NativeMethods.Clear(GetImpObj()); }
 		}
 
 		/// <summary>
@@ -292,8 +292,8 @@ namespace Autodesk.Gis.Geometry
 		/// </summary>
 		public ICurveSegmentAbstract this[int index]
 		{
-			get { unsafe { return new ICurveSegmentAbstractImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
+			get { unsafe { return new ICurveSegmentAbstractImp(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
 		}
 		
 		/// <summary>

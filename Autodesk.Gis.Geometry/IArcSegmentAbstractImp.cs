@@ -23,7 +23,7 @@ namespace Autodesk.Gis.Geometry
 
 		public IDirectPosition MidPoint
 		{
-			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "MidPoint"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.Get<IntPtr>(GetImpObj(), "MidPoint"), true); } }
 		}
 
 

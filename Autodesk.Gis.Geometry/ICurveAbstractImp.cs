@@ -23,17 +23,17 @@ namespace Autodesk.Gis.Geometry
 
 		public IDirectPosition StartPosition
 		{
-			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "StartPosition"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.Get<IntPtr>(GetImpObj(), "StartPosition"), true); } }
 		}
 
 		public IDirectPosition EndPosition
 		{
-			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "EndPosition"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.Get<IntPtr>(GetImpObj(), "EndPosition"), true); } }
 		}
 
 		public bool IsClosed
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IsClosed"); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "IsClosed"); } }
 		}
 
 

@@ -23,17 +23,17 @@ namespace Autodesk.Gis.Geometry
 
 		public IRing ExteriorRing
 		{
-			get { unsafe { return ObjectFactory.CreateIRing(Module1.Get<IntPtr>(GetImpObj(), "ExteriorRing"), true); } }
+			get { unsafe { return ObjectFactory.CreateIRing(NativeMethods.Get<IntPtr>(GetImpObj(), "ExteriorRing"), true); } }
 		}
 
 		public int InteriorRingCount
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public IRing this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreateIRing(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			get { unsafe { return ObjectFactory.CreateIRing(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
 		}
 
 

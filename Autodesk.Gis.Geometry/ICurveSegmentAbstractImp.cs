@@ -25,32 +25,32 @@ namespace Autodesk.Gis.Geometry
 
 		public IEnvelope Envelope
 		{
-			get { unsafe { return ObjectFactory.CreateIEnvelope(Module1.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
+			get { unsafe { return ObjectFactory.CreateIEnvelope(NativeMethods.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
 		}
 
 		public IDirectPosition StartPosition
 		{
-			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "StartPosition"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.Get<IntPtr>(GetImpObj(), "StartPosition"), true); } }
 		}
 
 		public IDirectPosition EndPosition
 		{
-			get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "EndPosition"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.Get<IntPtr>(GetImpObj(), "EndPosition"), true); } }
 		}
 
 		public bool IsClosed
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IsClosed"); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "IsClosed"); } }
 		}
 
 		public GeometryComponentType DerivedType
 		{
-			get { unsafe { return Module1.Get<GeometryComponentType>(GetImpObj(), "DerivedType"); } }
+			get { unsafe { return NativeMethods.Get<GeometryComponentType>(GetImpObj(), "DerivedType"); } }
 		}
 
 		public int Dimensionality
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Dimensionality"); } }
 		}
 
 

@@ -25,27 +25,27 @@ internal class IDirectPositionImp : Disposable, IDirectPosition
 
 		public double X
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "X"); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "X"); } }
 		}
 
 		public double Y
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "Y"); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "Y"); } }
 		}
 
 		public double Z
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "Z"); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "Z"); } }
 		}
 
 		public double M
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "M"); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "M"); } }
 		}
 
 		public int Dimensionality
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Dimensionality"); } }
 		}
 
 

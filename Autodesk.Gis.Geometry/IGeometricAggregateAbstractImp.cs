@@ -23,7 +23,7 @@ namespace Autodesk.Gis.Geometry
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 

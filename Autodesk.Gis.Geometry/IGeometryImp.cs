@@ -25,22 +25,22 @@ namespace Autodesk.Gis.Geometry
 
 		public IEnvelope Envelope
 		{
-			get { unsafe { return ObjectFactory.CreateIEnvelope(Module1.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
+			get { unsafe { return ObjectFactory.CreateIEnvelope(NativeMethods.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
 		}
 
 		public int Dimensionality
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Dimensionality"); } }
 		}
 
 		public GeometryType DerivedType
 		{
-			get { unsafe { return Module1.Get<GeometryType>(GetImpObj(), "DerivedType"); } }
+			get { unsafe { return NativeMethods.Get<GeometryType>(GetImpObj(), "DerivedType"); } }
 		}
 
 		public string Text
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Text"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Text"); } }
 		}
 
 

@@ -18,12 +18,12 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of ILineStringSegment
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public IDirectPosition this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
 
         public DirectPositionCollection Positions
@@ -31,7 +31,7 @@ namespace Autodesk.Gis.Geometry
             get
             {
                 // The collection reads the same native list as this geometry's indexer.
-                unsafe { Module1.AddRef(GetImpObj()); }
+                unsafe { NativeMethods.AddRef(GetImpObj()); }
                 return new DirectPositionCollection(UnmanagedObject, true);
             }
         }

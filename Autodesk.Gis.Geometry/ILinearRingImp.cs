@@ -22,12 +22,12 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of ILinearRing
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public IDirectPosition this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
 
         public void GetItemByMembers(int index, ref double coordinateX, ref double coordinateY, ref double coordinateZ, ref double coordinateM, ref int dimensionality)
@@ -47,7 +47,7 @@ namespace Autodesk.Gis.Geometry
             get
             {
                 // The collection reads the same native list as this geometry's indexer.
-                unsafe { Module1.AddRef(GetImpObj()); }
+                unsafe { NativeMethods.AddRef(GetImpObj()); }
                 return new DirectPositionCollection(UnmanagedObject, true);
             }
         }

@@ -21,7 +21,7 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IMultiCurvePolygon
         public ICurvePolygon this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateICurvePolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return ObjectFactory.CreateICurvePolygon(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
         #endregion
 

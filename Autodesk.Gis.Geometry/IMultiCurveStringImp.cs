@@ -21,7 +21,7 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IMultiCurveString
         public ICurveString this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateICurveString(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return ObjectFactory.CreateICurveString(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IMultiGeometry
         public IGeometry this[int index]
         {
-            get { unsafe { return new IGeometryImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return new IGeometryImp(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
         #endregion
 

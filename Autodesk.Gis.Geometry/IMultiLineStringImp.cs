@@ -21,7 +21,7 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IMultiLineString
         public ILineString this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateILineString(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return ObjectFactory.CreateILineString(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IMultiPolygon
         public IPolygon this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateIPolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return ObjectFactory.CreateIPolygon(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IPoint
         public IDirectPosition Position
         {
-            get { unsafe { return ObjectFactory.CreateIDirectPosition(Module1.Get<IntPtr>(GetImpObj(), "Position"), true); } }
+            get { unsafe { return ObjectFactory.CreateIDirectPosition(NativeMethods.Get<IntPtr>(GetImpObj(), "Position"), true); } }
         }
 
         public void GetPositionByMembers(ref double coordinateX, ref double coordinateY, ref double coordinateZ, ref double coordinateM, ref int dimensionality)

@@ -23,17 +23,17 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IPolygon
         public ILinearRing ExteriorRing
         {
-            get { unsafe { return ObjectFactory.CreateILinearRing(Module1.Get<IntPtr>(GetImpObj(), "ExteriorRing"), true); } }
+            get { unsafe { return ObjectFactory.CreateILinearRing(NativeMethods.Get<IntPtr>(GetImpObj(), "ExteriorRing"), true); } }
         }
 
         public int InteriorRingCount
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public ILinearRing GetInteriorRing(int index)
         {
-            unsafe { return ObjectFactory.CreateILinearRing(Module1.GetItem<IntPtr>(GetImpObj(), index), true); }
+            unsafe { return ObjectFactory.CreateILinearRing(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); }
         }
         #endregion
 

@@ -25,12 +25,12 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IRingAbstract
         public IEnvelope Envelope
         {
-            get { unsafe { return ObjectFactory.CreateIEnvelope(Module1.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
+            get { unsafe { return ObjectFactory.CreateIEnvelope(NativeMethods.Get<IntPtr>(GetImpObj(), "Envelope"), true); } }
         }
 
         public int Dimensionality
         {
-            get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionality"); } }
+            get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Dimensionality"); } }
         }
         #endregion
 

@@ -21,12 +21,12 @@ namespace Autodesk.Gis.Geometry
         #region Implementation of IRing
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public ICurveSegmentAbstract this[int index]
         {
-            get { unsafe { return new ICurveSegmentAbstractImp(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            get { unsafe { return new ICurveSegmentAbstractImp(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
         }
 
         public CurveSegmentCollection CurveSegments
@@ -34,7 +34,7 @@ namespace Autodesk.Gis.Geometry
             get
             {
                 // The collection reads the same native list as this geometry's indexer.
-                unsafe { Module1.AddRef(GetImpObj()); }
+                unsafe { NativeMethods.AddRef(GetImpObj()); }
                 return new CurveSegmentCollection(UnmanagedObject, true);
             }
         }

@@ -28,12 +28,12 @@ namespace Autodesk.Gis.Geometry
 
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public int Add(IPoint value)
         {
-            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+            unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
         }
 
         public bool Contains(IPoint value)
@@ -43,12 +43,12 @@ namespace Autodesk.Gis.Geometry
 
         public int IndexOf(IPoint value)
         {
-            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+            unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
         }
 
         public void Insert(int index, IPoint value)
         {
-            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+            unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
         }
 
         public void Remove(IPoint value)
@@ -62,12 +62,12 @@ namespace Autodesk.Gis.Geometry
 
         public void RemoveAt(int index)
         {
-            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+            unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
         }
 
         public void Clear()
         {
-            unsafe { Module1.Clear(GetImpObj()); }
+            unsafe { NativeMethods.Clear(GetImpObj()); }
         }
 
         #endregion
@@ -233,8 +233,8 @@ namespace Autodesk.Gis.Geometry
         }
         public IPoint this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateIPoint(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); } }
+            get { unsafe { return ObjectFactory.CreateIPoint(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); } }
         }
 
         #endregion

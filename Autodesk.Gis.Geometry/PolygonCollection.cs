@@ -29,12 +29,12 @@ namespace Autodesk.Gis.Geometry
 
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public int Add(IPolygon value)
         {
-            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+            unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
         }
 
         public bool Contains(IPolygon value)
@@ -44,12 +44,12 @@ namespace Autodesk.Gis.Geometry
 
         public int IndexOf(IPolygon value)
         {
-            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+            unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
         }
 
         public void Insert(int index, IPolygon value)
         {
-            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
+            unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); }
         }
 
         public void Remove(IPolygon value)
@@ -63,12 +63,12 @@ namespace Autodesk.Gis.Geometry
 
         public void RemoveAt(int index)
         {
-            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+            unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
         }
 
         public void Clear()
         {
-            unsafe { Module1.Clear(GetImpObj()); }
+            unsafe { NativeMethods.Clear(GetImpObj()); }
         }
 
         #endregion
@@ -234,8 +234,8 @@ namespace Autodesk.Gis.Geometry
         }
         public IPolygon this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateIPolygon(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); } }
+            get { unsafe { return ObjectFactory.CreateIPolygon(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : ((Runtime.Disposable)value).UnmanagedObject); } }
         }
 
         #endregion

@@ -63,7 +63,7 @@ namespace Autodesk.Gis.Runtime
       {
          if (!Disposed && m_autoDelete)
          {
-            Module1.Release(m_unmanagedObject.ToPointer());
+            NativeMethods.Release(m_unmanagedObject.ToPointer());
          }
          Detach();
       }

@@ -14,7 +14,7 @@ internal struct GisStringP
 	[SpecialName]
 	public static unsafe void Assign(GisStringP* target, GisStringP* source)
 	{
-		Module1.AssignString(target, source);
+		NativeMethods.AssignString(target, source);
 	}
 
 	/// <summary>
@@ -23,6 +23,6 @@ internal struct GisStringP
 	[SpecialName]
 	public static unsafe void Destruct(GisStringP* target)
 	{
-		Module1.DestructString(target);
+		NativeMethods.DestructString(target);
 	}
 }

@@ -42,11 +42,11 @@ internal unsafe class NativeByteArray : NativeObject
    public override void Free()
    {
       if (--Array->m_iRefCount == 0)
-         Module1.FdoArrayFreeInt8((MgGisRawTypes.MgArray*)Array);
+         NativeMethods.FdoArrayFreeInt8((MgGisRawTypes.MgArray*)Array);
    }
 }
 
-public static unsafe partial class Module1
+public static unsafe partial class NativeMethods
 {
    public static int ExpGetBoolVal(void* value)
    {

@@ -40,9 +40,9 @@ internal unsafe class NativeProviderRegistry : NativeObject
       switch (method)
       {
          case "GetProviders":
-            IntPtr names = Module1.Create("FdoProviderCollection");
+            IntPtr names = NativeMethods.Create("FdoProviderCollection");
             foreach (ProviderEntry provider in Providers)
-               Module1.Add(names.ToPointer(), provider.Name);
+               NativeMethods.Add(names.ToPointer(), provider.Name);
             result = names;
             return true;
          case "RegisterProvider":
@@ -80,7 +80,7 @@ internal class NativeConnectionManager : NativeObject
          throw new ArgumentException("no provider is registered as " + args[0]);
       if (Path.GetFileName(provider.LibraryPath) != FolderConnection.Library)
          throw new DllNotFoundException("no stand-in provider in " + provider.LibraryPath);
-      result = Module1.Add(new FolderConnection(provider));
+      result = NativeMethods.Add(new FolderConnection(provider));
       return true;
    }
 }
@@ -107,8 +107,8 @@ internal class FolderConnection : NativeObject
       info.Members["ProviderDescription"] = provider.Description;
       info.Members["ProviderVersion"] = provider.Version;
       info.Members["FeatureDataObjectsVersion"] = provider.FdoVersion;
-      info.Members["ConnectionProperties"] = Module1.Add(new FolderProperties(this));
-      Members["ConnectionInfo"] = Module1.Add(info);
+      info.Members["ConnectionProperties"] = NativeMethods.Add(new FolderProperties(this));
+      Members["ConnectionInfo"] = NativeMethods.Add(info);
    }
 
    string ConnectionString
@@ -174,7 +174,7 @@ internal class FolderConnection : NativeObject
             return true;
          case "CreateCommand":
             // CommandType_Select gives a native FdoISelect, and so on.
-            result = Module1.Create("FdoI" + args[0].ToString().Replace("CommandType_", ""), "FdoICommand");
+            result = NativeMethods.Create("FdoI" + args[0].ToString().Replace("CommandType_", ""), "FdoICommand");
             return true;
       }
       result = null;
@@ -235,7 +235,7 @@ internal class FolderProperties : NativeObject
    }
 }
 
-public static unsafe partial class Module1
+public static unsafe partial class NativeMethods
 {
    static readonly NativeProviderRegistry providerRegistry = new NativeProviderRegistry();
    static IntPtr providerRegistryHandle, connectionManagerHandle;

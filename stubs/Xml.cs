@@ -3,7 +3,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-public static unsafe partial class Module1
+public static unsafe partial class NativeMethods
 {
    /// <summary>Deletes a native object: the stand-in drops the caller's reference.</summary>
    public static void FdoCommon__delete(void* obj)

@@ -15,7 +15,7 @@ public sealed class FeatureAccessManager
 	/// </summary>
 	public static IConnectionManager GetConnectionManager()
 	{
-		return ObjectFactory.CreateIConnectionManager(Module1.GetConnectionManager(), true);
+		return ObjectFactory.CreateIConnectionManager(NativeMethods.GetConnectionManager(), true);
 	}
 
 }

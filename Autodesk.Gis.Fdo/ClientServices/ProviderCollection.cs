@@ -123,7 +123,7 @@ namespace Autodesk.Gis.Fdo.ClientServices
 
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Autodesk.Gis.Fdo.ClientServices
         /// </summary>
         public string this[int index]
         {
-            get { unsafe { return Module1.GetItem<string>(GetImpObj(), index); } }
+            get { unsafe { return NativeMethods.GetItem<string>(GetImpObj(), index); } }
         }
 
         /// <summary>

@@ -14,34 +14,34 @@ namespace Autodesk.Gis.Fdo.Commands
 		#region ICommand METHODS
 		public IConnection Connection
 		{
-			get { unsafe { return ObjectFactory.CreateIConnection(Module1.Get<IntPtr>(GetImpObj(), "Connection"), true); } }
+			get { unsafe { return ObjectFactory.CreateIConnection(NativeMethods.Get<IntPtr>(GetImpObj(), "Connection"), true); } }
 		}
 
 		public ITransaction Transaction
 		{
-			get { unsafe { return ObjectFactory.CreateITransaction(Module1.Get<IntPtr>(GetImpObj(), "Transaction"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Transaction", value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateITransaction(NativeMethods.Get<IntPtr>(GetImpObj(), "Transaction"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Transaction", value == null ? IntPtr.Zero : ((Disposable)value).UnmanagedObject); } }
 		}
 
 		public int CommandTimeOut
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "CommandTimeOut"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CommandTimeOut", value); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "CommandTimeOut"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CommandTimeOut", value); } }
 		}
 
 		public ParameterValueCollection ParameterValues
 		{
-			get { unsafe { return ObjectFactory.CreateParameterValueCollection(Module1.Get<IntPtr>(GetImpObj(), "ParameterValues"), true); } }
+			get { unsafe { return ObjectFactory.CreateParameterValueCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "ParameterValues"), true); } }
 		}
 
 		public void Prepare()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Prepare"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Prepare"); }
 		}
 
 		public void Cancel()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Cancel"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Cancel"); }
 		}
 
 		#endregion
@@ -51,8 +51,8 @@ namespace Autodesk.Gis.Fdo.Commands
 		/// </summary>
 		public virtual double MaximumCost
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "MaximumCost"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "MaximumCost", value); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "MaximumCost"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "MaximumCost", value); } }
 		}
 
 		#region INTERNAL FUNCTION

@@ -12,24 +12,24 @@ namespace Autodesk.Gis.Fdo.Commands
 		#region IFeatureCommand METHODS
 		public Identifier FeatureClassName
 		{
-			get { unsafe { return new Identifier(Module1.Get<IntPtr>(GetImpObj(), "FeatureClassName"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "FeatureClassName", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new Identifier(NativeMethods.Get<IntPtr>(GetImpObj(), "FeatureClassName"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "FeatureClassName", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		public void SetFeatureClassName(string value)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetFeatureClassName", value); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetFeatureClassName", value); }
 		}
 
 		public Autodesk.Gis.Fdo.Filter.Filter Filter
 		{
-			get { unsafe { return new Autodesk.Gis.Fdo.Filter.Filter(Module1.Get<IntPtr>(GetImpObj(), "Filter"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Filter", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new Autodesk.Gis.Fdo.Filter.Filter(NativeMethods.Get<IntPtr>(GetImpObj(), "Filter"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Filter", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		public void SetFilter(string value)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetFilter", value); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetFilter", value); }
 		}
 
 		#endregion

@@ -169,18 +169,18 @@ namespace Autodesk.Gis.Fdo.Commands
 
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public ParameterValue this[int index]
         {
-            get { unsafe { return ObjectFactory.CreateParameterValue(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+            get { unsafe { return ObjectFactory.CreateParameterValue(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
         }
 
         public int Add(ParameterValue value)
         {
-            unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public bool Contains(ParameterValue value)
@@ -190,12 +190,12 @@ namespace Autodesk.Gis.Fdo.Commands
 
         public int IndexOf(ParameterValue value)
         {
-            unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public void Insert(int index, ParameterValue value)
         {
-            unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public void Remove(ParameterValue value)
@@ -209,12 +209,12 @@ namespace Autodesk.Gis.Fdo.Commands
 
         public void RemoveAt(int index)
         {
-            unsafe { Module1.RemoveAt(GetImpObj(), index); }
+            unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
         }
 
         public void Clear()
         {
-            unsafe { Module1.Clear(GetImpObj()); }
+            unsafe { NativeMethods.Clear(GetImpObj()); }
         }
 
         /// <summary>

@@ -31,94 +31,94 @@ namespace Autodesk.Gis.Fdo.Connections
 
         public IConnectionCapabilities ConnectionCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateIConnectionCapabilities(Module1.Get<IntPtr>(GetImpObj(), "ConnectionCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateIConnectionCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "ConnectionCapabilities"), true); } }
         }
 
         public ISchemaCapabilities SchemaCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateISchemaCapabilities(Module1.Get<IntPtr>(GetImpObj(), "SchemaCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateISchemaCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "SchemaCapabilities"), true); } }
         }
 
         public ICommandCapabilities CommandCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateICommandCapabilities(Module1.Get<IntPtr>(GetImpObj(), "CommandCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateICommandCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "CommandCapabilities"), true); } }
         }
 
         public IFilterCapabilities FilterCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateIFilterCapabilities(Module1.Get<IntPtr>(GetImpObj(), "FilterCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateIFilterCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "FilterCapabilities"), true); } }
         }
 
         public IExpressionCapabilities ExpressionCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateIExpressionCapabilities(Module1.Get<IntPtr>(GetImpObj(), "ExpressionCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateIExpressionCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "ExpressionCapabilities"), true); } }
         }
 
         public IRasterCapabilities RasterCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateIRasterCapabilities(Module1.Get<IntPtr>(GetImpObj(), "RasterCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateIRasterCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "RasterCapabilities"), true); } }
         }
 
         public ITopologyCapabilities TopologyCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateITopologyCapabilities(Module1.Get<IntPtr>(GetImpObj(), "TopologyCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateITopologyCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "TopologyCapabilities"), true); } }
         }
 
         public IGeometryCapabilities GeometryCapabilities
         {
-            get { unsafe { return ObjectFactory.CreateIGeometryCapabilities(Module1.Get<IntPtr>(GetImpObj(), "GeometryCapabilities"), true); } }
+            get { unsafe { return ObjectFactory.CreateIGeometryCapabilities(NativeMethods.Get<IntPtr>(GetImpObj(), "GeometryCapabilities"), true); } }
         }
 
         public string ConnectionString
         {
-            get { unsafe { return Module1.Get<string>(GetImpObj(), "ConnectionString"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "ConnectionString", value); } }
+            get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "ConnectionString"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "ConnectionString", value); } }
         }
 
         public IConnectionInfo ConnectionInfo
         {
-            get { unsafe { return ObjectFactory.CreateIConnectionInfo(Module1.Get<IntPtr>(GetImpObj(), "ConnectionInfo"), true); } }
+            get { unsafe { return ObjectFactory.CreateIConnectionInfo(NativeMethods.Get<IntPtr>(GetImpObj(), "ConnectionInfo"), true); } }
         }
 
         public ConnectionState ConnectionState
         {
-            get { unsafe { return Module1.Get<ConnectionState>(GetImpObj(), "ConnectionState"); } }
+            get { unsafe { return NativeMethods.Get<ConnectionState>(GetImpObj(), "ConnectionState"); } }
         }
 
         public int ConnectionTimeout
         {
-            get { unsafe { return Module1.Get<int>(GetImpObj(), "ConnectionTimeout"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "ConnectionTimeout", value); } }
+            get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "ConnectionTimeout"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "ConnectionTimeout", value); } }
         }
 
         public ConnectionState Open()
         {
-            unsafe { return Module1.Call<ConnectionState>(GetImpObj(), "Open"); }
+            unsafe { return NativeMethods.Call<ConnectionState>(GetImpObj(), "Open"); }
         }
 
         public void Close()
         {
-            unsafe { Module1.Call(GetImpObj(), "Close"); }
+            unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
         }
 
         public ITransaction BeginTransaction()
         {
-            unsafe { return ObjectFactory.CreateITransaction(Module1.Call<IntPtr>(GetImpObj(), "BeginTransaction"), true); }
+            unsafe { return ObjectFactory.CreateITransaction(NativeMethods.Call<IntPtr>(GetImpObj(), "BeginTransaction"), true); }
         }
 
         public ICommand CreateCommand(CommandType commandType)
         {
-            unsafe { return ObjectFactory.CreateICommand(Module1.Call<IntPtr>(GetImpObj(), "CreateCommand", commandType), true, commandType); }
+            unsafe { return ObjectFactory.CreateICommand(NativeMethods.Call<IntPtr>(GetImpObj(), "CreateCommand", commandType), true, commandType); }
         }
 
         public PhysicalSchemaMapping CreateSchemaMapping()
         {
-            unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(Module1.Call<IntPtr>(GetImpObj(), "CreateSchemaMapping"), true); }
+            unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(NativeMethods.Call<IntPtr>(GetImpObj(), "CreateSchemaMapping"), true); }
         }
 
         public IoStream Configuration
         {
-            set { unsafe { Module1.Set(GetImpObj(), "Configuration", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "Configuration", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
         }
     }
 }

@@ -12,32 +12,32 @@ namespace Autodesk.Gis.Fdo.Connections
 		#region IConnectionInfo METHODS
 		public string ProviderName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "ProviderName"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "ProviderName"); } }
 		}
 
 		public string ProviderDisplayName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "ProviderDisplayName"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "ProviderDisplayName"); } }
 		}
 
 		public string ProviderDescription
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "ProviderDescription"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "ProviderDescription"); } }
 		}
 
 		public string ProviderVersion
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "ProviderVersion"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "ProviderVersion"); } }
 		}
 
 		public string FeatureDataObjectsVersion
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "FeatureDataObjectsVersion"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "FeatureDataObjectsVersion"); } }
 		}
 
 		public IConnectionPropertyDictionary ConnectionProperties
 		{
-			get { unsafe { return ObjectFactory.CreateIConnectionPropertyDictionary(Module1.Get<IntPtr>(GetImpObj(), "ConnectionProperties"), true); } }
+			get { unsafe { return ObjectFactory.CreateIConnectionPropertyDictionary(NativeMethods.Get<IntPtr>(GetImpObj(), "ConnectionProperties"), true); } }
 		}
 
 		#endregion

@@ -12,47 +12,47 @@ namespace Autodesk.Gis.Fdo.Connections
 		#region IConnectionPropertyDictionary METHODS
 		public String[] PropertyNames
 		{
-			get { unsafe { return Module1.Get<String[]>(GetImpObj(), "PropertyNames"); } }
+			get { unsafe { return NativeMethods.Get<String[]>(GetImpObj(), "PropertyNames"); } }
 		}
 
 		public string GetProperty(string name)
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetProperty", name); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetProperty", name); }
 		}
 
 		public void SetProperty(string name, string value)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetProperty", name, value); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetProperty", name, value); }
 		}
 
 		public string GetPropertyDefault(string name)
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetPropertyDefault", name); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetPropertyDefault", name); }
 		}
 
 		public bool IsPropertyRequired(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyRequired", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyRequired", name); }
 		}
 
 		public bool IsPropertyProtected(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyProtected", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyProtected", name); }
 		}
 
 		public bool IsPropertyEnumerable(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyEnumerable", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyEnumerable", name); }
 		}
 
 		public String[] EnumeratePropertyValues(string name)
 		{
-			unsafe { return Module1.Call<String[]>(GetImpObj(), "EnumeratePropertyValues", name); }
+			unsafe { return NativeMethods.Call<String[]>(GetImpObj(), "EnumeratePropertyValues", name); }
 		}
 
 		public String GetLocalizedName(string name)
 		{
-			unsafe { return Module1.Call<String>(GetImpObj(), "GetLocalizedName", name); }
+			unsafe { return NativeMethods.Call<String>(GetImpObj(), "GetLocalizedName", name); }
 		}
 
 		#endregion

@@ -12,17 +12,17 @@ namespace Autodesk.Gis.Fdo.Connections
 		#region ITransaction METHODS
 		public IConnection Connection
 		{
-			get { unsafe { return ObjectFactory.CreateIConnection(Module1.Get<IntPtr>(GetImpObj(), "Connection"), true); } }
+			get { unsafe { return ObjectFactory.CreateIConnection(NativeMethods.Get<IntPtr>(GetImpObj(), "Connection"), true); } }
 		}
 
 		public void Commit()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Commit"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Commit"); }
 		}
 
 		public void Rollback()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Rollback"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Rollback"); }
 		}
 
 		#endregion

@@ -78,7 +78,7 @@ namespace Autodesk.Gis.Fdo.Expression
 			{
                 // The native array returned here is reference counted. This method must drop
                 // exactly one reference once it has finished copying.
-                MgGisRawTypes.MgByteArray* pBytes = Module1.AppGetBinaryData(value.GetImpObj());
+                MgGisRawTypes.MgByteArray* pBytes = NativeMethods.AppGetBinaryData(value.GetImpObj());
 				// When m_iCount is 0, this produces an empty array and the copy loop does not run.
 				ret = new byte[pBytes->m_iCount];
 				int i = 0;
@@ -96,7 +96,7 @@ namespace Autodesk.Gis.Fdo.Expression
 				{
                     // The byte array is passed to the free routine as a generic MgArray, which is
                     // the type that routine accepts.
-					Module1.FdoArrayFreeInt8((MgGisRawTypes.MgArray*)pBytes);
+					NativeMethods.FdoArrayFreeInt8((MgGisRawTypes.MgArray*)pBytes);
 				}
 			}
 			return ret;
@@ -122,7 +122,7 @@ namespace Autodesk.Gis.Fdo.Expression
 		/// </summary>
 		public static explicit operator bool (BooleanValue value)
 		{
-			unsafe { return 0 != Module1.ExpGetBoolVal(value.GetImpObj());}
+			unsafe { return 0 != NativeMethods.ExpGetBoolVal(value.GetImpObj());}
 		}
 		public BooleanValue (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoBooleanValue *GetImpObj() { unsafe{ return (FdoBooleanValue*)UnmanagedObject.ToPointer();} }
@@ -134,7 +134,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator byte (ByteValue value)
 		{
-			unsafe { return Module1.ExpGetByteVal(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetByteVal(value.GetImpObj());}
 		}
 		public ByteValue (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoByteValue *GetImpObj() { unsafe{ return (FdoByteValue*)UnmanagedObject.ToPointer();} }
@@ -174,7 +174,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator double (DecimalValue value)
 		{
-			unsafe { return Module1.ExpGetDblVal(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetDblVal(value.GetImpObj());}
 		}
 		public DecimalValue (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoDecimalValue *GetImpObj() { unsafe{ return (FdoDecimalValue*)UnmanagedObject.ToPointer();} }
@@ -186,7 +186,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator double (DoubleValue value)
 		{
-			unsafe { return Module1.ExpGetDblVal(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetDblVal(value.GetImpObj());}
 		}
 		public DoubleValue (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoDoubleValue *GetImpObj() { unsafe{ return (FdoDoubleValue*)UnmanagedObject.ToPointer();} }
@@ -214,7 +214,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator short (Int16Value value)
 		{
-			unsafe { return Module1.ExpGetInt16Val(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetInt16Val(value.GetImpObj());}
 		}
 		public Int16Value (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoInt16Value *GetImpObj() { unsafe{ return (FdoInt16Value*)UnmanagedObject.ToPointer();} }
@@ -226,7 +226,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator int (Int32Value value)
 		{
-			unsafe { return Module1.ExpGetInt32Val(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetInt32Val(value.GetImpObj());}
 		}
 		public Int32Value (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoInt32Value *GetImpObj() { unsafe{ return (FdoInt32Value*)UnmanagedObject.ToPointer();} }
@@ -238,7 +238,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator long (Int64Value value)
 		{
-			unsafe { return Module1.ExpGetInt64Val(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetInt64Val(value.GetImpObj());}
 		}
 		public Int64Value (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoInt64Value *GetImpObj() { unsafe{ return (FdoInt64Value*)UnmanagedObject.ToPointer();} }
@@ -258,7 +258,7 @@ namespace Autodesk.Gis.Fdo.Expression
 	{
 		public static explicit operator float (SingleValue value)
 		{
-			unsafe { return Module1.ExpGetSglVal(value.GetImpObj());}
+			unsafe { return NativeMethods.ExpGetSglVal(value.GetImpObj());}
 		}
 		public SingleValue (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoSingleValue *GetImpObj() { unsafe{ return (FdoSingleValue*)UnmanagedObject.ToPointer();} }
@@ -272,7 +272,7 @@ namespace Autodesk.Gis.Fdo.Expression
 		{
 			// Builds a managed string from the native character pointer. The text is copied, so
 			// later native changes do not affect the result.
-			unsafe { return new string(Module1.ExpGetStrVal(value.GetImpObj()));}
+			unsafe { return new string(NativeMethods.ExpGetStrVal(value.GetImpObj()));}
 		}
 		public StringValue (System.IntPtr unmanaged, bool autoDelete) : base(unmanaged,autoDelete){}
 		internal unsafe FdoStringValue *GetImpObj() { unsafe{ return (FdoStringValue*)UnmanagedObject.ToPointer();} }
@@ -403,16 +403,16 @@ namespace Autodesk.Gis.Fdo.Expression
 		}
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 		public DataValue this[int index]
 		{
-			get { unsafe { return new DataValue(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new DataValue(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 		public int Add(DataValue value)
 		{
-			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 		public bool Contains(DataValue value)
 		{
@@ -420,11 +420,11 @@ namespace Autodesk.Gis.Fdo.Expression
 		}
 		public int IndexOf(DataValue value)
 		{
-			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 		public void Insert(int index, DataValue value)
 		{
-			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 		public void Remove(DataValue value)
 		{
@@ -434,11 +434,11 @@ namespace Autodesk.Gis.Fdo.Expression
 		}
 		public void RemoveAt(int index)
 		{
-			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+			unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
 		}
 		public void Clear()
 		{
-			unsafe { Module1.Clear(GetImpObj()); }
+			unsafe { NativeMethods.Clear(GetImpObj()); }
 		}
 		#region IDisposable Members
 		public void Release() { GC.SuppressFinalize(this); Dispose(); }
@@ -453,12 +453,12 @@ namespace Autodesk.Gis.Fdo.Expression
 		internal unsafe void *GetImpObj() { unsafe{ return UnmanagedObject.ToPointer();} }
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 		public Expression this[int index]
 		{
-			get { unsafe { return new Expression(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new Expression(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 	}
 }

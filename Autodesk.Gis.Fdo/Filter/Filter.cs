@@ -89,7 +89,7 @@ namespace Autodesk.Gis.Fdo.Filter
 			{
 				// Both arguments are dereferenced through GetImpObj, so neither may be null or
 				// already disposed.
-				FdoInCondition* pObj = Module1.FltCreateInCond(propertyName.GetImpObj(),
+				FdoInCondition* pObj = NativeMethods.FltCreateInCond(propertyName.GetImpObj(),
 																	collection.GetImpObj());
 				// Attaches the new native object with ownership, so disposing this wrapper frees
 				// it.
@@ -124,12 +124,12 @@ namespace Autodesk.Gis.Fdo.Filter
 		internal unsafe void *GetImpObj() { unsafe{ return UnmanagedObject.ToPointer();} }
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 		public Autodesk.Gis.Fdo.Expression.ValueExpression this[int index]
 		{
-			get { unsafe { return new Autodesk.Gis.Fdo.Expression.ValueExpression(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new Autodesk.Gis.Fdo.Expression.ValueExpression(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 	}
 }

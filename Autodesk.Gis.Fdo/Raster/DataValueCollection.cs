@@ -22,13 +22,13 @@ namespace Autodesk.Gis.Fdo.Raster
 
         public int Count
         {
-            get { unsafe { return Module1.Count(GetImpObj()); } }
+            get { unsafe { return NativeMethods.Count(GetImpObj()); } }
         }
 
         public DataValue this[int index]
         {
-            get { unsafe { return new DataValue(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-            set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+            get { unsafe { return new DataValue(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+            set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
         }
     }
 }

@@ -22,70 +22,70 @@ namespace Autodesk.Gis.Fdo.Raster
 
         public bool IsNull()
         {
-            unsafe { return Module1.Call<bool>(GetImpObj(), "IsNull"); }
+            unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsNull"); }
         }
 
         public void SetNull()
         {
-            unsafe { Module1.Call(GetImpObj(), "SetNull"); }
+            unsafe { NativeMethods.Call(GetImpObj(), "SetNull"); }
         }
 
         public int NumberOfBands
         {
-            get { unsafe { return Module1.Get<int>(GetImpObj(), "NumberOfBands"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "NumberOfBands", value); } }
+            get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "NumberOfBands"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "NumberOfBands", value); } }
         }
 
         public int CurrentBand
         {
-            get { unsafe { return Module1.Get<int>(GetImpObj(), "CurrentBand"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "CurrentBand", value); } }
+            get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "CurrentBand"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "CurrentBand", value); } }
         }
 
         public byte[] Bounds
         {
-            get { unsafe { return Module1.Get<byte[]>(GetImpObj(), "Bounds"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "Bounds", value); } }
+            get { unsafe { return NativeMethods.Get<byte[]>(GetImpObj(), "Bounds"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "Bounds", value); } }
         }
 
         public RasterDataModel DataModel
         {
-            get { unsafe { return ObjectFactory.CreateRasterDataModel(Module1.Get<IntPtr>(GetImpObj(), "DataModel"), true); } }
-            set { unsafe { Module1.Set(GetImpObj(), "DataModel", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+            get { unsafe { return ObjectFactory.CreateRasterDataModel(NativeMethods.Get<IntPtr>(GetImpObj(), "DataModel"), true); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "DataModel", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
         }
 
         public int ImageXSize
         {
-            get { unsafe { return Module1.Get<int>(GetImpObj(), "ImageXSize"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "ImageXSize", value); } }
+            get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "ImageXSize"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "ImageXSize", value); } }
         }
 
         public int ImageYSize
         {
-            get { unsafe { return Module1.Get<int>(GetImpObj(), "ImageYSize"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "ImageYSize", value); } }
+            get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "ImageYSize"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "ImageYSize", value); } }
         }
 
         public IRasterPropertyDictionary GetAuxiliaryProperties()
         {
-            unsafe { return ObjectFactory.CreateIRasterPropertyDictionary(Module1.Call<IntPtr>(GetImpObj(), "GetAuxiliaryProperties"), true); }
+            unsafe { return ObjectFactory.CreateIRasterPropertyDictionary(NativeMethods.Call<IntPtr>(GetImpObj(), "GetAuxiliaryProperties"), true); }
         }
 
         public DataValue NullPixelValue
         {
-            get { unsafe { return new DataValue(Module1.Get<IntPtr>(GetImpObj(), "NullPixelValue"), true); } }
+            get { unsafe { return new DataValue(NativeMethods.Get<IntPtr>(GetImpObj(), "NullPixelValue"), true); } }
         }
 
         public IStreamReaderImp StreamReader
         {
-            get { unsafe { return new IStreamReaderImp(Module1.Get<IntPtr>(GetImpObj(), "StreamReader"), true); } }
-            set { unsafe { Module1.Set(GetImpObj(), "StreamReader", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+            get { unsafe { return new IStreamReaderImp(NativeMethods.Get<IntPtr>(GetImpObj(), "StreamReader"), true); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "StreamReader", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
         }
 
         public string VerticalUnits
         {
-            get { unsafe { return Module1.Get<string>(GetImpObj(), "VerticalUnits"); } }
-            set { unsafe { Module1.Set(GetImpObj(), "VerticalUnits", value); } }
+            get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "VerticalUnits"); } }
+            set { unsafe { NativeMethods.Set(GetImpObj(), "VerticalUnits", value); } }
         }
     }
 }

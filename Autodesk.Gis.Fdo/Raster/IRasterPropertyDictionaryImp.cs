@@ -24,44 +24,44 @@ namespace Autodesk.Gis.Fdo.Raster
 
         public StringCollection PropertyNames
         {
-            get { unsafe { return new StringCollection(Module1.Get<IntPtr>(GetImpObj(), "PropertyNames"), true); } }
+            get { unsafe { return new StringCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "PropertyNames"), true); } }
         }
 
         public DataType get_PropertyDataType(string name)
         {
-            unsafe { return Module1.Call<DataType>(GetImpObj(), "get_PropertyDataType", name); }
+            unsafe { return NativeMethods.Call<DataType>(GetImpObj(), "get_PropertyDataType", name); }
         }
 
         public DataValue get_Property(string name)
         {
-            unsafe { return new DataValue(Module1.Call<IntPtr>(GetImpObj(), "get_Property", name), true); }
+            unsafe { return new DataValue(NativeMethods.Call<IntPtr>(GetImpObj(), "get_Property", name), true); }
         }
 
         public void set_Property(string name, DataValue value)
         {
-            unsafe { Module1.Call(GetImpObj(), "set_Property", name, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+            unsafe { NativeMethods.Call(GetImpObj(), "set_Property", name, value == null ? IntPtr.Zero : value.UnmanagedObject); }
         }
 
         public DataValue get_PropertyDefault(string name)
         {
-            unsafe { return new DataValue(Module1.Call<IntPtr>(GetImpObj(), "get_PropertyDefault", name), true); }
+            unsafe { return new DataValue(NativeMethods.Call<IntPtr>(GetImpObj(), "get_PropertyDefault", name), true); }
         }
 
         public bool IsPropertyRequired(string name)
         {
-            unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyRequired", name); }
+            unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyRequired", name); }
         }
 
         public bool IsPropertyEnumerable(string name)
         {
-            unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyEnumerable", name); }
+            unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyEnumerable", name); }
         }
 
         [IndexerName("PropertyValues")]
         public DataValueCollection this[string name]
         {
-            get { unsafe { return ObjectFactory.CreateDataValueCollection(Module1.Call<IntPtr>(GetImpObj(), "PropertyValues", name), true); } }
-            set { unsafe { Module1.Call(GetImpObj(), "PropertyValues", name, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+            get { unsafe { return ObjectFactory.CreateDataValueCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "PropertyValues", name), true); } }
+            set { unsafe { NativeMethods.Call(GetImpObj(), "PropertyValues", name, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
         }
     }
 }

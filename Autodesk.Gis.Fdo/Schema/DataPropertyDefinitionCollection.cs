@@ -22,12 +22,12 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public int Add(DataPropertyDefinition value)
 		{
-			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public bool Contains(DataPropertyDefinition value)
@@ -37,12 +37,12 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public int IndexOf(DataPropertyDefinition value)
 		{
-			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public void Insert(int index, DataPropertyDefinition value)
 		{
-			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public void Remove(DataPropertyDefinition value)
@@ -56,12 +56,12 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public void RemoveAt(int index)
 		{
-			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+			unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
 		}
 
 		public void Clear()
 		{
-			unsafe { Module1.Clear(GetImpObj()); }
+			unsafe { NativeMethods.Clear(GetImpObj()); }
 		}
 
 
@@ -212,8 +212,8 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// <returns>Element at index</returns>
 		public DataPropertyDefinition this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreateDataPropertyDefinition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateDataPropertyDefinition(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		/// <summary>

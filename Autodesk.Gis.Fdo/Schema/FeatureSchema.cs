@@ -20,47 +20,47 @@ namespace Autodesk.Gis.Fdo.Schema
 		#region IXmlSerializable Members
 		public void WriteXml(IoStream stream, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(IoStream stream)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
 		}
 
 		public void WriteXml(IoTextWriter textWriter, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(IoTextWriter textWriter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
 		}
 
 		public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(XmlWriter xmlWriter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
 		}
 
 		public void WriteXml(string fileName, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(string fileName)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", fileName); }
 		}
 
 		public XmlReader GetFromInternalStylesheet()
 		{
-			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
+			unsafe { return new XmlReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
 		}
 		#endregion
 		#region IDisposable Members

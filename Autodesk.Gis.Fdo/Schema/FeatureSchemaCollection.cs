@@ -27,12 +27,12 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public int Add(FeatureSchema value)
 		{
-			unsafe { return Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public bool Contains(FeatureSchema value)
@@ -42,12 +42,12 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public int IndexOf(FeatureSchema value)
 		{
-			unsafe { return Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public void Insert(int index, FeatureSchema value)
 		{
-			unsafe { Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public void Remove(FeatureSchema value)
@@ -61,118 +61,118 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public void RemoveAt(int index)
 		{
-			unsafe { Module1.RemoveAt(GetImpObj(), index); }
+			unsafe { NativeMethods.RemoveAt(GetImpObj(), index); }
 		}
 
 		public void Clear()
 		{
-			unsafe { Module1.Clear(GetImpObj()); }
+			unsafe { NativeMethods.Clear(GetImpObj()); }
 		}
 
 
 		public void WriteXml(IoStream stream, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(IoStream stream)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
 		}
 
 		public void WriteXml(IoTextWriter textWriter, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(IoTextWriter textWriter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
 		}
 
 		public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(XmlWriter xmlWriter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
 		}
 
 		public void WriteXml(string fileName, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void WriteXml(string fileName)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", fileName); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", fileName); }
 		}
 
 		public XmlReader GetFromInternalStylesheet()
 		{
-			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
+			unsafe { return new XmlReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
 		}
 
 		public void ReadXml(IoStream stream, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(IoStream stream)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
 		}
 
 		public void ReadXml(IoTextReader textReader, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(IoTextReader textReader)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject); }
 		}
 
 		public void ReadXml(XmlReader xmlReader, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(XmlReader xmlReader)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject); }
 		}
 
 		public void ReadXml(string fileName, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(string fileName)
 		{
-			unsafe { Module1.Call(GetImpObj(), "ReadXml", fileName); }
+			unsafe { NativeMethods.Call(GetImpObj(), "ReadXml", fileName); }
 		}
 
 		public XmlFlags GetDeserializationFlags()
 		{
-			unsafe { return new XmlFlags(Module1.Call<IntPtr>(GetImpObj(), "GetDeserializationFlags"), true); }
+			unsafe { return new XmlFlags(NativeMethods.Call<IntPtr>(GetImpObj(), "GetDeserializationFlags"), true); }
 		}
 
 		public XmlReader GetXmlReader()
 		{
-			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetXmlReader"), true); }
+			unsafe { return new XmlReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetXmlReader"), true); }
 		}
 
 		public XmlReader GetFromExternalStylesheet()
 		{
-			unsafe { return new XmlReader(Module1.Call<IntPtr>(GetImpObj(), "GetFromExternalStylesheet"), true); }
+			unsafe { return new XmlReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetFromExternalStylesheet"), true); }
 		}
 
 		public XmlSaxContext GetSaxContext()
 		{
-			unsafe { return new XmlSaxContext(Module1.Call<IntPtr>(GetImpObj(), "GetSaxContext"), true); }
+			unsafe { return new XmlSaxContext(NativeMethods.Call<IntPtr>(GetImpObj(), "GetSaxContext"), true); }
 		}
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
@@ -325,8 +325,8 @@ namespace Autodesk.Gis.Fdo.Schema
 		/// <returns>Element at index</returns>
 		public FeatureSchema this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreateFeatureSchema(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateFeatureSchema(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		/// <summary>

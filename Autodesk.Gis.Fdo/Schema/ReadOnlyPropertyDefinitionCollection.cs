@@ -19,12 +19,12 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public PropertyDefinition this[int index]
 		{
-			get { unsafe { return new PropertyDefinition(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			get { unsafe { return new PropertyDefinition(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
 		}
 	}
 }

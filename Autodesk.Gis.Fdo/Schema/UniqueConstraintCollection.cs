@@ -19,13 +19,13 @@ namespace Autodesk.Gis.Fdo.Schema
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public UniqueConstraint this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreateUniqueConstraint(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateUniqueConstraint(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 	}
 }

@@ -128,62 +128,62 @@ namespace Autodesk.Gis.Fdo.Xml
 		#region IXmlDeserializable METHODS
 		public void ReadXml(IoStream stream, XmlFlags flags)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(IoStream stream)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
 		}
 
 		public void ReadXml(IoTextReader textReader, XmlFlags flags)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(IoTextReader textReader)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", textReader == null ? IntPtr.Zero : textReader.UnmanagedObject); }
 		}
 
 		public void ReadXml(XmlReader xmlReader, XmlFlags flags)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(XmlReader xmlReader)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", xmlReader == null ? IntPtr.Zero : xmlReader.UnmanagedObject); }
 		}
 
 		public void ReadXml(string fileName, XmlFlags flags)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public void ReadXml(string fileName)
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "ReadXml", fileName); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "ReadXml", fileName); }
 		}
 
 		public XmlFlags GetDeserializationFlags()
 		{
-			unsafe { return new XmlFlags(global::Module1.Call<IntPtr>(GetImpObj(), "GetDeserializationFlags"), true); }
+			unsafe { return new XmlFlags(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetDeserializationFlags"), true); }
 		}
 
 		public XmlReader GetXmlReader()
 		{
-			unsafe { return new XmlReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetXmlReader"), true); }
+			unsafe { return new XmlReader(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetXmlReader"), true); }
 		}
 
 		public XmlReader GetFromExternalStylesheet()
 		{
-			unsafe { return new XmlReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetFromExternalStylesheet"), true); }
+			unsafe { return new XmlReader(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetFromExternalStylesheet"), true); }
 		}
 
 		public XmlSaxContext GetSaxContext()
 		{
-			unsafe { return new XmlSaxContext(global::Module1.Call<IntPtr>(GetImpObj(), "GetSaxContext"), true); }
+			unsafe { return new XmlSaxContext(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetSaxContext"), true); }
 		}
 		#endregion
 
@@ -293,52 +293,52 @@ namespace Autodesk.Gis.Fdo.Xml
 		#region ISpatialContextReader METHODS
 		public string GetName()
 		{
-			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetName"); }
+			unsafe { return global::NativeMethods.Call<string>(GetImpObj(), "GetName"); }
 		}
 
 		public string GetDescription()
 		{
-			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetDescription"); }
+			unsafe { return global::NativeMethods.Call<string>(GetImpObj(), "GetDescription"); }
 		}
 
 		public string GetCoordinateSystem()
 		{
-			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetCoordinateSystem"); }
+			unsafe { return global::NativeMethods.Call<string>(GetImpObj(), "GetCoordinateSystem"); }
 		}
 
 		public string GetCoordinateSystemWkt()
 		{
-			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetCoordinateSystemWkt"); }
+			unsafe { return global::NativeMethods.Call<string>(GetImpObj(), "GetCoordinateSystemWkt"); }
 		}
 
 		public SpatialContextExtentType GetExtentType()
 		{
-			unsafe { return global::Module1.Call<SpatialContextExtentType>(GetImpObj(), "GetExtentType"); }
+			unsafe { return global::NativeMethods.Call<SpatialContextExtentType>(GetImpObj(), "GetExtentType"); }
 		}
 
 		public byte[] GetExtent()
 		{
-			unsafe { return global::Module1.Call<byte[]>(GetImpObj(), "GetExtent"); }
+			unsafe { return global::NativeMethods.Call<byte[]>(GetImpObj(), "GetExtent"); }
 		}
 
 		public double GetXYTolerance()
 		{
-			unsafe { return global::Module1.Call<double>(GetImpObj(), "GetXYTolerance"); }
+			unsafe { return global::NativeMethods.Call<double>(GetImpObj(), "GetXYTolerance"); }
 		}
 
 		public double GetZTolerance()
 		{
-			unsafe { return global::Module1.Call<double>(GetImpObj(), "GetZTolerance"); }
+			unsafe { return global::NativeMethods.Call<double>(GetImpObj(), "GetZTolerance"); }
 		}
 
 		public bool IsActive()
 		{
-			unsafe { return global::Module1.Call<bool>(GetImpObj(), "IsActive"); }
+			unsafe { return global::NativeMethods.Call<bool>(GetImpObj(), "IsActive"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return global::Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return global::NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 		#endregion
 

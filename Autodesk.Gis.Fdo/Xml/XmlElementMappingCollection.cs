@@ -35,12 +35,12 @@ namespace Autodesk.Gis.Fdo.Xml
 
 		public int Count
 		{
-			get { unsafe { return global::Module1.Count(GetImpObj()); } }
+			get { unsafe { return global::NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public int Add(XmlElementMapping value)
 		{
-			unsafe { return global::Module1.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return global::NativeMethods.Add(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public bool Contains(XmlElementMapping value)
@@ -50,12 +50,12 @@ namespace Autodesk.Gis.Fdo.Xml
 
 		public int IndexOf(XmlElementMapping value)
 		{
-			unsafe { return global::Module1.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { return global::NativeMethods.IndexOf(GetImpObj(), value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public void Insert(int index, XmlElementMapping value)
 		{
-			unsafe { global::Module1.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
+			unsafe { global::NativeMethods.Insert(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); }
 		}
 
 		public void Remove(XmlElementMapping value)
@@ -69,12 +69,12 @@ namespace Autodesk.Gis.Fdo.Xml
 
 		public void RemoveAt(int index)
 		{
-			unsafe { global::Module1.RemoveAt(GetImpObj(), index); }
+			unsafe { global::NativeMethods.RemoveAt(GetImpObj(), index); }
 		}
 
 		public void Clear()
 		{
-			unsafe { global::Module1.Clear(GetImpObj()); }
+			unsafe { global::NativeMethods.Clear(GetImpObj()); }
 		}
 
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
@@ -218,8 +218,8 @@ namespace Autodesk.Gis.Fdo.Xml
 		/// <returns>Element at index</returns>
 		public XmlElementMapping this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreateXmlElementMapping(global::Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
-			set { unsafe { global::Module1.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateXmlElementMapping(global::NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			set { unsafe { global::NativeMethods.SetItem(GetImpObj(), index, value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
         /// <summary>

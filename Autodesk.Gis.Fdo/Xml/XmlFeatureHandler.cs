@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using static Module1;
+using static NativeMethods;
 using Autodesk.Gis.Fdo.Expression;
 using Autodesk.Gis.Fdo.Schema;
 using Autodesk.Gis.Fdo.Commands;

@@ -33,97 +33,97 @@ namespace Autodesk.Gis.Fdo.Xml
 
 		public ClassDefinition GetClassDefinition()
 		{
-			unsafe { return new ClassDefinition(global::Module1.Call<IntPtr>(GetImpObj(), "GetClassDefinition"), true); }
+			unsafe { return new ClassDefinition(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetClassDefinition"), true); }
 		}
 
 		public int GetDepth()
 		{
-			unsafe { return global::Module1.Call<int>(GetImpObj(), "GetDepth"); }
+			unsafe { return global::NativeMethods.Call<int>(GetImpObj(), "GetDepth"); }
 		}
 
 		public byte[] GetGeometry(string name)
 		{
-			unsafe { return global::Module1.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
+			unsafe { return global::NativeMethods.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
 		}
 
 		public IFeatureReader GetFeatureObject(string propertyName)
 		{
-			unsafe { return ObjectFactory.CreateXmlFeatureReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetFeatureObject", propertyName), true); }
+			unsafe { return ObjectFactory.CreateXmlFeatureReader(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetFeatureObject", propertyName), true); }
 		}
 
 		public bool GetBoolean(string name)
 		{
-			unsafe { return global::Module1.Call<bool>(GetImpObj(), "GetBoolean", name); }
+			unsafe { return global::NativeMethods.Call<bool>(GetImpObj(), "GetBoolean", name); }
 		}
 
 		public byte GetByte(string name)
 		{
-			unsafe { return global::Module1.Call<byte>(GetImpObj(), "GetByte", name); }
+			unsafe { return global::NativeMethods.Call<byte>(GetImpObj(), "GetByte", name); }
 		}
 
 		public DateTime GetDateTime(string name)
 		{
-			unsafe { return global::Module1.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
+			unsafe { return global::NativeMethods.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
 		}
 
 		public double GetDouble(string name)
 		{
-			unsafe { return global::Module1.Call<double>(GetImpObj(), "GetDouble", name); }
+			unsafe { return global::NativeMethods.Call<double>(GetImpObj(), "GetDouble", name); }
 		}
 
 		public short GetInt16(string name)
 		{
-			unsafe { return global::Module1.Call<short>(GetImpObj(), "GetInt16", name); }
+			unsafe { return global::NativeMethods.Call<short>(GetImpObj(), "GetInt16", name); }
 		}
 
 		public int GetInt32(string name)
 		{
-			unsafe { return global::Module1.Call<int>(GetImpObj(), "GetInt32", name); }
+			unsafe { return global::NativeMethods.Call<int>(GetImpObj(), "GetInt32", name); }
 		}
 
 		public long GetInt64(string name)
 		{
-			unsafe { return global::Module1.Call<long>(GetImpObj(), "GetInt64", name); }
+			unsafe { return global::NativeMethods.Call<long>(GetImpObj(), "GetInt64", name); }
 		}
 
 		public float GetSingle(string name)
 		{
-			unsafe { return global::Module1.Call<float>(GetImpObj(), "GetSingle", name); }
+			unsafe { return global::NativeMethods.Call<float>(GetImpObj(), "GetSingle", name); }
 		}
 
 		public string GetString(string name)
 		{
-			unsafe { return global::Module1.Call<string>(GetImpObj(), "GetString", name); }
+			unsafe { return global::NativeMethods.Call<string>(GetImpObj(), "GetString", name); }
 		}
 
 		public LOBValue GetLOB(string name)
 		{
-			unsafe { return new LOBValue(global::Module1.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
+			unsafe { return new LOBValue(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
 		}
 
 		public IStreamReader GetLOBStreamReader(string name)
 		{
-			unsafe { return new IStreamReaderImp(global::Module1.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
+			unsafe { return new IStreamReaderImp(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
 		}
 
 		public bool IsNull(string name)
 		{
-			unsafe { return global::Module1.Call<bool>(GetImpObj(), "IsNull", name); }
+			unsafe { return global::NativeMethods.Call<bool>(GetImpObj(), "IsNull", name); }
 		}
 
 		public IRaster GetRaster(string name)
 		{
-			unsafe { return ObjectFactory.CreateIRaster(global::Module1.Call<IntPtr>(GetImpObj(), "GetRaster", name), true); }
+			unsafe { return ObjectFactory.CreateIRaster(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetRaster", name), true); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return global::Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return global::NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { global::Module1.Call(GetImpObj(), "Close"); }
+			unsafe { global::NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		/// <summary>

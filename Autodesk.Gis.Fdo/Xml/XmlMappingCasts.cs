@@ -10,17 +10,17 @@ namespace Autodesk.Gis.Fdo.Xml
 	{
 		internal static IntPtr ClassMappingPtr(GisIDisposable* ptr)
 		{
-			return global::Module1.IsA(ptr, "FdoXmlClassMapping") ? new IntPtr(ptr) : IntPtr.Zero;
+			return global::NativeMethods.IsA(ptr, "FdoXmlClassMapping") ? new IntPtr(ptr) : IntPtr.Zero;
 		}
 
 		internal static XmlClassMapping MakeXmlClassMapping(GisIDisposable* ptr, bool autoDispose)
 		{
-			return global::Module1.IsA(ptr, "FdoXmlClassMapping") ? new XmlClassMapping(new IntPtr(ptr), autoDispose) : null;
+			return global::NativeMethods.IsA(ptr, "FdoXmlClassMapping") ? new XmlClassMapping(new IntPtr(ptr), autoDispose) : null;
 		}
 
 		internal static XmlElementMapping MakeXmlElementMapping(GisIDisposable* ptr, bool autoDispose)
 		{
-			return global::Module1.IsA(ptr, "FdoXmlElementMapping") ? new XmlElementMapping(new IntPtr(ptr), autoDispose) : null;
+			return global::NativeMethods.IsA(ptr, "FdoXmlElementMapping") ? new XmlElementMapping(new IntPtr(ptr), autoDispose) : null;
 		}
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Autodesk.Gis.Common.Io;
 using Autodesk.Gis.Common.Xml;
-using static Module1;
+using static NativeMethods;
 
 namespace Autodesk.Gis.Fdo.Xml
 {
@@ -19,47 +19,47 @@ public class XmlSerializable : Autodesk.Gis.Runtime.Disposable, IXmlSerializable
 
 	public void WriteXml(IoStream stream, XmlFlags flags)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 	}
 
 	public void WriteXml(IoStream stream)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", stream == null ? IntPtr.Zero : stream.UnmanagedObject); }
 	}
 
 	public void WriteXml(IoTextWriter textWriter, XmlFlags flags)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 	}
 
 	public void WriteXml(IoTextWriter textWriter)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", textWriter == null ? IntPtr.Zero : textWriter.UnmanagedObject); }
 	}
 
 	public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 	}
 
 	public void WriteXml(XmlWriter xmlWriter)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject); }
 	}
 
 	public void WriteXml(string fileName, XmlFlags flags)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", fileName, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 	}
 
 	public void WriteXml(string fileName)
 	{
-		unsafe { global::Module1.Call(GetImpObj(), "WriteXml", fileName); }
+		unsafe { global::NativeMethods.Call(GetImpObj(), "WriteXml", fileName); }
 	}
 
 	public XmlReader GetFromInternalStylesheet()
 	{
-		unsafe { return new XmlReader(global::Module1.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
+		unsafe { return new XmlReader(global::NativeMethods.Call<IntPtr>(GetImpObj(), "GetFromInternalStylesheet"), true); }
 	}
 
 	/// <summary>

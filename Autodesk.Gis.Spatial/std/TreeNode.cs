@@ -14,7 +14,7 @@ namespace std
 		[SpecialName]
 		public static unsafe void Assign(TreeNode* target, TreeNode* source)
 		{
-			Module1.AssignTreeNode(target, source);
+			NativeMethods.AssignTreeNode(target, source);
 		}
 	}
 }

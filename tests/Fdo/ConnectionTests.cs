@@ -68,7 +68,7 @@ namespace Tests.Fdo
         [Fact]
         public void TheRegistryListsRegistersAndUnregistersProviders()
         {
-            Autodesk.Gis.Fdo.IProviderRegistry registry = ObjectFactory.CreateIProviderRegistry(Module1.GetProviderRegistry(), true);
+            Autodesk.Gis.Fdo.IProviderRegistry registry = ObjectFactory.CreateIProviderRegistry(NativeMethods.GetProviderRegistry(), true);
             Assert.Contains("Stub.Folder.1.0", registry.GetProviders().Cast<string>());
 
             registry.RegisterProvider("Test.Other.1.0", "Other", "no stand-in", "1.0", "1.0", "other.dll", false);
@@ -87,10 +87,10 @@ namespace Tests.Fdo
             Assert.Equal("survey", create.Name);
 
             ISelect select = (ISelect)connection.CreateCommand(CommandType.CommandType_Select);
-            Identifier roads = new Identifier(Module1.Create("FdoIdentifier"), true);
+            Identifier roads = new Identifier(NativeMethods.Create("FdoIdentifier"), true);
             select.FeatureClassName = roads;
             Assert.Equal(roads.UnmanagedObject, select.FeatureClassName.UnmanagedObject);
-            Autodesk.Gis.Fdo.Filter.Filter filter = new Autodesk.Gis.Fdo.Filter.Filter(Module1.Create("FdoFilter"), true);
+            Autodesk.Gis.Fdo.Filter.Filter filter = new Autodesk.Gis.Fdo.Filter.Filter(NativeMethods.Create("FdoFilter"), true);
             select.Filter = filter;
             Assert.Equal(filter.UnmanagedObject, select.Filter.UnmanagedObject);
             IFeatureReader reader = select.Execute();

@@ -13,8 +13,8 @@ namespace Tests.Fdo
     {
         static IntPtr Value(string type, object value)
         {
-            IntPtr native = Module1.Create(type);
-            Module1.Set(native.ToPointer(), "Value", value);
+            IntPtr native = NativeMethods.Create(type);
+            NativeMethods.Set(native.ToPointer(), "Value", value);
             return native;
         }
 
@@ -44,7 +44,7 @@ namespace Tests.Fdo
             bytes[0] = 9;
             Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])value);
             // Each conversion dropped only its own reference: the value's keeps the array alive.
-            MgGisRawTypes.MgByteArray* held = Module1.AppGetBinaryData(native.ToPointer());
+            MgGisRawTypes.MgByteArray* held = NativeMethods.AppGetBinaryData(native.ToPointer());
             Assert.Equal(2, held->m_iRefCount);
             Assert.Equal(3, ((byte*)held->m_pData)[2]);
             held->m_iRefCount--;
@@ -54,13 +54,13 @@ namespace Tests.Fdo
         [Fact]
         public void AnInConditionIsMadeOverItsIdentifierAndValues()
         {
-            Identifier name = new Identifier(Module1.Create("FdoIdentifier"), true);
-            ValueExpressionCollection values = new ValueExpressionCollection(Module1.Create("FdoValueExpressionCollection"), true);
+            Identifier name = new Identifier(NativeMethods.Create("FdoIdentifier"), true);
+            ValueExpressionCollection values = new ValueExpressionCollection(NativeMethods.Create("FdoValueExpressionCollection"), true);
             InCondition condition = new InCondition(name, values);
             void* native = condition.UnmanagedObject.ToPointer();
-            Assert.True(Module1.IsA(native, "FdoInCondition"));
-            Assert.Equal(name.UnmanagedObject, Module1.Get<IntPtr>(native, "PropertyName"));
-            Assert.Equal(values.UnmanagedObject, Module1.Get<IntPtr>(native, "Values"));
+            Assert.True(NativeMethods.IsA(native, "FdoInCondition"));
+            Assert.Equal(name.UnmanagedObject, NativeMethods.Get<IntPtr>(native, "PropertyName"));
+            Assert.Equal(values.UnmanagedObject, NativeMethods.Get<IntPtr>(native, "Values"));
         }
 
         [Fact]
@@ -68,19 +68,19 @@ namespace Tests.Fdo
         {
             ICollection[] collections =
             {
-                ObjectFactory.CreateFeatureSchemaCollection(Module1.Create("FdoFeatureSchemaCollection"), true),
-                ObjectFactory.CreateXmlClassMappingCollection(Module1.Create("FdoXmlClassMappingCollection"), true),
-                ObjectFactory.CreateParameterValueCollection(Module1.Create("FdoParameterValueCollection"), true),
-                ObjectFactory.CreateEDataValueCollection(Module1.Create("FdoDataValueCollection"), true),
+                ObjectFactory.CreateFeatureSchemaCollection(NativeMethods.Create("FdoFeatureSchemaCollection"), true),
+                ObjectFactory.CreateXmlClassMappingCollection(NativeMethods.Create("FdoXmlClassMappingCollection"), true),
+                ObjectFactory.CreateParameterValueCollection(NativeMethods.Create("FdoParameterValueCollection"), true),
+                ObjectFactory.CreateEDataValueCollection(NativeMethods.Create("FdoDataValueCollection"), true),
                 (ICollection)Activator.CreateInstance(typeof(OvPropertyDefinitionCollection), BindingFlags.Instance | BindingFlags.NonPublic, null,
-                    new object[] { Module1.Create("FdoRdbmsOvPropertyDefinitionCollection"), true }, null),
+                    new object[] { NativeMethods.Create("FdoRdbmsOvPropertyDefinitionCollection"), true }, null),
             };
             foreach (ICollection collection in collections)
             {
                 void* native = ((Autodesk.Gis.Runtime.Disposable)collection).UnmanagedObject.ToPointer();
                 collection.CopyTo(new object[0], 0);
-                Module1.Add(native, Module1.Create("Item"));
-                Module1.Add(native, Module1.Create("Item"));
+                NativeMethods.Add(native, NativeMethods.Create("Item"));
+                NativeMethods.Add(native, NativeMethods.Create("Item"));
                 Assert.Equal(2, collection.Count);
                 Assert.NotNull(((IList)collection)[1]);
                 object[] copy = new object[3];

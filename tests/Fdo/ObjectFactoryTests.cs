@@ -31,7 +31,7 @@ namespace Tests.Fdo
         {
             foreach (CommandType type in Enum.GetValues(typeof(CommandType)))
             {
-                ICommand command = ObjectFactory.CreateICommand(Module1.Create("FdoICommand"), true, type);
+                ICommand command = ObjectFactory.CreateICommand(NativeMethods.Create("FdoICommand"), true, type);
                 if (type == CommandType.CommandType_FirstProviderCommand)
                 {
                     Assert.Null(command);
@@ -45,20 +45,20 @@ namespace Tests.Fdo
         [Fact]
         public void ElementMappingsAreTriedInTheFactorysOrder()
         {
-            Assert.IsType<XmlClassMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoXmlClassMapping", "FdoPhysicalClassMapping", "FdoXmlElementMapping"), true));
-            Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoXmlElementMapping", "FdoPhysicalSchemaMapping"), true));
-            Assert.IsType<PhysicalSchemaMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoPhysicalSchemaMapping"), true));
+            Assert.IsType<XmlClassMapping>(ObjectFactory.CreatePhysicalElementMapping(NativeMethods.Create("FdoXmlClassMapping", "FdoPhysicalClassMapping", "FdoXmlElementMapping"), true));
+            Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(NativeMethods.Create("FdoXmlElementMapping", "FdoPhysicalSchemaMapping"), true));
+            Assert.IsType<PhysicalSchemaMapping>(ObjectFactory.CreatePhysicalElementMapping(NativeMethods.Create("FdoPhysicalSchemaMapping"), true));
             // The last candidate wraps any other handle as it is, so the fallback is not reached.
-            Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(Module1.Create("FdoPhysicalElementMapping"), true));
+            Assert.IsType<XmlElementMapping>(ObjectFactory.CreatePhysicalElementMapping(NativeMethods.Create("FdoPhysicalElementMapping"), true));
             Assert.Null(ObjectFactory.CreatePhysicalElementMapping(IntPtr.Zero, true));
         }
 
         [Fact]
         public void TheShapeOverrideFactoryWrapsItsNativeObjects()
         {
-            IntPtr native = Module1.Create("FdoShpOvClassCollection");
-            IntPtr definition = Module1.Create("FdoShpOvClassDefinition");
-            Module1.Add(native.ToPointer(), definition);
+            IntPtr native = NativeMethods.Create("FdoShpOvClassCollection");
+            IntPtr definition = NativeMethods.Create("FdoShpOvClassDefinition");
+            NativeMethods.Add(native.ToPointer(), definition);
             var classes = Autodesk.Gis.Fdo.Providers.Shape.Override.ObjectFactory.CreateClassCollection(native, true);
             Assert.Equal(1, classes.Count);
             Assert.Equal(definition, classes[0].UnmanagedObject);

@@ -11,9 +11,9 @@ namespace Tests.Geometry
     {
         static IntPtr Native(string type, params object[] members)
         {
-            IntPtr obj = Module1.Create(type);
+            IntPtr obj = NativeMethods.Create(type);
             for (int i = 0; i < members.Length; i += 2)
-                Module1.Set(obj.ToPointer(), (string)members[i], members[i + 1]);
+                NativeMethods.Set(obj.ToPointer(), (string)members[i], members[i + 1]);
             return obj;
         }
 
@@ -40,8 +40,8 @@ namespace Tests.Geometry
             Assert.Equal(3, dimensionality);
 
             IntPtr native = Native("GisILineString", "IsClosed", false);
-            Module1.Add(native.ToPointer(), Position(0, 0, 0, 0));
-            Module1.Add(native.ToPointer(), Position(5, 6, 0, 0));
+            NativeMethods.Add(native.ToPointer(), Position(0, 0, 0, 0));
+            NativeMethods.Add(native.ToPointer(), Position(5, 6, 0, 0));
             ILineString line = ObjectFactory.CreateILineString(native, true);
             Assert.Equal(2, line.Count);
             Assert.Equal(5, line[1].X);
@@ -60,7 +60,7 @@ namespace Tests.Geometry
         [Fact]
         public void CollectionsKeepTheirNativeItems()
         {
-            DirectPositionCollection positions = new DirectPositionCollection(Module1.Create("GisDirectPositionCollection"), true);
+            DirectPositionCollection positions = new DirectPositionCollection(NativeMethods.Create("GisDirectPositionCollection"), true);
             IDirectPosition first = ObjectFactory.CreateIDirectPosition(Position(1, 0, 0, 0), true);
             IDirectPosition second = ObjectFactory.CreateIDirectPosition(Position(2, 0, 0, 0), true);
             IDirectPosition third = ObjectFactory.CreateIDirectPosition(Position(3, 0, 0, 0), true);
@@ -93,14 +93,14 @@ namespace Tests.Geometry
             Assert.Empty(positions);
             positions.CopyTo(new IDirectPosition[0], 0);
             ((ICollection)positions).CopyTo(new object[0], 0);
-            GeometryCollection geometries = new GeometryCollection(Module1.Create("GisGeometryCollection"), true);
+            GeometryCollection geometries = new GeometryCollection(NativeMethods.Create("GisGeometryCollection"), true);
             geometries.CopyTo(new IGeometry[0], 0);
             ((ICollection)geometries).CopyTo(new object[0], 0);
 
-            PolygonCollection polygons = new PolygonCollection(Module1.Create("GisPolygonCollection"), true);
+            PolygonCollection polygons = new PolygonCollection(NativeMethods.Create("GisPolygonCollection"), true);
             polygons.Add(ObjectFactory.CreateIPolygon(Native("GisIPolygon"), true));
             Assert.NotNull(polygons[0]);
-            RingCollection rings = new RingCollection(Module1.Create("GisRingCollection"), true);
+            RingCollection rings = new RingCollection(NativeMethods.Create("GisRingCollection"), true);
             rings.Add(ObjectFactory.CreateIRing(Native("GisIRing"), true));
             Assert.NotNull(rings[0]);
         }
@@ -108,7 +108,7 @@ namespace Tests.Geometry
         [Fact]
         public void CopyToRejectsNullNegativeAndShortArrays()
         {
-            PointCollection points = new PointCollection(Module1.Create("GisPointCollection"), true);
+            PointCollection points = new PointCollection(NativeMethods.Create("GisPointCollection"), true);
             points.Add(ObjectFactory.CreateIPoint(Native("GisIPoint"), true));
             points.Add(ObjectFactory.CreateIPoint(Native("GisIPoint"), true));
             Assert.Throws<ArgumentNullException>(() => points.CopyTo(null, 0));
@@ -145,28 +145,28 @@ namespace Tests.Geometry
         public void DisposingReleasesTheNativeObjectOnlyWhenOwned()
         {
             IntPtr owned = Position(1, 0, 0, 0);
-            Module1.AddRef(owned.ToPointer());
+            NativeMethods.AddRef(owned.ToPointer());
             IDirectPosition wrapper = ObjectFactory.CreateIDirectPosition(owned, true);
             wrapper.Dispose();
             wrapper.Dispose();
-            Assert.Equal(1, Module1.Get<double>(owned.ToPointer(), "X"));
-            Module1.Release(owned.ToPointer());
-            Assert.Throws<ObjectDisposedException>(() => Module1.Get<double>(owned.ToPointer(), "X"));
+            Assert.Equal(1, NativeMethods.Get<double>(owned.ToPointer(), "X"));
+            NativeMethods.Release(owned.ToPointer());
+            Assert.Throws<ObjectDisposedException>(() => NativeMethods.Get<double>(owned.ToPointer(), "X"));
 
             IntPtr borrowed = Position(2, 0, 0, 0);
             ObjectFactory.CreateIDirectPosition(borrowed, false).Dispose();
-            Assert.Equal(2, Module1.Get<double>(borrowed.ToPointer(), "X"));
+            Assert.Equal(2, NativeMethods.Get<double>(borrowed.ToPointer(), "X"));
 
             IntPtr polygon = Native("GisIPolygon");
             ((IPolygonImp)ObjectFactory.CreateIPolygon(polygon, true)).Destroy();
-            Assert.Throws<ObjectDisposedException>(() => Module1.IsA(polygon.ToPointer(), "GisIPolygon"));
+            Assert.Throws<ObjectDisposedException>(() => NativeMethods.IsA(polygon.ToPointer(), "GisIPolygon"));
             IntPtr ring = Native("GisILinearRing");
             ((ILinearRingImp)ObjectFactory.CreateILinearRing(ring, true)).Destroy();
-            Assert.Throws<ObjectDisposedException>(() => Module1.IsA(ring.ToPointer(), "GisILinearRing"));
+            Assert.Throws<ObjectDisposedException>(() => NativeMethods.IsA(ring.ToPointer(), "GisILinearRing"));
 
             IntPtr reader = Native("FdoXmlFeatureReader");
             Autodesk.Gis.Fdo.ObjectFactory.CreateXmlFeatureReader(reader, false).Dispose();
-            Assert.True(Module1.IsA(reader.ToPointer(), "FdoXmlFeatureReader"));
+            Assert.True(NativeMethods.IsA(reader.ToPointer(), "FdoXmlFeatureReader"));
         }
     }
 }

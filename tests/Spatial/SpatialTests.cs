@@ -9,9 +9,9 @@ namespace Tests.Spatial
         [Fact]
         public void ClosingAGridTransformReleasesItsNativeObject()
         {
-            IntPtr native = Module1.Create("GisSpatialGridTransform");
+            IntPtr native = NativeMethods.Create("GisSpatialGridTransform");
             new SpatialGridTransform(native, true).Close();
-            Assert.Throws<ObjectDisposedException>(() => Module1.Get<int>(native.ToPointer(), "Rows"));
+            Assert.Throws<ObjectDisposedException>(() => NativeMethods.Get<int>(native.ToPointer(), "Rows"));
         }
     }
 }

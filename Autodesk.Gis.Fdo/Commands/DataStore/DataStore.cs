@@ -18,12 +18,12 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		#region IDataStorePropertyDictionary METHODS
 		public bool IsPropertyFileName(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyFileName", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyFileName", name); }
 		}
 
 		public bool IsPropertyFilePath(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsPropertyFilePath", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsPropertyFilePath", name); }
 		}
 
 		#endregion
@@ -70,32 +70,32 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		#region IDataStoreReader METHODS
 		public string GetName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetName"); }
 		}
 
 		public string GetDescription()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetDescription"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetDescription"); }
 		}
 
 		public bool GetIsFdoEnabled()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "GetIsFdoEnabled"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "GetIsFdoEnabled"); }
 		}
 
 		public IDataStorePropertyDictionary GetDataStoreProperties()
 		{
-			unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(Module1.Call<IntPtr>(GetImpObj(), "GetDataStoreProperties"), true); }
+			unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(NativeMethods.Call<IntPtr>(GetImpObj(), "GetDataStoreProperties"), true); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -142,12 +142,12 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		#region ICreateDataStore METHODS
 		public IDataStorePropertyDictionary DataStoreProperties
 		{
-			get { unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(Module1.Get<IntPtr>(GetImpObj(), "DataStoreProperties"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(NativeMethods.Get<IntPtr>(GetImpObj(), "DataStoreProperties"), true); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -188,12 +188,12 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		#region IDestroyDataStore METHODS
 		public IDataStorePropertyDictionary DataStoreProperties
 		{
-			get { unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(Module1.Get<IntPtr>(GetImpObj(), "DataStoreProperties"), true); } }
+			get { unsafe { return ObjectFactory.CreateIDataStorePropertyDictionary(NativeMethods.Get<IntPtr>(GetImpObj(), "DataStoreProperties"), true); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -237,13 +237,13 @@ namespace Autodesk.Gis.Fdo.Commands.DataStore
 		#region IListDataStores METHODS
 		public bool IncludeNonFdoEnabledDatastores
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IncludeNonFdoEnabledDatastores"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "IncludeNonFdoEnabledDatastores", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "IncludeNonFdoEnabledDatastores"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "IncludeNonFdoEnabledDatastores", value); } }
 		}
 
 		public IDataStoreReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateIDataStoreReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateIDataStoreReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion

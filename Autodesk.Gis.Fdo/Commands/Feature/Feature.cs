@@ -19,82 +19,82 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region IReader METHODS
 		public bool GetBoolean(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "GetBoolean", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "GetBoolean", name); }
 		}
 
 		public byte GetByte(string name)
 		{
-			unsafe { return Module1.Call<byte>(GetImpObj(), "GetByte", name); }
+			unsafe { return NativeMethods.Call<byte>(GetImpObj(), "GetByte", name); }
 		}
 
 		public DateTime GetDateTime(string name)
 		{
-			unsafe { return Module1.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
+			unsafe { return NativeMethods.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
 		}
 
 		public double GetDouble(string name)
 		{
-			unsafe { return Module1.Call<double>(GetImpObj(), "GetDouble", name); }
+			unsafe { return NativeMethods.Call<double>(GetImpObj(), "GetDouble", name); }
 		}
 
 		public short GetInt16(string name)
 		{
-			unsafe { return Module1.Call<short>(GetImpObj(), "GetInt16", name); }
+			unsafe { return NativeMethods.Call<short>(GetImpObj(), "GetInt16", name); }
 		}
 
 		public int GetInt32(string name)
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "GetInt32", name); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "GetInt32", name); }
 		}
 
 		public long GetInt64(string name)
 		{
-			unsafe { return Module1.Call<long>(GetImpObj(), "GetInt64", name); }
+			unsafe { return NativeMethods.Call<long>(GetImpObj(), "GetInt64", name); }
 		}
 
 		public float GetSingle(string name)
 		{
-			unsafe { return Module1.Call<float>(GetImpObj(), "GetSingle", name); }
+			unsafe { return NativeMethods.Call<float>(GetImpObj(), "GetSingle", name); }
 		}
 
 		public string GetString(string name)
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetString", name); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetString", name); }
 		}
 
 		public LOBValue GetLOB(string name)
 		{
-			unsafe { return new LOBValue(Module1.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
+			unsafe { return new LOBValue(NativeMethods.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
 		}
 
 		public Autodesk.Gis.Common.IStreamReader GetLOBStreamReader(string name)
 		{
-			unsafe { return new Autodesk.Gis.Common.IStreamReaderImp(Module1.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
+			unsafe { return new Autodesk.Gis.Common.IStreamReaderImp(NativeMethods.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
 		}
 
 		public bool IsNull(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsNull", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsNull", name); }
 		}
 
 		public byte[] GetGeometry(string name)
 		{
-			unsafe { return Module1.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
+			unsafe { return NativeMethods.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
 		}
 
 		public Autodesk.Gis.Fdo.Raster.IRaster GetRaster(string name)
 		{
-			unsafe { return ObjectFactory.CreateIRaster(Module1.Call<IntPtr>(GetImpObj(), "GetRaster", name), true); }
+			unsafe { return ObjectFactory.CreateIRaster(NativeMethods.Call<IntPtr>(GetImpObj(), "GetRaster", name), true); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -139,22 +139,22 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region IDataReader METHODS
 		public int GetPropertyCount()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "GetPropertyCount"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "GetPropertyCount"); }
 		}
 
 		public string GetPropertyName(int index)
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetPropertyName", index); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetPropertyName", index); }
 		}
 
 		public Autodesk.Gis.Fdo.Schema.DataType GetDataType(string name)
 		{
-			unsafe { return Module1.Call<Autodesk.Gis.Fdo.Schema.DataType>(GetImpObj(), "GetDataType", name); }
+			unsafe { return NativeMethods.Call<Autodesk.Gis.Fdo.Schema.DataType>(GetImpObj(), "GetDataType", name); }
 		}
 
 		public Autodesk.Gis.Fdo.Schema.PropertyType GetPropertyType(string name)
 		{
-			unsafe { return Module1.Call<Autodesk.Gis.Fdo.Schema.PropertyType>(GetImpObj(), "GetPropertyType", name); }
+			unsafe { return NativeMethods.Call<Autodesk.Gis.Fdo.Schema.PropertyType>(GetImpObj(), "GetPropertyType", name); }
 		}
 
 		#endregion
@@ -197,17 +197,17 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region IFeatureReader METHODS
 		public Autodesk.Gis.Fdo.Schema.ClassDefinition GetClassDefinition()
 		{
-			unsafe { return new Autodesk.Gis.Fdo.Schema.ClassDefinition(Module1.Call<IntPtr>(GetImpObj(), "GetClassDefinition"), true); }
+			unsafe { return new Autodesk.Gis.Fdo.Schema.ClassDefinition(NativeMethods.Call<IntPtr>(GetImpObj(), "GetClassDefinition"), true); }
 		}
 
 		public int GetDepth()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "GetDepth"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "GetDepth"); }
 		}
 
 		public IFeatureReader GetFeatureObject(string propertyName)
 		{
-			unsafe { return new IFeatureReaderImp(Module1.Call<IntPtr>(GetImpObj(), "GetFeatureObject", propertyName), true); }
+			unsafe { return new IFeatureReaderImp(NativeMethods.Call<IntPtr>(GetImpObj(), "GetFeatureObject", propertyName), true); }
 		}
 		#endregion
 		public override void Dispose() {
@@ -248,45 +248,45 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region ISelect METHODS
 		public IdentifierCollection PropertyNames
 		{
-			get { unsafe { return ObjectFactory.CreateIdentifierCollection(Module1.Get<IntPtr>(GetImpObj(), "PropertyNames"), true); } }
+			get { unsafe { return ObjectFactory.CreateIdentifierCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "PropertyNames"), true); } }
 		}
 
 		public IdentifierCollection Ordering
 		{
-			get { unsafe { return ObjectFactory.CreateIdentifierCollection(Module1.Get<IntPtr>(GetImpObj(), "Ordering"), true); } }
+			get { unsafe { return ObjectFactory.CreateIdentifierCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "Ordering"), true); } }
 		}
 
 		public OrderingOption OrderingOption
 		{
-			get { unsafe { return Module1.Get<OrderingOption>(GetImpObj(), "OrderingOption"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "OrderingOption", value); } }
+			get { unsafe { return NativeMethods.Get<OrderingOption>(GetImpObj(), "OrderingOption"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "OrderingOption", value); } }
 		}
 
 		public LockType LockType
 		{
-			get { unsafe { return Module1.Get<LockType>(GetImpObj(), "LockType"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LockType", value); } }
+			get { unsafe { return NativeMethods.Get<LockType>(GetImpObj(), "LockType"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LockType", value); } }
 		}
 
 		public LockStrategy LockStrategy
 		{
-			get { unsafe { return Module1.Get<LockStrategy>(GetImpObj(), "LockStrategy"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LockStrategy", value); } }
+			get { unsafe { return NativeMethods.Get<LockStrategy>(GetImpObj(), "LockStrategy"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LockStrategy", value); } }
 		}
 
 		public IFeatureReader Execute()
 		{
-			unsafe { return new IFeatureReaderImp(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return new IFeatureReaderImp(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		public IFeatureReader ExecuteWithLock()
 		{
-			unsafe { return new IFeatureReaderImp(Module1.Call<IntPtr>(GetImpObj(), "ExecuteWithLock"), true); }
+			unsafe { return new IFeatureReaderImp(NativeMethods.Call<IntPtr>(GetImpObj(), "ExecuteWithLock"), true); }
 		}
 
 		public ILockConflictReader LockConflicts
 		{
-			get { unsafe { return ObjectFactory.CreateILockConflictReader(Module1.Get<IntPtr>(GetImpObj(), "LockConflicts"), true); } }
+			get { unsafe { return ObjectFactory.CreateILockConflictReader(NativeMethods.Get<IntPtr>(GetImpObj(), "LockConflicts"), true); } }
 		}
 
 		#endregion
@@ -311,28 +311,28 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region IInsert METHODS
 		public Identifier FeatureClassName
 		{
-			get { unsafe { return new Identifier(Module1.Get<IntPtr>(GetImpObj(), "FeatureClassName"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "FeatureClassName", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new Identifier(NativeMethods.Get<IntPtr>(GetImpObj(), "FeatureClassName"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "FeatureClassName", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		public void SetFeatureClassName(string value)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetFeatureClassName", value); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetFeatureClassName", value); }
 		}
 
 		public PropertyValueCollection PropertyValues
 		{
-			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Get<IntPtr>(GetImpObj(), "PropertyValues"), true); } }
+			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "PropertyValues"), true); } }
 		}
 
 		public BatchParameterValueCollection BatchParameterValues
 		{
-			get { unsafe { return ObjectFactory.CreateBatchParameterValueCollection(Module1.Get<IntPtr>(GetImpObj(), "BatchParameterValues"), true); } }
+			get { unsafe { return ObjectFactory.CreateBatchParameterValueCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "BatchParameterValues"), true); } }
 		}
 
 		public IFeatureReader Execute()
 		{
-			unsafe { return new IFeatureReaderImp(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return new IFeatureReaderImp(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -358,17 +358,17 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region IUpdate METHODS
 		public PropertyValueCollection PropertyValues
 		{
-			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Get<IntPtr>(GetImpObj(), "PropertyValues"), true); } }
+			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "PropertyValues"), true); } }
 		}
 
 		public int Execute()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "Execute"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "Execute"); }
 		}
 
 		public ILockConflictReader LockConflicts
 		{
-			get { unsafe { return ObjectFactory.CreateILockConflictReader(Module1.Get<IntPtr>(GetImpObj(), "LockConflicts"), true); } }
+			get { unsafe { return ObjectFactory.CreateILockConflictReader(NativeMethods.Get<IntPtr>(GetImpObj(), "LockConflicts"), true); } }
 		}
 
 		#endregion
@@ -394,12 +394,12 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region IDelete METHODS
 		public int Execute()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "Execute"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "Execute"); }
 		}
 
 		public ILockConflictReader LockConflicts
 		{
-			get { unsafe { return ObjectFactory.CreateILockConflictReader(Module1.Get<IntPtr>(GetImpObj(), "LockConflicts"), true); } }
+			get { unsafe { return ObjectFactory.CreateILockConflictReader(NativeMethods.Get<IntPtr>(GetImpObj(), "LockConflicts"), true); } }
 		}
 
 		#endregion
@@ -425,40 +425,40 @@ namespace Autodesk.Gis.Fdo.Commands.Feature
 		#region ISelectAggregates METHODS
 		public IdentifierCollection PropertyNames
 		{
-			get { unsafe { return ObjectFactory.CreateIdentifierCollection(Module1.Get<IntPtr>(GetImpObj(), "PropertyNames"), true); } }
+			get { unsafe { return ObjectFactory.CreateIdentifierCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "PropertyNames"), true); } }
 		}
 
 		public IdentifierCollection Ordering
 		{
-			get { unsafe { return ObjectFactory.CreateIdentifierCollection(Module1.Get<IntPtr>(GetImpObj(), "Ordering"), true); } }
+			get { unsafe { return ObjectFactory.CreateIdentifierCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "Ordering"), true); } }
 		}
 
 		public OrderingOption OrderingOption
 		{
-			get { unsafe { return Module1.Get<OrderingOption>(GetImpObj(), "OrderingOption"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "OrderingOption", value); } }
+			get { unsafe { return NativeMethods.Get<OrderingOption>(GetImpObj(), "OrderingOption"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "OrderingOption", value); } }
 		}
 
 		public IDataReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateIDataReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateIDataReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		public bool Distinct
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "Distinct"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Distinct", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "Distinct"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Distinct", value); } }
 		}
 
 		public IdentifierCollection Grouping
 		{
-			get { unsafe { return ObjectFactory.CreateIdentifierCollection(Module1.Get<IntPtr>(GetImpObj(), "Grouping"), true); } }
+			get { unsafe { return ObjectFactory.CreateIdentifierCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "Grouping"), true); } }
 		}
 
 		public Autodesk.Gis.Fdo.Filter.Filter GroupingFilter
 		{
-			get { unsafe { return new Autodesk.Gis.Fdo.Filter.Filter(Module1.Get<IntPtr>(GetImpObj(), "GroupingFilter"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "GroupingFilter", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return new Autodesk.Gis.Fdo.Filter.Filter(NativeMethods.Get<IntPtr>(GetImpObj(), "GroupingFilter"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "GroupingFilter", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		#endregion

@@ -13,19 +13,19 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region IAcquireLock METHODS
 		public LockType LockType
 		{
-			get { unsafe { return Module1.Get<LockType>(GetImpObj(), "LockType"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LockType", value); } }
+			get { unsafe { return NativeMethods.Get<LockType>(GetImpObj(), "LockType"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LockType", value); } }
 		}
 
 		public LockStrategy LockStrategy
 		{
-			get { unsafe { return Module1.Get<LockStrategy>(GetImpObj(), "LockStrategy"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LockStrategy", value); } }
+			get { unsafe { return NativeMethods.Get<LockStrategy>(GetImpObj(), "LockStrategy"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LockStrategy", value); } }
 		}
 
 		public ILockConflictReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILockConflictReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILockConflictReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -50,7 +50,7 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region IGetLockInfo METHODS
 		public ILockedObjectReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILockedObjectReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILockedObjectReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -75,7 +75,7 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region IGetLockOwners METHODS
 		public ILockOwnersReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILockOwnersReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILockOwnersReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -100,13 +100,13 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region IGetLockedObjects METHODS
 		public string LockOwner
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LockOwner"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LockOwner", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LockOwner"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LockOwner", value); } }
 		}
 
 		public ILockedObjectReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILockedObjectReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILockedObjectReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -132,13 +132,13 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region IReleaseLock METHODS
 		public string LockOwner
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LockOwner"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LockOwner", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LockOwner"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LockOwner", value); } }
 		}
 
 		public ILockConflictReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILockConflictReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILockConflictReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -163,37 +163,37 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region ILockConflictReader METHODS
 		public string GetFeatureClassName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetFeatureClassName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetFeatureClassName"); }
 		}
 
 		public PropertyValueCollection GetIdentity()
 		{
-			unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Call<IntPtr>(GetImpObj(), "GetIdentity"), true); }
+			unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "GetIdentity"), true); }
 		}
 
 		public string GetLockOwner()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetLockOwner"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetLockOwner"); }
 		}
 
 		public string GetLongTransaction()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetLongTransaction"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetLongTransaction"); }
 		}
 
 		public ConflictType GetConflictType()
 		{
-			unsafe { return Module1.Call<ConflictType>(GetImpObj(), "GetConflictType"); }
+			unsafe { return NativeMethods.Call<ConflictType>(GetImpObj(), "GetConflictType"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -223,37 +223,37 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region ILockedObjectReader METHODS
 		public string GetFeatureClassName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetFeatureClassName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetFeatureClassName"); }
 		}
 
 		public PropertyValueCollection GetIdentity()
 		{
-			unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Call<IntPtr>(GetImpObj(), "GetIdentity"), true); }
+			unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "GetIdentity"), true); }
 		}
 
 		public string GetLockOwner()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetLockOwner"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetLockOwner"); }
 		}
 
 		public LockType GetLockType()
 		{
-			unsafe { return Module1.Call<LockType>(GetImpObj(), "GetLockType"); }
+			unsafe { return NativeMethods.Call<LockType>(GetImpObj(), "GetLockType"); }
 		}
 
 		public string GetLongTransaction()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetLongTransaction"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetLongTransaction"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -283,17 +283,17 @@ namespace Autodesk.Gis.Fdo.Commands.Locking
 		#region ILockOwnersReader METHODS
 		public string GetLockOwner()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetLockOwner"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetLockOwner"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion

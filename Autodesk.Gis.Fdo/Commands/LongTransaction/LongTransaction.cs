@@ -23,13 +23,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IActivateLongTransaction METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -82,13 +82,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IActivateLongTransactionCheckpoint METHODS
 		public string CheckpointName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CheckpointName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "CheckpointName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CheckpointName", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -129,31 +129,31 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IChangeLongTransactionPrivileges METHODS
 		public string LongTransactionName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LongTransactionName", value); } }
 		}
 
 		public string UserName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "UserName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "UserName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "UserName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "UserName", value); } }
 		}
 
 		public int Privileges
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "Privileges"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Privileges", value); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Privileges"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Privileges", value); } }
 		}
 
 		public LongTransactionPrivilegeOperations Operation
 		{
-			get { unsafe { return Module1.Get<LongTransactionPrivilegeOperations>(GetImpObj(), "Operation"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Operation", value); } }
+			get { unsafe { return NativeMethods.Get<LongTransactionPrivilegeOperations>(GetImpObj(), "Operation"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Operation", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -192,19 +192,19 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IChangeLongTransactionSet METHODS
 		public string LongTransactionName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LongTransactionName", value); } }
 		}
 
 		public LongTransactionSetOperations Operation
 		{
-			get { unsafe { return Module1.Get<LongTransactionSetOperations>(GetImpObj(), "Operation"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Operation", value); } }
+			get { unsafe { return NativeMethods.Get<LongTransactionSetOperations>(GetImpObj(), "Operation"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Operation", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -246,13 +246,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ICommitLongTransaction METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public ILongTransactionConflictDirectiveEnumerator Execute()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionConflictDirectiveEnumerator(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionConflictDirectiveEnumerator(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -295,19 +295,19 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ICreateLongTransaction METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public string Description
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Description"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Description", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Description"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Description", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -354,25 +354,25 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ICreateLongTransactionCheckpoint METHODS
 		public string LongTransactionName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LongTransactionName", value); } }
 		}
 
 		public string CheckpointName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CheckpointName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "CheckpointName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CheckpointName", value); } }
 		}
 
 		public string CheckpointDescription
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointDescription"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CheckpointDescription", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "CheckpointDescription"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CheckpointDescription", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -418,7 +418,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IDeactivateLongTransaction METHODS
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -457,19 +457,19 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IFreezeLongTransaction METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public LongTransactionFreezeOperations Operation
 		{
-			get { unsafe { return Module1.Get<LongTransactionFreezeOperations>(GetImpObj(), "Operation"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Operation", value); } }
+			get { unsafe { return NativeMethods.Get<LongTransactionFreezeOperations>(GetImpObj(), "Operation"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Operation", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -508,13 +508,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IGetLongTransactionCheckpoints METHODS
 		public string LongTransactionName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LongTransactionName", value); } }
 		}
 
 		public ILongTransactionCheckpointReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionCheckpointReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionCheckpointReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -553,13 +553,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IGetLongTransactionPrivileges METHODS
 		public string LongTransactionName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LongTransactionName", value); } }
 		}
 
 		public ILongTransactionPrivilegeReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionPrivilegeReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionPrivilegeReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -598,13 +598,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IGetLongTransactions METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public ILongTransactionReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -642,7 +642,7 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IGetLongTransactionsInSet METHODS
 		public ILongTransactionSetReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionSetReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionSetReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -684,13 +684,13 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IRollbackLongTransaction METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -732,19 +732,19 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region IRollbackLongTransactionCheckpoint METHODS
 		public string LongTransactionName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "LongTransactionName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "LongTransactionName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "LongTransactionName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "LongTransactionName", value); } }
 		}
 
 		public string CheckpointName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "CheckpointName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CheckpointName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "CheckpointName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CheckpointName", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -782,32 +782,32 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ILongTransactionCheckpointReader METHODS
 		public string GetCheckpointName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetCheckpointName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetCheckpointName"); }
 		}
 
 		public string GetCheckpointDescription()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetCheckpointDescription"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetCheckpointDescription"); }
 		}
 
 		public DateTime GetCreationDate()
 		{
-			unsafe { return Module1.Call<DateTime>(GetImpObj(), "GetCreationDate"); }
+			unsafe { return NativeMethods.Call<DateTime>(GetImpObj(), "GetCreationDate"); }
 		}
 
 		public bool IsActive()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsActive"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsActive"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -837,33 +837,33 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ILongTransactionConflictDirectiveEnumerator METHODS
 		public string FeatureClassName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "FeatureClassName"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "FeatureClassName"); } }
 		}
 
 		public PropertyValueCollection Identity
 		{
-			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Get<IntPtr>(GetImpObj(), "Identity"), true); } }
+			get { unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "Identity"), true); } }
 		}
 
 		public LongTransactionConflictResolution Resolution
 		{
-			get { unsafe { return Module1.Get<LongTransactionConflictResolution>(GetImpObj(), "Resolution"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Resolution", value); } }
+			get { unsafe { return NativeMethods.Get<LongTransactionConflictResolution>(GetImpObj(), "Resolution"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Resolution", value); } }
 		}
 
 		public int Count
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "Count"); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Count"); } }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Reset()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Reset"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Reset"); }
 		}
 
 		#endregion
@@ -893,22 +893,22 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ILongTransactionPrivilegeReader METHODS
 		public string GetUsername()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetUsername"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetUsername"); }
 		}
 
 		public int GetPrivileges()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "GetPrivileges"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "GetPrivileges"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -938,52 +938,52 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ILongTransactionReader METHODS
 		public string GetName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetName"); }
 		}
 
 		public string GetDescription()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetDescription"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetDescription"); }
 		}
 
 		public ILongTransactionReader GetChildren()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionReader(Module1.Call<IntPtr>(GetImpObj(), "GetChildren"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetChildren"), true); }
 		}
 
 		public ILongTransactionReader GetParents()
 		{
-			unsafe { return ObjectFactory.CreateILongTransactionReader(Module1.Call<IntPtr>(GetImpObj(), "GetParents"), true); }
+			unsafe { return ObjectFactory.CreateILongTransactionReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetParents"), true); }
 		}
 
 		public string GetOwner()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetOwner"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetOwner"); }
 		}
 
 		public DateTime GetCreationDate()
 		{
-			unsafe { return Module1.Call<DateTime>(GetImpObj(), "GetCreationDate"); }
+			unsafe { return NativeMethods.Call<DateTime>(GetImpObj(), "GetCreationDate"); }
 		}
 
 		public bool IsActive()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsActive"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsActive"); }
 		}
 
 		public bool IsFrozen()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsFrozen"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsFrozen"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion
@@ -1013,22 +1013,22 @@ namespace Autodesk.Gis.Fdo.Commands.LongTransaction
 		#region ILongTransactionSetReader METHODS
 		public string GetLongTransactionName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetLongTransactionName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetLongTransactionName"); }
 		}
 
 		public string GetOwner()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetOwner"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetOwner"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion

@@ -17,14 +17,14 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkCommand METHODS
 		public string NetworkName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "NetworkName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "NetworkName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "NetworkName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "NetworkName", value); } }
 		}
 
 		public string NetworkLayerName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "NetworkLayerName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "NetworkLayerName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "NetworkLayerName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "NetworkLayerName", value); } }
 		}
 
         /// <summary>
@@ -41,23 +41,23 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 
 		public int MaximumDepth
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "MaximumDepth"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "MaximumDepth", value); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "MaximumDepth"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "MaximumDepth", value); } }
 		}
 
 		public void SetExcludeNodes(string className, Autodesk.Gis.Fdo.Filter.Filter filter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetExcludeNodes", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetExcludeNodes", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
 		}
 
 		public void SetIncludeNodes(string className, Autodesk.Gis.Fdo.Filter.Filter filter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetIncludeNodes", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetIncludeNodes", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
 		}
 
 		public INetworkReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateINetworkReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateINetworkReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -112,7 +112,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkAllPathsCommand METHODS
 		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		#endregion
@@ -154,12 +154,12 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkNearestNeighborsCommand METHODS
 		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		public void SetNumberOfNeighbors(int number)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetNumberOfNeighbors", number); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetNumberOfNeighbors", number); }
 		}
 
 		#endregion
@@ -199,7 +199,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkReachableNodesCommand METHODS
 		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		#endregion
@@ -236,7 +236,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkReachingNodesCommand METHODS
 		public void SetTargetNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetTargetNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetTargetNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		#endregion
@@ -273,12 +273,12 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkShortestPathCommand METHODS
 		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		public void SetEndNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetEndNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetEndNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		#endregion
@@ -316,7 +316,7 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkTSPCommand METHODS
 		public void SetNodeFeatures(string className, Autodesk.Gis.Fdo.Filter.Filter filter)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetNodeFeatures", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetNodeFeatures", className, filter == null ? IntPtr.Zero : filter.UnmanagedObject); }
 		}
 
 		#endregion
@@ -353,12 +353,12 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkWithinCostCommand METHODS
 		public void SetStartNetworkFeature(string className, PropertyValueCollection featId)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetStartNetworkFeature", className, featId == null ? IntPtr.Zero : featId.UnmanagedObject); }
 		}
 
 		public void SetCost(double cost)
 		{
-			unsafe { Module1.Call(GetImpObj(), "SetCost", cost); }
+			unsafe { NativeMethods.Call(GetImpObj(), "SetCost", cost); }
 		}
 
 		#endregion
@@ -393,22 +393,22 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkPathReader METHODS
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public bool IsNode()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsNode"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsNode"); }
 		}
 
 		public PropertyValueCollection GetId()
 		{
-			unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Call<IntPtr>(GetImpObj(), "GetId"), true); }
+			unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "GetId"), true); }
 		}
 
 		public PropertyValueCollection GetEndNode()
 		{
-			unsafe { return ObjectFactory.CreatePropertyValueCollection(Module1.Call<IntPtr>(GetImpObj(), "GetEndNode"), true); }
+			unsafe { return ObjectFactory.CreatePropertyValueCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "GetEndNode"), true); }
 		}
 
 		#endregion
@@ -438,17 +438,17 @@ namespace Autodesk.Gis.Fdo.Commands.Network
 		#region INetworkReader METHODS
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public INetworkPathReader GetPath()
 		{
-			unsafe { return ObjectFactory.CreateINetworkPathReader(Module1.Call<IntPtr>(GetImpObj(), "GetPath"), true); }
+			unsafe { return ObjectFactory.CreateINetworkPathReader(NativeMethods.Call<IntPtr>(GetImpObj(), "GetPath"), true); }
 		}
 
 		public double GetCost()
 		{
-			unsafe { return Module1.Call<double>(GetImpObj(), "GetCost"); }
+			unsafe { return NativeMethods.Call<double>(GetImpObj(), "GetCost"); }
 		}
 
 		#endregion

@@ -14,18 +14,18 @@ namespace Autodesk.Gis.Fdo.Commands.SQL
 		#region ISQLCommand METHODS
 		public string SQLStatement
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "SQLStatement"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "SQLStatement", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "SQLStatement"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "SQLStatement", value); } }
 		}
 
 		public int ExecuteNonQuery()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "ExecuteNonQuery"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "ExecuteNonQuery"); }
 		}
 
 		public ISQLDataReader ExecuteReader()
 		{
-			unsafe { return ObjectFactory.CreateISQLDataReader(Module1.Call<IntPtr>(GetImpObj(), "ExecuteReader"), true); }
+			unsafe { return ObjectFactory.CreateISQLDataReader(NativeMethods.Call<IntPtr>(GetImpObj(), "ExecuteReader"), true); }
 		}
 
 		#endregion
@@ -50,97 +50,97 @@ namespace Autodesk.Gis.Fdo.Commands.SQL
 		#region ISQLDataReader METHODS
 		public int GetColumnCount()
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "GetColumnCount"); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "GetColumnCount"); }
 		}
 
 		public string GetColumnName(int index)
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetColumnName", index); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetColumnName", index); }
 		}
 
 		public DataType GetColumnType(string name)
 		{
-			unsafe { return Module1.Call<DataType>(GetImpObj(), "GetColumnType", name); }
+			unsafe { return NativeMethods.Call<DataType>(GetImpObj(), "GetColumnType", name); }
 		}
 
 		public PropertyType GetPropertyType(string name)
 		{
-			unsafe { return Module1.Call<PropertyType>(GetImpObj(), "GetPropertyType", name); }
+			unsafe { return NativeMethods.Call<PropertyType>(GetImpObj(), "GetPropertyType", name); }
 		}
 
 		public bool GetBoolean(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "GetBoolean", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "GetBoolean", name); }
 		}
 
 		public byte GetByte(string name)
 		{
-			unsafe { return Module1.Call<byte>(GetImpObj(), "GetByte", name); }
+			unsafe { return NativeMethods.Call<byte>(GetImpObj(), "GetByte", name); }
 		}
 
 		public DateTime GetDateTime(string name)
 		{
-			unsafe { return Module1.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
+			unsafe { return NativeMethods.Call<DateTime>(GetImpObj(), "GetDateTime", name); }
 		}
 
 		public double GetDouble(string name)
 		{
-			unsafe { return Module1.Call<double>(GetImpObj(), "GetDouble", name); }
+			unsafe { return NativeMethods.Call<double>(GetImpObj(), "GetDouble", name); }
 		}
 
 		public short GetInt16(string name)
 		{
-			unsafe { return Module1.Call<short>(GetImpObj(), "GetInt16", name); }
+			unsafe { return NativeMethods.Call<short>(GetImpObj(), "GetInt16", name); }
 		}
 
 		public int GetInt32(string name)
 		{
-			unsafe { return Module1.Call<int>(GetImpObj(), "GetInt32", name); }
+			unsafe { return NativeMethods.Call<int>(GetImpObj(), "GetInt32", name); }
 		}
 
 		public long GetInt64(string name)
 		{
-			unsafe { return Module1.Call<long>(GetImpObj(), "GetInt64", name); }
+			unsafe { return NativeMethods.Call<long>(GetImpObj(), "GetInt64", name); }
 		}
 
 		public float GetSingle(string name)
 		{
-			unsafe { return Module1.Call<float>(GetImpObj(), "GetSingle", name); }
+			unsafe { return NativeMethods.Call<float>(GetImpObj(), "GetSingle", name); }
 		}
 
 		public string GetString(string name)
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetString", name); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetString", name); }
 		}
 
 		public LOBValue GetLOB(string name)
 		{
-			unsafe { return new LOBValue(Module1.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
+			unsafe { return new LOBValue(NativeMethods.Call<IntPtr>(GetImpObj(), "GetLOB", name), true); }
 		}
 
 		public Autodesk.Gis.Common.IStreamReader GetLOBStreamReader(string name)
 		{
-			unsafe { return new Autodesk.Gis.Common.IStreamReaderImp(Module1.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
+			unsafe { return new Autodesk.Gis.Common.IStreamReaderImp(NativeMethods.Call<IntPtr>(GetImpObj(), "GetLOBStreamReader", name), true); }
 		}
 
 		public bool IsNull(string name)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsNull", name); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsNull", name); }
 		}
 
 		public byte[] GetGeometry(string name)
 		{
-			unsafe { return Module1.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
+			unsafe { return NativeMethods.Call<byte[]>(GetImpObj(), "GetGeometry", name); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion

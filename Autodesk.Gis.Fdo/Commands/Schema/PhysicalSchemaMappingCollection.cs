@@ -19,12 +19,12 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 
 		public int Count
 		{
-			get { unsafe { return Module1.Count(GetImpObj()); } }
+			get { unsafe { return NativeMethods.Count(GetImpObj()); } }
 		}
 
 		public PhysicalSchemaMapping this[int index]
 		{
-			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(Module1.GetItem<IntPtr>(GetImpObj(), index), true); } }
+			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(NativeMethods.GetItem<IntPtr>(GetImpObj(), index), true); } }
 		}
 	}
 }

@@ -20,58 +20,58 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		#region IPhysicalElementMapping METHODS
 		public IPhysicalElementMapping Parent
 		{
-			get { unsafe { return ObjectFactory.CreatePhysicalElementMapping(Module1.Get<IntPtr>(GetImpObj(), "Parent"), true); } }
+			get { unsafe { return ObjectFactory.CreatePhysicalElementMapping(NativeMethods.Get<IntPtr>(GetImpObj(), "Parent"), true); } }
 		}
 
 		public PhysicalSchemaMapping SchemaMapping
 		{
-			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(Module1.Get<IntPtr>(GetImpObj(), "SchemaMapping"), true); } }
+			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(NativeMethods.Get<IntPtr>(GetImpObj(), "SchemaMapping"), true); } }
 		}
 
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public string QualifiedName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "QualifiedName"); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "QualifiedName"); } }
 		}
 
 		public bool CanSetName
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "CanSetName"); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "CanSetName"); } }
 		}
 
 		public void InitFromXml(XmlSaxContext context, XmlAttributeCollection attributes)
 		{
-			unsafe { Module1.Call(GetImpObj(), "InitFromXml", context == null ? IntPtr.Zero : context.UnmanagedObject, attributes == null ? IntPtr.Zero : attributes.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "InitFromXml", context == null ? IntPtr.Zero : context.UnmanagedObject, attributes == null ? IntPtr.Zero : attributes.UnmanagedObject); }
 		}
 
 		public void WriteXml(XmlWriter xmlWriter, XmlFlags flags)
 		{
-			unsafe { Module1.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
+			unsafe { NativeMethods.Call(GetImpObj(), "WriteXml", xmlWriter == null ? IntPtr.Zero : xmlWriter.UnmanagedObject, flags == null ? IntPtr.Zero : flags.UnmanagedObject); }
 		}
 
 		public IXmlSaxHandler SubElementError(XmlSaxContext context, string parentElement, string subElement)
 		{
-			unsafe { return new XmlSaxHandler(Module1.Call<IntPtr>(GetImpObj(), "SubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElement), true); }
+			unsafe { return new XmlSaxHandler(NativeMethods.Call<IntPtr>(GetImpObj(), "SubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElement), true); }
 		}
 
 		public IXmlSaxHandler MultiSubElementError(XmlSaxContext context, string parentElement, string subElement)
 		{
-			unsafe { return new XmlSaxHandler(Module1.Call<IntPtr>(GetImpObj(), "MultiSubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElement), true); }
+			unsafe { return new XmlSaxHandler(NativeMethods.Call<IntPtr>(GetImpObj(), "MultiSubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElement), true); }
 		}
 
 		public IXmlSaxHandler ChoiceSubElementError(XmlSaxContext context, string parentElement, StringCollection subElements)
 		{
-			unsafe { return new XmlSaxHandler(Module1.Call<IntPtr>(GetImpObj(), "ChoiceSubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElements == null ? IntPtr.Zero : subElements.UnmanagedObject), true); }
+			unsafe { return new XmlSaxHandler(NativeMethods.Call<IntPtr>(GetImpObj(), "ChoiceSubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElements == null ? IntPtr.Zero : subElements.UnmanagedObject), true); }
 		}
 
 		public IXmlSaxHandler DuplicateSubElementError(XmlSaxContext context, string parentElement, string subElement, string subElementName)
 		{
-			unsafe { return new XmlSaxHandler(Module1.Call<IntPtr>(GetImpObj(), "DuplicateSubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElement, subElementName), true); }
+			unsafe { return new XmlSaxHandler(NativeMethods.Call<IntPtr>(GetImpObj(), "DuplicateSubElementError", context == null ? IntPtr.Zero : context.UnmanagedObject, parentElement, subElement, subElementName), true); }
 		}
 		#endregion
 

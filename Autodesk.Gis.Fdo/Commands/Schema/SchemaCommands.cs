@@ -11,25 +11,25 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		#region IApplySchema METHODS
 		public Autodesk.Gis.Fdo.Schema.FeatureSchema FeatureSchema
 		{
-			get { unsafe { return ObjectFactory.CreateFeatureSchema(Module1.Get<IntPtr>(GetImpObj(), "FeatureSchema"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "FeatureSchema", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreateFeatureSchema(NativeMethods.Get<IntPtr>(GetImpObj(), "FeatureSchema"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "FeatureSchema", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		public PhysicalSchemaMapping PhysicalMapping
 		{
-			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(Module1.Get<IntPtr>(GetImpObj(), "PhysicalMapping"), true); } }
-			set { unsafe { Module1.Set(GetImpObj(), "PhysicalMapping", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
+			get { unsafe { return ObjectFactory.CreatePhysicalSchemaMapping(NativeMethods.Get<IntPtr>(GetImpObj(), "PhysicalMapping"), true); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "PhysicalMapping", value == null ? IntPtr.Zero : value.UnmanagedObject); } }
 		}
 
 		public bool IgnoreStates
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IgnoreStates"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "IgnoreStates", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "IgnoreStates"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "IgnoreStates", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -54,13 +54,13 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		#region IDescribeSchema METHODS
 		public string SchemaName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "SchemaName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "SchemaName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "SchemaName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "SchemaName", value); } }
 		}
 
 		public Autodesk.Gis.Fdo.Schema.FeatureSchemaCollection Execute()
 		{
-			unsafe { return ObjectFactory.CreateFeatureSchemaCollection(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateFeatureSchemaCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -85,19 +85,19 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		#region IDescribeSchemaMapping METHODS
 		public string SchemaName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "SchemaName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "SchemaName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "SchemaName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "SchemaName", value); } }
 		}
 
 		public bool IncludeDefaults
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "IncludeDefaults"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "IncludeDefaults", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "IncludeDefaults"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "IncludeDefaults", value); } }
 		}
 
 		public PhysicalSchemaMappingCollection Execute()
 		{
-			unsafe { return ObjectFactory.CreatePhysicalSchemaMappingCollection(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreatePhysicalSchemaMappingCollection(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -122,13 +122,13 @@ namespace Autodesk.Gis.Fdo.Commands.Schema
 		#region IDestroySchema METHODS
 		public string SchemaName
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "SchemaName"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "SchemaName", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "SchemaName"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "SchemaName", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion

@@ -12,13 +12,13 @@ namespace Autodesk.Gis.Fdo.Commands.SpatialContext
 		#region IActivateSpatialContext METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -43,61 +43,61 @@ namespace Autodesk.Gis.Fdo.Commands.SpatialContext
 		#region ICreateSpatialContext METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public string Description
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Description"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Description", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Description"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Description", value); } }
 		}
 
 		public string CoordinateSystem
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "CoordinateSystem"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CoordinateSystem", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "CoordinateSystem"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CoordinateSystem", value); } }
 		}
 
 		public string CoordinateSystemWkt
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "CoordinateSystemWkt"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "CoordinateSystemWkt", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "CoordinateSystemWkt"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "CoordinateSystemWkt", value); } }
 		}
 
 		public SpatialContextExtentType ExtentType
 		{
-			get { unsafe { return Module1.Get<SpatialContextExtentType>(GetImpObj(), "ExtentType"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "ExtentType", value); } }
+			get { unsafe { return NativeMethods.Get<SpatialContextExtentType>(GetImpObj(), "ExtentType"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "ExtentType", value); } }
 		}
 
 		public byte[] Extent
 		{
-			get { unsafe { return Module1.Get<byte[]>(GetImpObj(), "Extent"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Extent", value); } }
+			get { unsafe { return NativeMethods.Get<byte[]>(GetImpObj(), "Extent"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Extent", value); } }
 		}
 
 		public double XYTolerance
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "XYTolerance"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "XYTolerance", value); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "XYTolerance"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "XYTolerance", value); } }
 		}
 
 		public double ZTolerance
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "ZTolerance"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "ZTolerance", value); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "ZTolerance"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "ZTolerance", value); } }
 		}
 
 		public bool UpdateExisting
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "UpdateExisting"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "UpdateExisting", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "UpdateExisting"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "UpdateExisting", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -122,13 +122,13 @@ namespace Autodesk.Gis.Fdo.Commands.SpatialContext
 		#region IDestroySpatialContext METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -153,13 +153,13 @@ namespace Autodesk.Gis.Fdo.Commands.SpatialContext
 		#region IGetSpatialContexts METHODS
 		public bool ActiveOnly
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "ActiveOnly"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "ActiveOnly", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "ActiveOnly"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "ActiveOnly", value); } }
 		}
 
 		public ISpatialContextReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateISpatialContextReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateISpatialContextReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -184,52 +184,52 @@ namespace Autodesk.Gis.Fdo.Commands.SpatialContext
 		#region ISpatialContextReader METHODS
 		public string GetName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetName"); }
 		}
 
 		public string GetDescription()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetDescription"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetDescription"); }
 		}
 
 		public string GetCoordinateSystem()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetCoordinateSystem"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetCoordinateSystem"); }
 		}
 
 		public string GetCoordinateSystemWkt()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetCoordinateSystemWkt"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetCoordinateSystemWkt"); }
 		}
 
 		public SpatialContextExtentType GetExtentType()
 		{
-			unsafe { return Module1.Call<SpatialContextExtentType>(GetImpObj(), "GetExtentType"); }
+			unsafe { return NativeMethods.Call<SpatialContextExtentType>(GetImpObj(), "GetExtentType"); }
 		}
 
 		public byte[] GetExtent()
 		{
-			unsafe { return Module1.Call<byte[]>(GetImpObj(), "GetExtent"); }
+			unsafe { return NativeMethods.Call<byte[]>(GetImpObj(), "GetExtent"); }
 		}
 
 		public double GetXYTolerance()
 		{
-			unsafe { return Module1.Call<double>(GetImpObj(), "GetXYTolerance"); }
+			unsafe { return NativeMethods.Call<double>(GetImpObj(), "GetXYTolerance"); }
 		}
 
 		public double GetZTolerance()
 		{
-			unsafe { return Module1.Call<double>(GetImpObj(), "GetZTolerance"); }
+			unsafe { return NativeMethods.Call<double>(GetImpObj(), "GetZTolerance"); }
 		}
 
 		public bool IsActive()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "IsActive"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "IsActive"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		#endregion

@@ -11,19 +11,19 @@ namespace Autodesk.Gis.Fdo.Commands.Topology
 		#region IActivateTopologyArea METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public byte[] Area
 		{
-			get { unsafe { return Module1.Get<byte[]>(GetImpObj(), "Area"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Area", value); } }
+			get { unsafe { return NativeMethods.Get<byte[]>(GetImpObj(), "Area"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Area", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -48,7 +48,7 @@ namespace Autodesk.Gis.Fdo.Commands.Topology
 		#region IActivateTopologyInCommandResults METHODS
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -73,13 +73,13 @@ namespace Autodesk.Gis.Fdo.Commands.Topology
 		#region IDeactivateTopologyArea METHODS
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -104,7 +104,7 @@ namespace Autodesk.Gis.Fdo.Commands.Topology
 		#region IDeactivateTopologyInCommandResults METHODS
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion

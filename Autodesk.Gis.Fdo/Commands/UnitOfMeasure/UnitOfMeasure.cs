@@ -12,43 +12,43 @@ namespace Autodesk.Gis.Fdo.Commands.UnitOfMeasure
 		#region ICreateMeasureUnit METHODS
 		public string Abbreviation
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Abbreviation"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Abbreviation", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Abbreviation"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Abbreviation", value); } }
 		}
 
 		public string Name
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Name"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Name", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Name"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Name", value); } }
 		}
 
 		public string Description
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Description"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Description", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Description"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Description", value); } }
 		}
 
 		public BaseUnit BaseUnit
 		{
-			get { unsafe { return Module1.Get<BaseUnit>(GetImpObj(), "BaseUnit"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "BaseUnit", value); } }
+			get { unsafe { return NativeMethods.Get<BaseUnit>(GetImpObj(), "BaseUnit"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "BaseUnit", value); } }
 		}
 
 		public double ScaleFactor
 		{
-			get { unsafe { return Module1.Get<double>(GetImpObj(), "ScaleFactor"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "ScaleFactor", value); } }
+			get { unsafe { return NativeMethods.Get<double>(GetImpObj(), "ScaleFactor"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "ScaleFactor", value); } }
 		}
 
 		public bool UpdateExisting
 		{
-			get { unsafe { return Module1.Get<bool>(GetImpObj(), "UpdateExisting"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "UpdateExisting", value); } }
+			get { unsafe { return NativeMethods.Get<bool>(GetImpObj(), "UpdateExisting"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "UpdateExisting", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -73,13 +73,13 @@ namespace Autodesk.Gis.Fdo.Commands.UnitOfMeasure
 		#region IDestroyMeasureUnit METHODS
 		public string Abbreviation
 		{
-			get { unsafe { return Module1.Get<string>(GetImpObj(), "Abbreviation"); } }
-			set { unsafe { Module1.Set(GetImpObj(), "Abbreviation", value); } }
+			get { unsafe { return NativeMethods.Get<string>(GetImpObj(), "Abbreviation"); } }
+			set { unsafe { NativeMethods.Set(GetImpObj(), "Abbreviation", value); } }
 		}
 
 		public void Execute()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Execute"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Execute"); }
 		}
 
 		#endregion
@@ -104,7 +104,7 @@ namespace Autodesk.Gis.Fdo.Commands.UnitOfMeasure
 		#region IGetMeasureUnits METHODS
 		public IMeasureUnitReader Execute()
 		{
-			unsafe { return ObjectFactory.CreateIMeasureUnitReader(Module1.Call<IntPtr>(GetImpObj(), "Execute"), true); }
+			unsafe { return ObjectFactory.CreateIMeasureUnitReader(NativeMethods.Call<IntPtr>(GetImpObj(), "Execute"), true); }
 		}
 
 		#endregion
@@ -129,37 +129,37 @@ namespace Autodesk.Gis.Fdo.Commands.UnitOfMeasure
 		#region IMeasureUnitReader METHODS
 		public string GetAbbreviation()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetAbbreviation"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetAbbreviation"); }
 		}
 
 		public string GetName()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetName"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetName"); }
 		}
 
 		public string GetDescription()
 		{
-			unsafe { return Module1.Call<string>(GetImpObj(), "GetDescription"); }
+			unsafe { return NativeMethods.Call<string>(GetImpObj(), "GetDescription"); }
 		}
 
 		public BaseUnit GetBaseUnit()
 		{
-			unsafe { return Module1.Call<BaseUnit>(GetImpObj(), "GetBaseUnit"); }
+			unsafe { return NativeMethods.Call<BaseUnit>(GetImpObj(), "GetBaseUnit"); }
 		}
 
 		public double GetScaleFactor()
 		{
-			unsafe { return Module1.Call<double>(GetImpObj(), "GetScaleFactor"); }
+			unsafe { return NativeMethods.Call<double>(GetImpObj(), "GetScaleFactor"); }
 		}
 
 		public bool ReadNext()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ReadNext"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ReadNext"); }
 		}
 
 		public void Close()
 		{
-			unsafe { Module1.Call(GetImpObj(), "Close"); }
+			unsafe { NativeMethods.Call(GetImpObj(), "Close"); }
 		}
 
 		#endregion

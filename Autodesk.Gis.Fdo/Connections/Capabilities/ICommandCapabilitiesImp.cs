@@ -12,42 +12,42 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region ICommandCapabilities METHODS
 		public Int32[] Commands
 		{
-			get { unsafe { return Module1.Get<Int32[]>(GetImpObj(), "Commands"); } }
+			get { unsafe { return NativeMethods.Get<Int32[]>(GetImpObj(), "Commands"); } }
 		}
 
 		public bool SupportsParameters()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsParameters"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsParameters"); }
 		}
 
 		public bool SupportsTimeout()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsTimeout"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsTimeout"); }
 		}
 
 		public bool SupportsSelectExpressions()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSelectExpressions"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSelectExpressions"); }
 		}
 
 		public bool SupportsSelectFunctions()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSelectFunctions"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSelectFunctions"); }
 		}
 
 		public bool SupportsSelectDistinct()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSelectDistinct"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSelectDistinct"); }
 		}
 
 		public bool SupportsSelectOrdering()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSelectOrdering"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSelectOrdering"); }
 		}
 
 		public bool SupportsSelectGrouping()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSelectGrouping"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSelectGrouping"); }
 		}
 
 		#endregion

@@ -14,57 +14,57 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region IConnectionCapabilities METHODS
 		public ThreadCapability ThreadCapability
 		{
-			get { unsafe { return Module1.Get<ThreadCapability>(GetImpObj(), "ThreadCapability"); } }
+			get { unsafe { return NativeMethods.Get<ThreadCapability>(GetImpObj(), "ThreadCapability"); } }
 		}
 
 		public SpatialContextExtentType[] SpatialContextTypes
 		{
-			get { unsafe { return Module1.Get<SpatialContextExtentType[]>(GetImpObj(), "SpatialContextTypes"); } }
+			get { unsafe { return NativeMethods.Get<SpatialContextExtentType[]>(GetImpObj(), "SpatialContextTypes"); } }
 		}
 
 		public bool SupportsLocking()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsLocking"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsLocking"); }
 		}
 
 		public LockType[] LockTypes
 		{
-			get { unsafe { return Module1.Get<LockType[]>(GetImpObj(), "LockTypes"); } }
+			get { unsafe { return NativeMethods.Get<LockType[]>(GetImpObj(), "LockTypes"); } }
 		}
 
 		public bool SupportsTimeout()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsTimeout"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsTimeout"); }
 		}
 
 		public bool SupportsTransactions()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsTransactions"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsTransactions"); }
 		}
 
 		public bool SupportsLongTransactions()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsLongTransactions"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsLongTransactions"); }
 		}
 
 		public bool SupportsSQL()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSQL"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSQL"); }
 		}
 
 		public bool SupportsConfiguration()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsConfiguration"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsConfiguration"); }
 		}
 
 		public bool SupportsMultipleSpatialContexts()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsMultipleSpatialContexts"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsMultipleSpatialContexts"); }
 		}
 
 		public bool SupportsCSysWKTFromCSysName()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsCSysWKTFromCSysName"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsCSysWKTFromCSysName"); }
 		}
 
 		#endregion

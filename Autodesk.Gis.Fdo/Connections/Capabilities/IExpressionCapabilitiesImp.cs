@@ -13,12 +13,12 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region IExpressionCapabilities METHODS
 		public ExpressionType[] ExpressionTypes
 		{
-			get { unsafe { return Module1.Get<ExpressionType[]>(GetImpObj(), "ExpressionTypes"); } }
+			get { unsafe { return NativeMethods.Get<ExpressionType[]>(GetImpObj(), "ExpressionTypes"); } }
 		}
 
 		public FunctionDefinitionCollection Functions
 		{
-			get { unsafe { return ObjectFactory.CreateFunctionDefinitionCollection(Module1.Get<IntPtr>(GetImpObj(), "Functions"), true); } }
+			get { unsafe { return ObjectFactory.CreateFunctionDefinitionCollection(NativeMethods.Get<IntPtr>(GetImpObj(), "Functions"), true); } }
 		}
 
 		#endregion

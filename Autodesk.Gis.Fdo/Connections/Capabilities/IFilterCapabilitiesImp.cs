@@ -13,27 +13,27 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region IFilterCapabilities METHODS
 		public ConditionType[] ConditionTypes
 		{
-			get { unsafe { return Module1.Get<ConditionType[]>(GetImpObj(), "ConditionTypes"); } }
+			get { unsafe { return NativeMethods.Get<ConditionType[]>(GetImpObj(), "ConditionTypes"); } }
 		}
 
 		public SpatialOperations[] SpatialOperations
 		{
-			get { unsafe { return Module1.Get<SpatialOperations[]>(GetImpObj(), "SpatialOperations"); } }
+			get { unsafe { return NativeMethods.Get<SpatialOperations[]>(GetImpObj(), "SpatialOperations"); } }
 		}
 
 		public DistanceOperations[] DistanceOperations
 		{
-			get { unsafe { return Module1.Get<DistanceOperations[]>(GetImpObj(), "DistanceOperations"); } }
+			get { unsafe { return NativeMethods.Get<DistanceOperations[]>(GetImpObj(), "DistanceOperations"); } }
 		}
 
 		public bool SupportsGeodesicDistance()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsGeodesicDistance"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsGeodesicDistance"); }
 		}
 
 		public bool SupportsNonLiteralGeometricOperations()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsNonLiteralGeometricOperations"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsNonLiteralGeometricOperations"); }
 		}
 
 		#endregion

@@ -12,17 +12,17 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region IGeometryCapabilities METHODS
 		public Autodesk.Gis.Common.GeometryType[] GeometryTypes
 		{
-			get { unsafe { return Module1.Get<Autodesk.Gis.Common.GeometryType[]>(GetImpObj(), "GeometryTypes"); } }
+			get { unsafe { return NativeMethods.Get<Autodesk.Gis.Common.GeometryType[]>(GetImpObj(), "GeometryTypes"); } }
 		}
 
 		public Autodesk.Gis.Common.GeometryComponentType[] GeometryComponentTypes
 		{
-			get { unsafe { return Module1.Get<Autodesk.Gis.Common.GeometryComponentType[]>(GetImpObj(), "GeometryComponentTypes"); } }
+			get { unsafe { return NativeMethods.Get<Autodesk.Gis.Common.GeometryComponentType[]>(GetImpObj(), "GeometryComponentTypes"); } }
 		}
 
 		public int Dimensionalities
 		{
-			get { unsafe { return Module1.Get<int>(GetImpObj(), "Dimensionalities"); } }
+			get { unsafe { return NativeMethods.Get<int>(GetImpObj(), "Dimensionalities"); } }
 		}
 
 		#endregion

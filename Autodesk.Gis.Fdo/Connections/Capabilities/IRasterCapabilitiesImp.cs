@@ -13,22 +13,22 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region IRasterCapabilities METHODS
 		public bool SupportsRaster()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsRaster"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsRaster"); }
 		}
 
 		public bool SupportsStitching()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsStitching"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsStitching"); }
 		}
 
 		public bool SupportsSubsampling()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsSubsampling"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsSubsampling"); }
 		}
 
 		public bool SupportsDataModel(RasterDataModel model)
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsDataModel", model == null ? IntPtr.Zero : model.UnmanagedObject); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsDataModel", model == null ? IntPtr.Zero : model.UnmanagedObject); }
 		}
 
 		#endregion

@@ -12,27 +12,27 @@ namespace Autodesk.Gis.Fdo.Connections.Capabilities
 		#region ITopologyCapabilities METHODS
 		public bool SupportsTopology()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsTopology"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsTopology"); }
 		}
 
 		public bool SupportsTopologicalHierarchy()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "SupportsTopologicalHierarchy"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "SupportsTopologicalHierarchy"); }
 		}
 
 		public bool BreaksCurveCrossingsAutomatically()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "BreaksCurveCrossingsAutomatically"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "BreaksCurveCrossingsAutomatically"); }
 		}
 
 		public bool ActivatesTopologyByArea()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ActivatesTopologyByArea"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ActivatesTopologyByArea"); }
 		}
 
 		public bool ConstrainsFeatureMovements()
 		{
-			unsafe { return Module1.Call<bool>(GetImpObj(), "ConstrainsFeatureMovements"); }
+			unsafe { return NativeMethods.Call<bool>(GetImpObj(), "ConstrainsFeatureMovements"); }
 		}
 
 		#endregion

@@ -22,13 +22,13 @@ internal class NativeObject
    public virtual void Free()
    {
       foreach (object value in Members.Values)
-         Module1.ReleaseValue(value);
+         NativeMethods.ReleaseValue(value);
       foreach (object value in Items)
-         Module1.ReleaseValue(value);
+         NativeMethods.ReleaseValue(value);
    }
 }
 
-public static unsafe partial class Module1
+public static unsafe partial class NativeMethods
 {
    static readonly object table = new object();
    static readonly Dictionary<long, NativeObject> objects = new Dictionary<long, NativeObject>();
